@@ -1,0 +1,121 @@
+namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
+{
+    using System;
+    using System.Linq;
+
+    using Gurobi;
+
+    using TELVOTOR.Modeling.Optimization.Solver.Interfaces;
+
+    /// <summary>
+    /// Derives from GRBCallback, adds the possibility to handle Log-Messages and Status-Informations as <see cref="StatusInfo"/> events. The Log-Messages and Status-Informations are accessible via <see cref="StatusInfoSubject"/>.
+    /// </summary>
+    /// <example>
+    /// <code>
+    /// using TELVOTOR.Modeling.Optimization.Solver.Gurobi;
+    /// 
+    /// class Program
+    /// {
+    ///     static void Main()
+    ///     {
+    /// 
+    ///         // create all things necessary for the optimization
+    ///         
+    ///         //
+    /// 
+    ///         GurobiCommand command = new GurobiCommand() { TimeLimit = 1000, StatusInfoSubject = handleStatus };
+    /// 
+    ///         command.Solve(OptimizationModel);
+    /// 
+    ///         Console.WriteLine("Hit enter to exit!");
+    ///         Console.ReadLine();
+    ///    }
+    /// 
+    ///    private static void handleStatus(StatusInfo info)
+    ///    {
+    ///        Console.WriteLine(info);
+    ///    }
+    /// }
+    /// </code>
+    /// </example>
+    internal partial class StatusInfoCallback : GRBCallback
+    {       
+        /// <summary>
+        /// This method will be called by gurobi during the optimization.
+        /// </summary>
+        /// <exception cref="Exception">Is thrown if the method GetSolution() throws an exception and the exception was a <see cref="GRBException"/>.</exception>
+        protected override void Callback()
+        {
+            // Log messages are sent with the solver runtime whenever a handler is set.
+            if (this.where == (int)Gurobi.GRB.Callback.MESSAGE)
+            {
+                string message = this.GetStringInfo(GRB.Callback.MSG_STRING);
+                double runtime = this.GetDoubleInfo(GRB.Callback.RUNTIME);
+
+                if (_statusInfoSubject != null)
+                {
+                    _statusInfoSubject(new StatusInfo { LogMessage = message, SolverTime = runtime });
+                }
+            }
+            else if (this.where == (int)GRB.Callback.MIPSOL)
+            {
+                // The solution is only read when someone listens, because GetSolution must fetch
+                // all variable values.
+                if (_statusInfoSubject == null)
+                {
+                    return;
+                }
+
+                double incumbent = this.GetDoubleInfo(GRB.Callback.MIPSOL_OBJ);
+                double bound = this.GetDoubleInfo(GRB.Callback.MIPSOL_OBJBND);
+                double runtime = this.GetDoubleInfo(GRB.Callback.RUNTIME);
+                // The solver reports the node count as a double, so it is truncated to int here.
+                int expl = (int)this.GetDoubleInfo(GRB.Callback.MIPSOL_NODCNT);
+                int? solcnt = null;
+
+                try
+                {
+                    solcnt = this.GetIntInfo(GRB.Callback.MIPSOL_SOLCNT);
+                }
+                catch (GRBException)
+                {
+                    // this exception was noticed to be thrown rarely. We want a solution, well, we get it therefore, when it is less efficient.
+                    // That's not a problem, because we don't call GetSolution too rarely.
+                    // hence catch them and keep solcnt = null;
+                }
+
+                // the check for _statusInfoSubject != null may be redundant considering the last check, but
+                // better safe than sorry.
+                var v = _gurobiVariables.Values.ToArray();
+                // GetSolution returns values in the same order as v. The lambda below pairs
+                // currSol[i] with v[i].
+                var currSol = this.GetSolution(v);
+
+                if (_statusInfoSubject != null)
+                {
+                    this._statusInfoSubject(new StatusInfo
+                                                {
+                                                    Incumbent = incumbent,
+                                                    VariableValues =
+                                                        () => v.Select(
+                                                            (variable, i) =>
+                                                            new
+                                                                {
+                                                                    name = variable.VarName,
+                                                                    val =
+                                                                        currSol
+                                                                        [i]
+                                                                })
+                                                            .ToDictionary(
+                                                                pair => pair.name,
+                                                                pair => pair.val),
+                                                    SolverTime = runtime,
+                                                    NodeCount = expl,
+                                                    SolutionCount = solcnt,
+                                                    LowerBound = bound
+                                                });
+                }                
+            }           
+        }        
+    }
+}

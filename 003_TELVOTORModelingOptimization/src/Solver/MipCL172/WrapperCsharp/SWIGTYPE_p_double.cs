@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace TELVOTOR.Modeling.Optimization.Solver.MipCL172.WrapperCsharp {
+
+/// <summary>
+/// Opaque holder for a native pointer; getCPtr maps a null wrapper to a zero pointer so native
+/// calls receive null instead of throwing.
+/// </summary>
+public class SWIGTYPE_p_double {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_double(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_double() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_double obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
