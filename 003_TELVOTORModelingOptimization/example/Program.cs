@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+
+using TELVOTOR.Modeling.Optimization.Solver.Highs15x;
+
+namespace TELVOTOR.Modeling.Optimization.Example
+{
+    /// <summary>
+    /// Reads a model from an .lp or .mps file, solves it with the named solver and prints the
+    /// status, the objective value and each variable's value.
+    /// </summary>
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 1 || args.Length > 2)
+            {
+                Console.WriteLine("Usage: example <model.lp|model.mps> [solver]   (solver: highs)");
+                return 2;
+            }
+
+            var solution = Solve(args[0], args.Length > 1 ? args[1] : "highs");
+
+            Console.WriteLine($"Status: {solution.Status} (model {solution.ModelStatus})");
+            foreach (var objective in solution.ObjectiveValues ?? Enumerable.Empty<System.Collections.Generic.KeyValuePair<string, double>>())
+            {
+                Console.WriteLine($"Objective {objective.Key}: {objective.Value}");
+            }
+            foreach (var variable in solution.VariableValues ?? Enumerable.Empty<System.Collections.Generic.KeyValuePair<string, double>>())
+            {
+                Console.WriteLine($"{variable.Key} = {variable.Value}");
+            }
+
+            return 0;
+        }
+
+        /// <summary>
+        /// Reads the model file (.lp or .mps, by its extension) and solves it with the named solver.
+        /// </summary>
+        public static Solution Solve(string modelFile, string solverName = "highs")
+        {
+            var model = ReadModel(modelFile);
+            using (var solver = CreateSolver(solverName))
+            {
+                return solver.Solve(model);
+            }
+        }
+
+        public static Model ReadModel(string modelFile)
+        {
+            FileType fileType;
+            switch (Path.GetExtension(modelFile).ToLowerInvariant())
+            {
+                case ".lp":
+                    fileType = FileType.LP;
+                    break;
+                case ".mps":
+                    fileType = FileType.MPS;
+                    break;
+                default:
+                    throw new ArgumentException($"Unknown model file type: {modelFile} (expected .lp or .mps).");
+            }
+
+            var model = new Model();
+            using (var stream = File.OpenRead(modelFile))
+            {
+                model.Read(stream, fileType);
+            }
+
+            return model;
+        }
+
+        /// <summary>
+        /// The solvers that can be named on the command line.
+        /// </summary>
+        public static SolverBase CreateSolver(string solverName)
+        {
+            switch (solverName.ToLowerInvariant())
+            {
+                case "highs":
+                    return new HighsSolver15x();
+                default:
+                    throw new ArgumentException($"Unknown solver: {solverName}");
+            }
+        }
+    }
+}
