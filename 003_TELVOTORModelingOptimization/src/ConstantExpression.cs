@@ -73,7 +73,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If expression is the null reference.</exception>
         public static ConstantExpression operator +(double constant, ConstantExpression expression)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException(nameof(expression));
             }
@@ -92,7 +92,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If expression is the null reference.</exception>
         public static ConstantExpression operator +(ConstantExpression expression, double constant)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException(nameof(expression));
             }
@@ -146,7 +146,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If expression is the null reference.</exception>
         public static ConstantExpression operator *(ConstantExpression expression, double factor)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException(nameof(expression));
             }
@@ -165,7 +165,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If expression is the null reference.</exception>
         public static ConstantExpression operator -(ConstantExpression expression, double constant)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException(nameof(expression));
             }
@@ -184,7 +184,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If expression is the null reference.</exception>
         public static ConstantExpression operator -(double constant, ConstantExpression expression)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException(nameof(expression));
             }

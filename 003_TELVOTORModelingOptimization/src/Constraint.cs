@@ -46,7 +46,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             Name = name;
 
-            if (expression == null)
+            if (expression is null)
             {
                 // A null expression is replaced by the constant 0, so Expression is never null
                 // after construction.
@@ -241,12 +241,12 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If any of the arguments is the null reference.</exception>
         public static Constraint Equals(Expression expression1, Expression expression2)
         {
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException(nameof(expression1));
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException(nameof(expression2));
             }
@@ -266,7 +266,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If expression1 is the null reference.</exception>
         public static Constraint Equals(Expression expression1, double constant)
         {
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException(nameof(expression1));
             }
@@ -286,12 +286,12 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If any of the arguments is the null reference.</exception>
         public static Constraint GreaterThanOrEqual(Expression expression1, Expression expression2)
         {
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException(nameof(expression1));
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException(nameof(expression2));
             }
@@ -318,7 +318,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If expression1 is the null reference.</exception>
         public static Constraint GreaterThanOrEqual(Expression expression1, double constant)
         {
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException(nameof(expression1));
             }
@@ -336,12 +336,12 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If any of the arguments is the null reference.</exception>
         public static Constraint LessThanOrEqual(Expression expression1, Expression expression2)
         {
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException(nameof(expression1));
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException(nameof(expression2));
             }
@@ -366,7 +366,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <exception cref="ArgumentNullException">If any of the arguments is the null reference.</exception>
         public static Constraint LessThanOrEqual(Expression expression1, double constant)
         {
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException(nameof(expression1));
             }

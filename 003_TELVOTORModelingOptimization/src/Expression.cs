@@ -531,7 +531,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -555,7 +555,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -579,7 +579,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -601,12 +601,12 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException("expression2");
             }
@@ -617,7 +617,7 @@ namespace TELVOTOR.Modeling.Optimization
             var timesFactor = expression as Times;
             // When the left factor is already a product, the work goes to the operator that takes
             // a Times, so the factors can be merged into one product instead of nesting products.
-            if (timesFactor != null)
+            if (timesFactor is not null)
             {
                 return timesFactor * expression2;
             }
@@ -626,7 +626,7 @@ namespace TELVOTOR.Modeling.Optimization
             var timesFactor2 = expression2 as Times;
             // Multiplication commutes, so a product on the right is handled by swapping the
             // operands. For example, a * (b * c) is treated as (b * c) * a.
-            if (timesFactor2 != null)
+            if (timesFactor2 is not null)
             {
                 return timesFactor2 * expression;
             }
@@ -646,7 +646,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -655,7 +655,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // (n * x) = 1.0 * (n * x) = n * (1.0 * x)
             var castedAsTerm = expression as Term;
-            if (castedAsTerm != null)
+            if (castedAsTerm is not null)
             {
                 // For a term, the constant is folded into its factor through the double-by-Term
                 // operator. For example, 3 * (2x) is expected to give a term instead of a product.
@@ -663,7 +663,7 @@ namespace TELVOTOR.Modeling.Optimization
             }
 
             var castedAsConstant = expression as ConstantExpression;
-            if (castedAsConstant != null)
+            if (castedAsConstant is not null)
             {
                 // Two constants are handled by the double-by-ConstantExpression operator. For
                 // example, 3 * 4 stays a constant expression.
@@ -672,7 +672,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // simplification: (5 * x * 3) = (15 * x), actually (5 * x * 3) = 5 * (x * 3) = 5 * (3 * x) = 5 * 3 * x = 15 * x
             var castedAsTimes = expression as Times;
-            if (castedAsTimes != null)
+            if (castedAsTimes is not null)
             {
                 // For a product, the constant is appended as one more factor, so 5 * (x * 3)
                 // becomes Times(x, 3, 5). Normalizing can later merge the 3 and 5 into 15.
@@ -693,7 +693,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -715,7 +715,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -743,7 +743,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -774,7 +774,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -797,7 +797,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -820,12 +820,12 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException("expression2");
             }
@@ -848,12 +848,12 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException("expression2");
             }
@@ -876,7 +876,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -906,7 +906,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -962,7 +962,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -987,7 +987,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1048,12 +1048,12 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException("expression2");
             }
@@ -1076,7 +1076,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1105,7 +1105,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1133,7 +1133,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1163,7 +1163,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1188,7 +1188,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1213,7 +1213,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1242,12 +1242,12 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException("expression2");
             }
@@ -1256,7 +1256,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // maybe one of the summands is a previously-created plus (e.g., a + (b + c) = (a + b + c).Normalize())
             var plus1 = expression1 as Plus;
-            if (plus1 != null)
+            if (plus1 is not null)
             {
                 // When the left summand is already a sum, the operator that takes a Plus adds to
                 // it instead of nesting a new Plus around it.
@@ -1265,7 +1265,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // maybe one of the summands is a previously-created plus (e.g., (a + b) + c = (a + b + c).Normalize())
             var plus2 = expression2 as Plus;
-            if (plus2 != null)
+            if (plus2 is not null)
             {
                 // Addition commutes, so a sum on the right is handled by swapping the operands.
                 // For example, a + (b + c) is treated as (b + c) + a.
@@ -1289,7 +1289,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
@@ -1303,7 +1303,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // maybe the first summand is a previously-created plus (e.g., a + b = (a + b).Normalize())
             var plus = expression1 as Plus;
-            if (plus != null)
+            if (plus is not null)
             {
                 // The variable is converted to the term 1.0 * variable before it is added to the
                 // existing sum.
@@ -1333,7 +1333,7 @@ namespace TELVOTOR.Modeling.Optimization
                 throw new ArgumentNullException("variable");
             }
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
@@ -1358,7 +1358,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1367,7 +1367,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // maybe the left hand side is a plus so we can avoid some overhead
             var castedAsPlus = expression as Plus;
-            if (castedAsPlus != null)
+            if (castedAsPlus is not null)
             {
                 // A constant added to an existing sum goes to the operator that takes a Plus,
                 // instead of wrapping that sum in another Plus.
@@ -1392,7 +1392,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1401,7 +1401,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // maybe the right hand side is a plus (here: commutative) so we can avoid some overhead
             Plus castedAsPlus;
-            if ((castedAsPlus = (expression as Plus)) != null)
+            if ((castedAsPlus = (expression as Plus)) is not null)
             {
                 // Addition commutes, so c + (a + b) is treated as (a + b) + c.
                 return castedAsPlus + constant;
@@ -1423,12 +1423,12 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException("expression2");
             }
@@ -1437,7 +1437,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // handle negation of constant as special case to minimize overhead
             ConstantExpression castedAsConstant;
-            if ((castedAsConstant = (expression2 as ConstantExpression)) != null)
+            if ((castedAsConstant = (expression2 as ConstantExpression)) is not null)
             {
                 // Subtracting a constant is written as adding its negation. For example, e - 4
                 // becomes e + (-4).
@@ -1446,7 +1446,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // handle negation of times as special case to minimize overhead
             Times castedAsTimes;
-            if ((castedAsTimes = (expression2 as Times)) != null)
+            if ((castedAsTimes = (expression2 as Times)) is not null)
             {
                 // Appending the factor -1 negates a product. For example, e - (x * y) becomes e +
                 // (x * y * -1).
@@ -1455,7 +1455,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // handle negation of terms as special case to minimize overhead
             Term castedAsTerm;
-            if ((castedAsTerm = (expression2 as Term)) != null)
+            if ((castedAsTerm = (expression2 as Term)) is not null)
             {
                 // A term is negated through the double-by-Term operator. For example, e - 3x
                 // becomes e + (-3x).
@@ -1503,7 +1503,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
@@ -1536,7 +1536,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
@@ -1561,7 +1561,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
@@ -1615,7 +1615,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             #region operator validation
 
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }

@@ -125,5 +125,24 @@ namespace TELVOTOR.Modeling.Optimization
         }
 
         #endregion
+
+        #region Explicit Interface Methods
+
+        bool IVariableCollection.IsVariableForIndexInstanciated(params object[] index)
+        {
+            return this._internalVariableCollection.IsVariableForIndexInstanciated(index);
+        }
+
+        object[] IInternalVariableCollection.GetIndexFromVariableName(string memberVariableName)
+        {
+            return ((IInternalVariableCollection)this._internalVariableCollection).GetIndexFromVariableName(memberVariableName);
+        }
+
+        string IInternalVariableCollection.GetLongNameFromShortName(string name)
+        {
+            return ((IInternalVariableCollection)this._internalVariableCollection).GetLongNameFromShortName(name);
+        }
+
+        #endregion
     }
 }

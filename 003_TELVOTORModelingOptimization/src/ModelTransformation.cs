@@ -436,7 +436,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <returns>The created <see cref="Variable"/>.</returns>
         private Variable AddHelperVariable(double lowerbound = 0, double upperbound = double.PositiveInfinity, VariableType type = VariableType.Continuous)
         {
-            var variable = new Variable(lowerBound: lowerbound, upperBound: upperbound, type: type);
+            var variable = new Variable(lowerbound: lowerbound, upperbound: upperbound, type: type);
 
             // A helper is added to the model and tracked for removal only when its generated name
             // is not already present.
@@ -702,7 +702,7 @@ namespace TELVOTOR.Modeling.Optimization
             var newExpression = this.Visit(expression);
             // Reference equality marks "no change". Only a rewritten expression is recorded for
             // restore, and a constraint already recorded is overwritten and logged.
-            if (expression == newExpression)
+            if (ReferenceEquals(expression, newExpression))
             {
                 return;
             }
@@ -728,7 +728,7 @@ namespace TELVOTOR.Modeling.Optimization
             {
                 var objectiveExpression = objective.Expression;
                 var newExpression = this.Visit(objectiveExpression);
-                if (objectiveExpression == newExpression)
+                if (ReferenceEquals(objectiveExpression, newExpression))
                 {
                     continue;
                 }
@@ -1202,7 +1202,7 @@ namespace TELVOTOR.Modeling.Optimization
             foreach (var expression in subExpreesions)
             {
                 var newExpression = this.Visit(expression);
-                if (expression == newExpression)
+                if (ReferenceEquals(expression, newExpression))
                 {
                     unchangedExpressions.Add((newExpression));
                 }

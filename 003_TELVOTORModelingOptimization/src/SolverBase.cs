@@ -808,7 +808,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             // int.MaxValue asks the adapter for the whole hierarchy in one solve.
             Solution solution = this.BuildConfigureAndSolveOnAdapter(int.MaxValue, variableValues, isResolve);
-            if (solution.Status != ModelStatus.Unknown)
+            if (solution.ModelStatus != ModelStatus.Unknown)
             {
                 foreach (var prioLevel in _model.ObjectiveStagesOrdered)
                 {
@@ -1202,7 +1202,7 @@ namespace TELVOTOR.Modeling.Optimization
                     intermediateSolution.DualVariableValues,
                     intermediateSolution.ObjectiveValues,
                     intermediateSolution.ConflictingSet,
-                    NumberOfExploredNodes: totalNodeCount);
+                    numberOfExploredNodes: totalNodeCount);
                 replacementSolution.MergedObjectiveNamesByPrioLevel = intermediateSolution.MergedObjectiveNamesByPrioLevel;
                 replacementSolution.BestBoundByPriority = bestBoundByPrioLevel;
                 intermediateSolution = replacementSolution;
@@ -1216,7 +1216,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             // Objective values are computed again only for solutions that have values, a known
             // status and an existing dictionary.
-            if (intermediateSolution.VariableValues == null || intermediateSolution.Status == ModelStatus.Unknown || intermediateSolution.ObjectiveValues == null)
+            if (intermediateSolution.VariableValues == null || intermediateSolution.ModelStatus == ModelStatus.Unknown || intermediateSolution.ObjectiveValues == null)
             {
                 // nothing to do for those solutions...
                 return;

@@ -200,12 +200,12 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
             }
             else if (timesIn.Count > 0)
             {
-                ret = timesIn.ElementAt(0);
+                ret = (Expression)timesIn.ElementAt(0);
                 timesIn.Remove(timesIn.ElementAt(0));
             }
             else if (plusIn.Count > 0)
             {
-                ret = plusIn.ElementAt(0);
+                ret = (Expression)plusIn.ElementAt(0);
                 plusIn.Remove(plusIn.ElementAt(0));
             }
             

@@ -18,7 +18,7 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         public Abs(Expression expression, double? bigM = null)
             : base(new List<Expression> { expression }, 1, 1)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }

@@ -19,7 +19,7 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         public Floor(Expression expression, double? bigM = null)
             : base(new List<Expression> { expression }, 1, 1)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }

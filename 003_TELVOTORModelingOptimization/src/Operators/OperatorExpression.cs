@@ -31,7 +31,7 @@ namespace TELVOTOR.Modeling.Optimization.Operators
             // An existing IList is kept as is, without copying, so a caller that changes its list
             // also changes this operator.
             IList<Expression> expressionList = expressions as IList<Expression> ?? expressions.ToList();
-            if (expressionList.Any(e => e == null))
+            if (expressionList.Any(e => e is null))
             {
                 throw new ArgumentException("No expression must be null!", "expressions");
             }

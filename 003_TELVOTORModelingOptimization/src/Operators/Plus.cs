@@ -49,12 +49,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         {
             // The list is built and passed to the chained constructor before this body runs, so
             // null terms reach the base class before these checks.
-            if (term1 == null)
+            if (term1 is null)
             {
                 throw new ArgumentNullException("term1");
             }
 
-            if (term2 == null)
+            if (term2 is null)
             {
                 throw new ArgumentNullException("term2");
             }
@@ -102,12 +102,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Plus operator +(Plus plus, Expression expression)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
 
-            if (plus == null)
+            if (plus is null)
             {
                 throw new ArgumentNullException("plus");
             }
@@ -143,7 +143,7 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Plus operator +(Plus plus, double constant)
         {
-            if (plus == null)
+            if (plus is null)
             {
                 throw new ArgumentNullException("plus");
             }
@@ -172,7 +172,7 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Plus operator +(double constant, Plus plus)
         {
-            if (plus == null)
+            if (plus is null)
             {
                 throw new ArgumentNullException("plus");
             }
@@ -201,12 +201,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Plus operator +(Expression expression, Plus plus)
         {
-            if (expression == null)
+            if (expression is null)
             {
                 throw new ArgumentNullException("expression");
             }
 
-            if (plus == null)
+            if (plus is null)
             {
                 throw new ArgumentNullException("plus");
             }
@@ -235,12 +235,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Plus operator +(Plus plus, Term term)
         {
-            if (plus == null)
+            if (plus is null)
             {
                 throw new ArgumentNullException("plus");
             }
             
-            if (term == null)
+            if (term is null)
             {
                 throw new ArgumentNullException("term");
             }
@@ -269,12 +269,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Plus operator +(Term term, Plus plus)
         {
-            if (term == null)
+            if (term is null)
             {
                 throw new ArgumentNullException("term");
             }
 
-            if (plus == null)
+            if (plus is null)
             {
                 throw new ArgumentNullException("plus");
             }
@@ -302,12 +302,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Plus operator +(Plus plus1, Plus plus2)
         {
-            if (plus1 == null)
+            if (plus1 is null)
             {
                 throw new ArgumentNullException("plus1");
             }
 
-            if (plus2 == null)
+            if (plus2 is null)
             {
                 throw new ArgumentNullException("plus2");
             }

@@ -85,12 +85,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Times operator *(Times times1, Times times2)
         {
-            if (times1 == null)
+            if (times1 is null)
             {
                 throw new ArgumentNullException("times1");
             }
 
-            if (times2 == null)
+            if (times2 is null)
             {
                 throw new ArgumentNullException("times2");
             }
@@ -115,12 +115,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Expression operator *(Times times, Expression expression2)
         {
-            if (times == null)
+            if (times is null)
             {
                 throw new ArgumentNullException("times");
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException("expression2");
             }
@@ -150,12 +150,12 @@ namespace TELVOTOR.Modeling.Optimization.Operators
         /// </returns>
         public static Expression operator *(Expression expression1, Times expression2)
         {
-            if (expression1 == null)
+            if (expression1 is null)
             {
                 throw new ArgumentNullException("expression1");
             }
 
-            if (expression2 == null)
+            if (expression2 is null)
             {
                 throw new ArgumentNullException("expression2");
             }
@@ -223,7 +223,7 @@ namespace TELVOTOR.Modeling.Optimization.Operators
                     }
                 }
 
-                if (varExpression == null)
+                if (varExpression is null)
                 {
                     return estimate;
                 }
@@ -269,7 +269,7 @@ namespace TELVOTOR.Modeling.Optimization.Operators
                     }
                 }
 
-                if (varExpression == null)
+                if (varExpression is null)
                 {
                     return estimate;
                 }

@@ -17,6 +17,12 @@ namespace Optimization.Configuration
         /// Emulates the option by adding a new config to the model and adding further constraints.
         /// </summary>
         [EnumMember]
-        Emulated = 1
+        Emulated = 1,
+
+        /// <summary>
+        /// No choice made: the solver's own setting applies.
+        /// </summary>
+        [EnumMember]
+        Unspecified = 2
     }
 }

@@ -1,0 +1,7 @@
+namespace TELVOTOR.Modeling.Optimization.Operators.Interfaces
+{
+    /// <summary>Marks the operator OperatorExpression.</summary>
+    public interface IOperatorExpression
+    {
+    }
+}
