@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 
+using TELVOTOR.Modeling.Optimization.Configuration;
+using TELVOTOR.Modeling.Optimization.Enums;
 using TELVOTOR.Modeling.Optimization.Solver.Highs15x;
 
 namespace TELVOTOR.Modeling.Optimization.Example
@@ -19,6 +21,9 @@ namespace TELVOTOR.Modeling.Optimization.Example
                 Console.WriteLine("Usage: example <model.lp|model.mps> [solver]   (solver: highs)");
                 return 2;
             }
+
+            // Names are kept as the file writes them, without the library's unique suffixes.
+            new ModelScope(new Configuration.Configuration { NameHandling = NameHandlingStyle.Manual });
 
             var solution = Solve(args[0], args.Length > 1 ? args[1] : "highs");
 
@@ -41,9 +46,14 @@ namespace TELVOTOR.Modeling.Optimization.Example
         public static Solution Solve(string modelFile, string solverName = "highs")
         {
             var model = ReadModel(modelFile);
-            using (var solver = CreateSolver(solverName))
+            var solver = CreateSolver(solverName);
+            try
             {
                 return solver.Solve(model);
+            }
+            finally
+            {
+                solver.Dispose();
             }
         }
 

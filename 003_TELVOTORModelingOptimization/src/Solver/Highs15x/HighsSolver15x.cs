@@ -1,5 +1,6 @@
 using TELVOTOR.Modeling.Optimization.Configuration;
 using TELVOTOR.Modeling.Optimization.Solver.Highs;
+using TELVOTOR.Modeling.Optimization.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -155,7 +156,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Highs15x
             var info = HighsSolver.getInfo();
 
             return new Solution(_model, totalWallClockTime, modelStatus, solutionStatus,
-                variableSolutionValues, variableDualValues, objectiveValues, nodeCount: info.NodeCount)
+                variableSolutionValues, variableDualValues, objectiveValues, numberOfExploredNodes: info.NodeCount)
             {
                 BestBoundByPriority = { [prioLevel] = info.DualBound },
             };
