@@ -344,7 +344,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Highs15x
             
             // One slot per term across all rows, so three rows with 2, 0 and 4 terms give six
             // entries.
-            var colIndices = new int[rowIndexToConstraint.Sum(c => c.Expression.Terms.Count())];
+            // Rows added by the model transformation are not normalized yet, and only a normalized
+            // expression lists each variable once with its full factor.
+            var rowExpressions = rowIndexToConstraint.Select(c => c.Expression.Normalize()).ToArray();
+            var colIndices = new int[rowExpressions.Sum(e => e.Terms.Count())];
             var colCoefficients = new double[colIndices.Length];
             
 
@@ -355,7 +358,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Highs15x
                 // Row start indices give where each row begins in the flat arrays; an empty row
                 // gets the same start as the next row.
                 rowStarts[index] = currentIndex;
-                foreach (var term in rowIndexToConstraint[index].Expression.Terms)
+                foreach (var term in rowExpressions[index].Terms)
                 {
                     // Throws if a constraint uses a variable not in the model's variable list.
                     var colIndex = variableToColumnIndex[term.Variable];

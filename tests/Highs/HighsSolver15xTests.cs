@@ -1,0 +1,178 @@
+namespace Tests.Highs
+{
+    using System;
+    using System.IO;
+
+    using TELVOTOR.Modeling.Optimization;
+    using TELVOTOR.Modeling.Optimization.Configuration;
+    using TELVOTOR.Modeling.Optimization.Enums;
+    using TELVOTOR.Modeling.Optimization.Example;
+    using TELVOTOR.Modeling.Optimization.Solver;
+    using TELVOTOR.Modeling.Optimization.Solver.Highs15x;
+
+    using Tests.Core;
+
+    using Xunit;
+
+    [Collection(ModelScopeCollection.Name)]
+    public class HighsSolver15xTests : IDisposable
+    {
+        private readonly ModelScope _scope;
+
+        public HighsSolver15xTests()
+        {
+            // Names are kept as typed, so values can be looked up by the names given here.
+            ModelScope.Current.Dispose();
+            this._scope = new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual });
+        }
+
+        public void Dispose()
+        {
+            this._scope.Dispose();
+        }
+
+        [Fact]
+        public void SolvesLinearModel()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 3);
+            var y = new Variable("y");
+            model.AddConstraint(x + y <= 4, "c1");
+            model.AddConstraint(x + 3 * y <= 7, "c2");
+            model.AddObjective(new Objective(3 * x + 2 * y, "obj", ObjectiveSense.Maximize));
+
+            var solution = Solve(model);
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(11, solution.GetObjectiveValue("obj").Value, 6);
+            Assert.Equal(3, solution.GetVariableValue("x").Value, 6);
+            Assert.Equal(1, solution.GetVariableValue("y").Value, 6);
+            // Only c1 and x's upper bound are tight: x's reduced cost is 3 - 2 (the dual of c1).
+            Assert.Equal(1, solution.DualVariableValues["x"], 6);
+            Assert.Equal(0, solution.DualVariableValues["y"], 6);
+        }
+
+        [Fact]
+        public void SolvesMixedIntegerModel()
+        {
+            var model = new Model();
+            var a = new Variable("a", 0, 10, VariableType.Integer);
+            var b = new Variable("b", 0, 10, VariableType.Integer);
+            model.AddConstraint(6 * a + 4 * b <= 24, "c1");
+            model.AddConstraint(a + 2 * b <= 6, "c2");
+            model.AddObjective(new Objective(5 * a + 4 * b, "obj", ObjectiveSense.Maximize));
+
+            var solution = Solve(model);
+
+            // The relaxation's optimum is 21 at a = 3, b = 1.5.
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(20, solution.GetObjectiveValue("obj").Value, 6);
+            Assert.Equal(4, solution.GetVariableValue("a").Value, 6);
+            Assert.Equal(0, solution.GetVariableValue("b").Value, 6);
+        }
+
+        [Fact]
+        public void ReportsInfeasibleModel()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 3);
+            var y = new Variable("y", 0, 3, VariableType.Integer);
+            model.AddConstraint(x + y >= 10, "c1");
+            model.AddObjective(new Objective(x + y, "obj"));
+
+            var solution = Solve(model);
+
+            Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.None, solution.Status);
+            Assert.Null(solution.VariableValues);
+        }
+
+        [Fact]
+        public void SolvesAbsMinMaxAfterLinearisation()
+        {
+            var model = new Model();
+            var x = new Variable("x", -10, 10);
+            var y = new Variable("y", 0, 10);
+            var z = new Variable("z", 0, 10);
+            model.AddConstraint(y - z >= 2, "c1");
+            model.AddConstraint(x + y >= 9, "c2");
+            model.AddConstraint(y + z >= 8, "c3");
+            // |x - 3| + max(y, z) - min(y, z): 0 + 2 at x = 3 and y - z = 2 with y >= 6.
+            model.AddObjective(new Objective(
+                Expression.Absolute(x - 3) + Expression.Maximum(new Expression[] { y, z }) - Expression.Minimum(new Expression[] { y, z }),
+                "obj"));
+
+            var solution = Solve(model);
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(2, solution.GetObjectiveValue("obj").Value, 6);
+            Assert.Equal(3, solution.GetVariableValue("x").Value, 6);
+            Assert.Equal(2, solution.GetVariableValue("y").Value - solution.GetVariableValue("z").Value, 6);
+        }
+
+        [Fact]
+        public void SolvesHierarchicalObjectivesWithQualityDegradation()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 10, VariableType.Integer);
+            var y = new Variable("y", 0, 10, VariableType.Integer);
+            model.AddConstraint(x + y >= 4, "c1");
+            // First level: 2x + 3y is at best 8; 25 % of it may be given up for the second level.
+            model.AddObjective(new Objective(2 * x + 3 * y, "cost", ObjectiveSense.Minimize, priorityLevel: 1));
+            model.AddObjective(new Objective(y, "second", ObjectiveSense.Maximize, priorityLevel: 0));
+            var solver = new HighsSolver15x();
+            solver.Configuration.PriorityLevelQualityDegradationDefinition.SetMaximumRelativeDegradationForPriorityLevel(1, 0.25);
+
+            var solution = solver.Solve(model);
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(2, solution.GetObjectiveValue("second").Value, 6);
+            Assert.Equal(10, solution.GetObjectiveValue("cost").Value, 6);
+        }
+
+        [Fact]
+        public void SolvesLpFileThroughExample()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lp");
+            File.WriteAllText(file, string.Join(
+                "\n",
+                "Maximize",
+                " profit: 3 x + 2 y + 4 z",
+                "Subject To",
+                " labour: x + y + 2 z <= 14",
+                " material: 2 x + y + z <= 16",
+                "Bounds",
+                " x <= 10",
+                " z <= 5",
+                "Generals",
+                " z",
+                "End"));
+            try
+            {
+                var solution = Program.Solve(file);
+
+                // The relaxation reaches 34.67 at z = 4.67; z integer gives 34 at x = 6, z = 4.
+                Assert.Equal(SolutionStatus.Optimal, solution.Status);
+                Assert.Equal(34, solution.GetObjectiveValue("profit").Value, 6);
+                Assert.Equal(4, solution.GetVariableValue("z").Value, 6);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        private static Solution Solve(Model model)
+        {
+            var solver = new HighsSolver15x();
+            try
+            {
+                return solver.Solve(model);
+            }
+            finally
+            {
+                solver.Dispose();
+            }
+        }
+    }
+}
