@@ -150,22 +150,22 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
             Expression newExpression = normalizedExpression;
 
             // set type of constraint
-            CMIP.enCtrType type;
+            CLP.enCtrType type;
             if (!double.IsNegativeInfinity(constraint.LowerBound) && double.IsPositiveInfinity(constraint.UpperBound))
             {
-                type = CMIP.enCtrType.ctLE;
+                type = CLP.enCtrType.CTR_LEFT;
             }
             else if (double.IsNegativeInfinity(constraint.LowerBound) && !double.IsPositiveInfinity(constraint.UpperBound))
             {
-                type = CMIP.enCtrType.ctGE;
+                type = CLP.enCtrType.CTR_RIGHT;
             }
             else if (Math.Abs(constraint.LowerBound - constraint.UpperBound) < ModelScope.Current.EPSILON)
             {
-                type = CMIP.enCtrType.ctEQ;
+                type = CLP.enCtrType.CTR_EQ;
             }
             else
             {
-                type = CMIP.enCtrType.ctRng;
+                type = CLP.enCtrType.CTR_LEFT | CLP.enCtrType.CTR_RIGHT;
             }
 
             // transfer any constant value to bounds, and set the constant value to 0
