@@ -1,0 +1,81 @@
+namespace Tests.MipCL
+{
+    using TELVOTOR.Modeling.Optimization;
+    using TELVOTOR.Modeling.Optimization.Enums;
+    using TELVOTOR.Modeling.Optimization.Solver.MipCL213;
+
+    using Xunit;
+
+    public class MipCLSolverTests
+    {
+        [Fact]
+        public void LinearModelReachesItsOptimum()
+        {
+            // max x + y, x + 2y <= 4, 3x + y <= 6, x - y >= 0.5: optimum 2.75 at (1.625, 1.125)
+            var model = new Model("mipcl_lp");
+            var x = new Variable("x");
+            var y = new Variable("y");
+            model.AddConstraint(x + 2 * y <= 4, "c1");
+            model.AddConstraint(3 * x + y <= 6, "c2");
+            model.AddConstraint(x - y >= 0.5, "c3");
+            model.AddObjective(new Objective(x + y, "obj", ObjectiveSense.Maximize));
+
+            var solution = new MipCLSolver().Solve(model);
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(2.75, solution.GetObjectiveValue(0), 6);
+            Assert.Equal(1.625, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1.125, solution.VariableValues[y.Name], 6);
+        }
+
+        [Fact]
+        public void MixedIntegerModelReachesItsOptimum()
+        {
+            // min 3x + 2y, x integer, x - y == 0.5, 2.5 <= x + y <= 10: relaxation 6.5, optimum 9 at (2, 1.5)
+            var model = new Model("mipcl_mip");
+            var x = new Variable("x", 0, 10, VariableType.Integer);
+            var y = new Variable("y");
+            model.AddConstraint(x - y == 0.5, "eq");
+            model.AddConstraint("range", 2.5, 10, x + y);
+            model.AddObjective(new Objective(3 * x + 2 * y, "obj", ObjectiveSense.Minimize));
+
+            var solution = new MipCLSolver().Solve(model);
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(9, solution.GetObjectiveValue(0), 6);
+            Assert.Equal(2, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1.5, solution.VariableValues[y.Name], 6);
+        }
+
+        [Fact]
+        public void InfeasibleModelIsReported()
+        {
+            var model = new Model("mipcl_infeasible");
+            var x = new Variable("x");
+            var y = new Variable("y");
+            model.AddConstraint(x + y <= 1, "upper");
+            model.AddConstraint(x + y >= 2, "lower");
+            model.AddObjective(new Objective(x + y, "obj", ObjectiveSense.Minimize));
+
+            var solution = new MipCLSolver().Solve(model);
+
+            Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
+        }
+
+        [Fact]
+        public void IntegerInfeasibleModelWithFeasibleRelaxationIsReported()
+        {
+            // 2x == 1 holds for x = 0.5 only, which the integer x cannot take.
+            var model = new Model("mipcl_int_infeasible");
+            var x = new Variable("x", 0, 10, VariableType.Integer);
+            model.AddConstraint(2 * x == 1, "half");
+            model.AddObjective(new Objective(x + 0, "obj", ObjectiveSense.Minimize));
+
+            var solution = new MipCLSolver().Solve(model);
+
+            Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
+        }
+    }
+}
