@@ -73,10 +73,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
                 notConstraintReplacement: NotConstraintReplacement.ReplaceWithDefaultMethod,
                 orConstraintReplacement: OrConstraintReplacement.ReplaceWithDefaultMethod,
                 implicationConstraintReplacement: ImplicationConstraintReplacement.ReplaceWithDefaultMethod,
-                sosOneHandling: global::Optimization.Configuration.SOSHandling.Emulated,
-                sosTwoHandling: global::Optimization.Configuration.SOSHandling.Emulated,
-                sosNHandling: global::Optimization.Configuration.SOSHandling.Emulated,
-                triviallyFeasibleConstraintHandling: TriviallyFeasibleConstraintHandling.Native)
+                sos1Handling: global::Optimization.Configuration.SOSHandling.Emulated,
+                sos2Handling: global::Optimization.Configuration.SOSHandling.Emulated,
+                sos3Handling: global::Optimization.Configuration.SOSHandling.Emulated,
+                trivialConstraintHandling: TriviallyFeasibleConstraintHandling.Native)
         {
             this.WriteLogLine = s => Console.WriteLine(s);
         }
@@ -528,7 +528,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
                 double objValMipCl,
                 int prioLevel)
         {
-            var solution = new Solution(this._model, overallWallTime, modelStatus, solutionStatus, varValues, varOrigValues: null, objValues: objValues, busyAbortTimes: null, busyCount: 0);
+            var solution = new Solution(this._model, overallWallTime, modelStatus, solutionStatus, varValues, objectiveValues: objValues);
             solution.BestBoundByPriority[prioLevel] = bestBound;
 
             // print some informative messages
