@@ -2,6 +2,7 @@ namespace Tests.MipCL
 {
     using TELVOTOR.Modeling.Optimization;
     using TELVOTOR.Modeling.Optimization.Enums;
+    using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.MipCL213;
 
     using Xunit;

@@ -3,7 +3,9 @@
  * MipCL 2.1.3 (Solver/MipCL213/WrapperCsharp). It exports the entry points a solve through
  * MipCLSolver goes through, plus the callback registration the wrapper's P/Invoke class makes at
  * type initialisation, and solves the model with GLPK (glp_simplex, then glp_intopt when there are
- * integer columns).
+ * integer columns). GLPK keeps its memory per thread, while the wrapper may build, solve and
+ * delete a model on different threads, so the model is kept here and handed to GLPK within one
+ * call to optimize.
  */
 #define _GNU_SOURCE
 #include <glpk.h>
@@ -41,7 +43,11 @@ static swig_exception_arg_cb exception_arg_callbacks[3];
 static swig_string_cb string_callback;
 
 typedef struct {
-    glp_prob *lp;
+    char *name;
+    int sense_max;
+    int m, n;
+    int *col_kind, *col_type, *row_type;
+    double *col_obj, *col_lb, *col_ub, *row_lb, *row_ub, *x;
     int *ia, *ja;
     double *ar;
     int nz, cap;
@@ -91,10 +97,7 @@ static int log_hook(void *info, const char *s)
 EXPORT void *CSharp_new_CMIP__SWIG_1(const char *name)
 {
     standin_mip *p = calloc(1, sizeof *p);
-    p->lp = glp_create_prob();
-    if (name != NULL) {
-        glp_set_prob_name(p->lp, name);
-    }
+    p->name = name != NULL ? strdup(name) : NULL;
     p->branch_rule = p->round_type = p->lp_method = p->pricing_rule = p->sep_rule = -1;
     return p;
 }
@@ -109,7 +112,16 @@ EXPORT void CSharp_delete_CMIP(standin_mip *p)
     if (p == NULL) {
         return;
     }
-    glp_delete_prob(p->lp);
+    free(p->name);
+    free(p->col_kind);
+    free(p->col_type);
+    free(p->row_type);
+    free(p->col_obj);
+    free(p->col_lb);
+    free(p->col_ub);
+    free(p->row_lb);
+    free(p->row_ub);
+    free(p->x);
     if (p->log != NULL) {
         fclose(p->log);
     }
@@ -152,21 +164,39 @@ EXPORT void CSharp_CLP_openLogStream__SWIG_0(standin_mip *p, const char *name)
 
 EXPORT void CSharp_CLP_setObjSense(standin_mip *p, unsigned int sense)
 {
-    glp_set_obj_dir(p->lp, sense ? GLP_MAX : GLP_MIN);
+    p->sense_max = sense != 0;
 }
 
 EXPORT void CSharp_CLP_setProblemName(standin_mip *p, const char *name)
 {
-    glp_set_prob_name(p->lp, name);
+    free(p->name);
+    p->name = name != NULL ? strdup(name) : NULL;
 }
 
 EXPORT void CSharp_CMIP_openMatrix__SWIG_5(standin_mip *p, int m, int n, int nz)
 {
-    if (m > 0) {
-        glp_add_rows(p->lp, m);
+    int i, j;
+    p->m = m > 0 ? m : 0;
+    p->n = n > 0 ? n : 0;
+    /* Like GLPK's arrays these are indexed from 1; columns start continuous and non-negative,
+     * rows free. */
+    p->col_kind = realloc(p->col_kind, (p->n + 1) * sizeof *p->col_kind);
+    p->col_type = realloc(p->col_type, (p->n + 1) * sizeof *p->col_type);
+    p->col_obj = realloc(p->col_obj, (p->n + 1) * sizeof *p->col_obj);
+    p->col_lb = realloc(p->col_lb, (p->n + 1) * sizeof *p->col_lb);
+    p->col_ub = realloc(p->col_ub, (p->n + 1) * sizeof *p->col_ub);
+    p->x = realloc(p->x, (p->n + 1) * sizeof *p->x);
+    p->row_type = realloc(p->row_type, (p->m + 1) * sizeof *p->row_type);
+    p->row_lb = realloc(p->row_lb, (p->m + 1) * sizeof *p->row_lb);
+    p->row_ub = realloc(p->row_ub, (p->m + 1) * sizeof *p->row_ub);
+    for (j = 1; j <= p->n; j++) {
+        p->col_kind[j] = GLP_CV;
+        p->col_type[j] = GLP_LO;
+        p->col_obj[j] = p->col_lb[j] = p->col_ub[j] = p->x[j] = 0.0;
     }
-    if (n > 0) {
-        glp_add_cols(p->lp, n);
+    for (i = 1; i <= p->m; i++) {
+        p->row_type[i] = GLP_FR;
+        p->row_lb[i] = p->row_ub[i] = 0.0;
     }
     p->cap = nz > 0 ? nz : 16;
     p->nz = 0;
@@ -197,9 +227,11 @@ EXPORT int CSharp_CLP_addVar(standin_mip *p, int hd, unsigned int type, double c
         l = l > 0.0 ? l : 0.0;
         u = u < 1.0 ? u : 1.0;
     }
-    glp_set_col_kind(p->lp, j, (type & (VAR_INT | VAR_BIN)) ? GLP_IV : GLP_CV);
-    glp_set_obj_coef(p->lp, j, cost);
-    glp_set_col_bnds(p->lp, j, bound_type(l, u), l, u);
+    p->col_kind[j] = (type & (VAR_INT | VAR_BIN)) ? GLP_IV : GLP_CV;
+    p->col_obj[j] = cost;
+    p->col_type[j] = bound_type(l, u);
+    p->col_lb[j] = l;
+    p->col_ub[j] = u;
     return hd;
 }
 
@@ -210,7 +242,8 @@ EXPORT int CSharp_CLP_addCtr(standin_mip *p, int hd, unsigned int type, double l
     int i = hd + 1;
     if (type & CTR_EQ) {
         double b = lhs > -STANDIN_VAR_INF ? lhs : rhs;
-        glp_set_row_bnds(p->lp, i, GLP_FX, b, b);
+        p->row_type[i] = GLP_FX;
+        p->row_lb[i] = p->row_ub[i] = b;
         return hd;
     }
     if (type & (CTR_LEFT | CTR_RIGHT)) {
@@ -221,7 +254,9 @@ EXPORT int CSharp_CLP_addCtr(standin_mip *p, int hd, unsigned int type, double l
             rhs = STANDIN_VAR_INF;
         }
     }
-    glp_set_row_bnds(p->lp, i, bound_type(lhs, rhs), lhs, rhs);
+    p->row_type[i] = bound_type(lhs, rhs);
+    p->row_lb[i] = lhs;
+    p->row_ub[i] = rhs;
     return hd;
 }
 
@@ -242,9 +277,10 @@ EXPORT void CSharp_CLP_addEntry(standin_mip *p, double val, int i, int j)
     p->ar[p->nz] = val;
 }
 
+/* The matrix is complete; it goes to GLPK when optimize runs. */
 EXPORT void CSharp_CMIP_closeMatrix(standin_mip *p)
 {
-    glp_load_matrix(p->lp, p->nz, p->ia, p->ja, p->ar);
+    (void)p;
 }
 
 EXPORT void CSharp_CMIP_setBranchingRule(standin_mip *p, int rule)
@@ -274,18 +310,44 @@ EXPORT void CSharp_CLP_setLpSepRule(standin_mip *p, int rule)
     p->sep_rule = rule;
 }
 
+static glp_prob *build(standin_mip *p)
+{
+    int i, j;
+    glp_prob *lp = glp_create_prob();
+    glp_set_prob_name(lp, p->name);
+    glp_set_obj_dir(lp, p->sense_max ? GLP_MAX : GLP_MIN);
+    if (p->m > 0) {
+        glp_add_rows(lp, p->m);
+    }
+    if (p->n > 0) {
+        glp_add_cols(lp, p->n);
+    }
+    for (i = 1; i <= p->m; i++) {
+        glp_set_row_bnds(lp, i, p->row_type[i], p->row_lb[i], p->row_ub[i]);
+    }
+    for (j = 1; j <= p->n; j++) {
+        glp_set_col_kind(lp, j, p->col_kind[j]);
+        glp_set_obj_coef(lp, j, p->col_obj[j]);
+        glp_set_col_bnds(lp, j, p->col_type[j], p->col_lb[j], p->col_ub[j]);
+    }
+    glp_load_matrix(lp, p->nz, p->ia, p->ja, p->ar);
+    return lp;
+}
+
 static void solve(standin_mip *p, long long time_limit, double gap)
 {
     glp_smcp smcp;
     glp_iocp iocp;
-    int ret, status, msg_lev;
+    glp_prob *lp;
+    int j, ret, status, msg_lev;
     int tm_lim = time_limit > 0 && time_limit < INT_MAX / 1000 ? (int)(time_limit * 1000) : INT_MAX;
     clock_t start = clock();
 
     p->solved = p->has_solution = p->lp_infeasible = p->lp_unbounded = p->infeasible = 0;
-    p->is_mip = glp_get_num_int(p->lp) > 0;
     msg_lev = p->log != NULL && !p->silent ? GLP_MSG_ON : GLP_MSG_OFF;
     glp_term_hook(log_hook, p);
+    lp = build(p);
+    p->is_mip = glp_get_num_int(lp) > 0;
 
     glp_init_smcp(&smcp);
     smcp.msg_lev = p->lp_info ? msg_lev : GLP_MSG_OFF;
@@ -298,52 +360,57 @@ static void solve(standin_mip *p, long long time_limit, double gap)
     if (p->pricing_rule >= 0) {
         smcp.pricing = p->pricing_rule == PRC_STEEPEST_EDGE ? GLP_PT_PSE : GLP_PT_STD;
     }
-    ret = glp_simplex(p->lp, &smcp);
+    ret = glp_simplex(lp, &smcp);
     if (ret == GLP_EBOUND) {
         /* A column or row whose lower bound exceeds its upper bound. */
         p->solved = p->lp_infeasible = 1;
     } else if (ret == 0) {
-        status = glp_get_status(p->lp);
+        status = glp_get_status(lp);
         if (status == GLP_OPT) {
             p->solved = 1;
-            p->obj = p->bound = glp_get_obj_val(p->lp);
+            p->obj = p->bound = glp_get_obj_val(lp);
             p->has_solution = !p->is_mip;
+            for (j = 1; j <= p->n; j++) {
+                p->x[j] = glp_get_col_prim(lp, j);
+            }
         } else if (status == GLP_NOFEAS) {
             p->solved = p->lp_infeasible = 1;
         } else if (status == GLP_UNBND) {
             p->solved = p->lp_unbounded = 1;
         }
     }
-    if (!p->is_mip || !p->solved || p->lp_infeasible || p->lp_unbounded) {
-        glp_term_hook(NULL, NULL);
-        return;
-    }
 
-    /* The relaxation's optimum stays the bound unless the search proves optimality. */
-    glp_init_iocp(&iocp);
-    iocp.msg_lev = p->mip_tree_info || p->mip_cut_info ? msg_lev : GLP_MSG_OFF;
-    if (tm_lim != INT_MAX) {
-        int used = (int)((clock() - start) * 1000 / CLOCKS_PER_SEC);
-        iocp.tm_lim = tm_lim > used ? tm_lim - used : 1;
-    }
-    if (gap > 0.0) {
-        iocp.mip_gap = gap;
-    }
-    if (p->branch_rule >= 0) {
-        iocp.br_tech = p->branch_rule == STRONG_BR ? GLP_BR_PCH : GLP_BR_DTH;
-    }
-    ret = glp_intopt(p->lp, &iocp);
-    status = glp_mip_status(p->lp);
-    p->solved = ret == 0 || ret == GLP_EMIPGAP;
-    if (status == GLP_OPT || status == GLP_FEAS) {
-        p->has_solution = 1;
-        p->obj = glp_mip_obj_val(p->lp);
-        if (ret == 0 && status == GLP_OPT) {
-            p->bound = p->obj;
+    if (p->is_mip && p->solved && !p->lp_infeasible && !p->lp_unbounded) {
+        /* The relaxation's optimum stays the bound unless the search proves optimality. */
+        glp_init_iocp(&iocp);
+        iocp.msg_lev = p->mip_tree_info || p->mip_cut_info ? msg_lev : GLP_MSG_OFF;
+        if (tm_lim != INT_MAX) {
+            int used = (int)((clock() - start) * 1000 / CLOCKS_PER_SEC);
+            iocp.tm_lim = tm_lim > used ? tm_lim - used : 1;
         }
-    } else if (status == GLP_NOFEAS) {
-        p->infeasible = 1;
+        if (gap > 0.0) {
+            iocp.mip_gap = gap;
+        }
+        if (p->branch_rule >= 0) {
+            iocp.br_tech = p->branch_rule == STRONG_BR ? GLP_BR_PCH : GLP_BR_DTH;
+        }
+        ret = glp_intopt(lp, &iocp);
+        status = glp_mip_status(lp);
+        p->solved = ret == 0 || ret == GLP_EMIPGAP;
+        if (status == GLP_OPT || status == GLP_FEAS) {
+            p->has_solution = 1;
+            p->obj = glp_mip_obj_val(lp);
+            if (ret == 0 && status == GLP_OPT) {
+                p->bound = p->obj;
+            }
+            for (j = 1; j <= p->n; j++) {
+                p->x[j] = glp_mip_col_val(lp, j);
+            }
+        } else if (status == GLP_NOFEAS) {
+            p->infeasible = 1;
+        }
     }
+    glp_delete_prob(lp);
     glp_term_hook(NULL, NULL);
 }
 
@@ -362,14 +429,14 @@ EXPORT void CSharp_CMIP_printSolution__SWIG_0(standin_mip *p, const char *file_n
 {
     locale_t c_locale, previous;
     FILE *f = fopen(file_name, "w");
-    int j, n = glp_get_num_cols(p->lp);
+    int j;
     if (f == NULL) {
         return;
     }
     c_locale = newlocale(LC_NUMERIC_MASK, "C", (locale_t)0);
     previous = uselocale(c_locale);
-    for (j = 1; p->has_solution && j <= n; j++) {
-        fprintf(f, "x(%d)=%.10f\n", j - 1, p->is_mip ? glp_mip_col_val(p->lp, j) : glp_get_col_prim(p->lp, j));
+    for (j = 1; p->has_solution && j <= p->n; j++) {
+        fprintf(f, "x(%d)=%.10f\n", j - 1, p->x[j]);
     }
     uselocale(previous);
     freelocale(c_locale);
