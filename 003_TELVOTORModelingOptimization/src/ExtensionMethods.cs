@@ -33,6 +33,11 @@ namespace TELVOTOR.Modeling.Optimization
             return Math.Abs(value - compareValue) < ModelScope.Current.EPSILON || (optionalCompareValues != null && optionalCompareValues.Any(v => Math.Abs(value - v) < ModelScope.Current.EPSILON));
         }
 
+        public static bool IsInteger(this double value, double epsilon)
+        {
+            return Math.Abs(value - Math.Round(value)) <= epsilon;
+        }
+
         public static bool IsInRange(this double value, double minValue, double maxValue)
         {
             // Both ends are widened by EPSILON, so with EPSILON 1e-6 the value 1.0000005 still

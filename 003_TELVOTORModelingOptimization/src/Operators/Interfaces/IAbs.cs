@@ -1,7 +1,7 @@
 namespace TELVOTOR.Modeling.Optimization.Operators.Interfaces
 {
     /// <summary>The operator Abs, replaced by a representing variable in the model transformation.</summary>
-    public interface IAbs
+    public interface IAbs : IOperatorExpression
     {
         double BigM { get; }
 

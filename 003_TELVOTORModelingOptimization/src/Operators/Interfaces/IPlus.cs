@@ -1,10 +1,7 @@
 namespace TELVOTOR.Modeling.Optimization.Operators.Interfaces
 {
-    using System.Collections.ObjectModel;
-
     /// <summary>The operator Plus over its operand expressions.</summary>
-    public interface IPlus
+    public interface IPlus : IOperatorExpression
     {
-        ReadOnlyCollection<Expression> Expressions { get; }
     }
 }

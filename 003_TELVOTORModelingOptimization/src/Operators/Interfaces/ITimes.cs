@@ -1,10 +1,7 @@
 namespace TELVOTOR.Modeling.Optimization.Operators.Interfaces
 {
-    using System.Collections.ObjectModel;
-
     /// <summary>The operator Times over its operand expressions.</summary>
-    public interface ITimes
+    public interface ITimes : IOperatorExpression
     {
-        ReadOnlyCollection<Expression> Expressions { get; }
     }
 }

@@ -193,6 +193,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Z3
         }
 
         /// <summary>
+        /// Asks the running check, if any, to stop.
+        /// </summary>
+        public override void Abort()
+        {
+            this.context.Interrupt();
+        }
+
+        /// <summary>
         /// The clear last model.
         /// </summary>
         public override void ClearLastModel()
