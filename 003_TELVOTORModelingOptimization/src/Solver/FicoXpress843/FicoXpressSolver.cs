@@ -25,6 +25,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FicoXpress843
 
         private Dictionary<int, Constraint> _constraintRowToConstraint;
 
+        private List<XPRBctr> _constraintsInXpress;
+
         private IExpressionVisitor<global::BCL.XPRBexpr> _expressionVisitor;
 
         /// <summary>
@@ -199,6 +201,106 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FicoXpress843
         /// <param name="name">The name.</param>
         protected override void RemoveConstraint(string name)
         {
+        }
+
+        /// <summary>
+        /// Creates a new Xpress problem and builds the model of the given priority level in it.
+        /// </summary>
+        /// <param name="prioLevel">The prio level to build.</param>
+        protected override void BuildSolverModelAdapterSpecific(int prioLevel = 0)
+        {
+            this._xprbProb?.Dispose();
+            this._xprbProb = new XPRBprob(this._model.Name);
+            this._variablesInXpress = new Dictionary<string, XPRBvar>();
+            this.BuildXpressModel(prioLevel);
+        }
+
+        /// <summary>
+        /// Optimizes the built problem as MIP or LP and reads status, objective and values into a solution.
+        /// </summary>
+        /// <param name="prioLevel">The prio level.</param>
+        /// <param name="variableValues">The starting values.</param>
+        /// <returns>The <see cref="Solution"/>.</returns>
+        protected override Solution SolveAdapterSpecific(int prioLevel = 0, IDictionary<Variable, double> variableValues = null)
+        {
+            var start = DateTime.Now;
+            var isMip = this._model.Variables.Any(v => v.Type != VariableType.Continuous);
+
+            ModelStatus modelStatus;
+            SolutionStatus solutionStatus;
+            if (isMip)
+            {
+                this.SetStartingValues(variableValues);
+                this._xprbProb.mipOptimize();
+                switch (this._xprbProb.getMIPStat())
+                {
+                    case XPRB.MIP_OPTIMAL:
+                        modelStatus = ModelStatus.Feasible;
+                        solutionStatus = SolutionStatus.Optimal;
+                        break;
+                    case XPRB.MIP_SOLUTION:
+                        modelStatus = ModelStatus.Feasible;
+                        solutionStatus = SolutionStatus.Feasible;
+                        break;
+                    case XPRB.MIP_INFEAS:
+                        modelStatus = ModelStatus.Infeasible;
+                        solutionStatus = SolutionStatus.NoSolutionValues;
+                        break;
+                    default:
+                        modelStatus = ModelStatus.Unknown;
+                        solutionStatus = SolutionStatus.NoSolutionValues;
+                        break;
+                }
+            }
+            else
+            {
+                this._xprbProb.lpOptimize();
+                switch (this._xprbProb.getLPStat())
+                {
+                    case XPRB.LP_OPTIMAL:
+                        modelStatus = ModelStatus.Feasible;
+                        solutionStatus = SolutionStatus.Optimal;
+                        break;
+                    case XPRB.LP_INFEAS:
+                        modelStatus = ModelStatus.Infeasible;
+                        solutionStatus = SolutionStatus.NoSolutionValues;
+                        break;
+                    case XPRB.LP_UNBOUNDED:
+                        modelStatus = ModelStatus.Unbounded;
+                        solutionStatus = SolutionStatus.NoSolutionValues;
+                        break;
+                    default:
+                        modelStatus = ModelStatus.Unknown;
+                        solutionStatus = SolutionStatus.NoSolutionValues;
+                        break;
+                }
+            }
+
+            Dictionary<string, double> variableSolutions = null;
+            Dictionary<string, double> objectiveValues = null;
+            Dictionary<string, double> dualSolutions = null;
+            if (solutionStatus != SolutionStatus.NoSolutionValues)
+            {
+                variableSolutions = this._variablesInXpress.ToDictionary(v => v.Key, v => v.Value.getSol());
+                objectiveValues = new Dictionary<string, double>
+                {
+                    { this.GetMergedObjectiveForPriorityLevel(prioLevel, true).Name, this._xprbProb.getObjVal() }
+                };
+
+                // Duals exist for LPs only; both rows of a ranged constraint add up to its dual.
+                if (!isMip && this.Configuration.CalculateDuals)
+                {
+                    dualSolutions = new Dictionary<string, double>();
+                    foreach (var row in this._constraintsInXpress)
+                    {
+                        var name = this.GetConstraintByRow(row).Name;
+                        dualSolutions.TryGetValue(name, out var dual);
+                        dualSolutions[name] = dual + row.getDual();
+                    }
+                }
+            }
+
+            return new Solution(this._model, DateTime.Now - start, modelStatus, solutionStatus, variableSolutions, dualSolutions, objectiveValues);
         }
 
         /// <summary>
@@ -723,6 +825,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FicoXpress843
             // rows of a two-sided constraint map back to the same Constraint, and a duplicate row
             // number makes ToDictionary throw.
             _constraintRowToConstraint = constraintToConstraintRow.ToDictionary(xpOpt => xpOpt.Item1.getRowNum(), xprOpt => xprOpt.Item2);
+            _constraintsInXpress = constraintToConstraintRow.Select(xpOpt => xpOpt.Item1).ToList();
         }
 
         private Constraint GetConstraintByRow(XPRBctr c)

@@ -158,6 +158,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FrontLineXpressSDK2016
         }
 
         /// <summary>
+        /// Not supported by <see cref="FrontLineXpressSolver"/>: a running optimization cannot be stopped.
+        /// </summary>
+        public override void Abort()
+        {
+            throw new NotSupportedException("Xpress currently cannot be aborted");
+        }
+
+        /// <summary>
         /// Clears the <see cref="VariableToIndex"/> dictionary and the <see cref="IndexToVariable"/> dictionary.
         /// </summary>
         public override void ClearLastModel()
