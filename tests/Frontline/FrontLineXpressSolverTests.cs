@@ -1,0 +1,77 @@
+using TELVOTOR.Modeling.Optimization;
+using TELVOTOR.Modeling.Optimization.Enums;
+using TELVOTOR.Modeling.Optimization.Solver.FrontLineXpressSDK2016;
+using Xunit;
+
+namespace Tests.Frontline
+{
+    public class FrontLineXpressSolverTests
+    {
+        [Fact]
+        public void LinearModelReachesItsOptimum()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 3);
+            var y = new Variable("y");
+            model.AddVariables(new[] { x, y });
+            model.AddConstraint(x + 3 * y <= 6, "c1");
+            // The constant moves to the bounds: x + y + 1 == 5 is the row x + y == 4.
+            model.AddConstraint(x + y + 1 == 5, "c2");
+            model.AddObjective(new Objective(3 * x + 2 * y, "profit", ObjectiveSense.Maximize));
+
+            using (var solver = new FrontLineXpressSolver())
+            {
+                var solution = solver.Solve(model);
+
+                Assert.Equal(SolutionStatus.Optimal, solution.Status);
+                Assert.Equal(3, solution.VariableValues["x"], 6);
+                Assert.Equal(1, solution.VariableValues["y"], 6);
+                Assert.Equal(11, solution.ObjectiveValues["profit"], 6);
+            }
+        }
+
+        [Fact]
+        public void MixedIntegerModelReachesItsOptimum()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 10, VariableType.Integer);
+            var y = new Variable("y", 0, 10, VariableType.Integer);
+            model.AddVariables(new[] { x, y });
+            model.AddConstraint(6 * x + 4 * y <= 24, "c1");
+            model.AddConstraint(x + 2 * y <= 6, "c2");
+            model.AddObjective(new Objective(5 * x + 4 * y, "profit", ObjectiveSense.Maximize));
+
+            using (var solver = new FrontLineXpressSolver())
+            {
+                var solution = solver.Solve(model);
+
+                // The relaxation reaches 21 at (3, 1.5); the integer optimum is 20 at (4, 0).
+                Assert.Equal(SolutionStatus.Optimal, solution.Status);
+                Assert.Equal(4, solution.VariableValues["x"], 6);
+                Assert.Equal(0, solution.VariableValues["y"], 6);
+                Assert.Equal(20, solution.ObjectiveValues["profit"], 6);
+            }
+        }
+
+        [Fact]
+        public void InfeasibleModelIsReported()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 10, VariableType.Integer);
+            var y = new Variable("y", 0, 10);
+            model.AddVariables(new[] { x, y });
+            model.AddConstraint(x + y >= 8, "c1");
+            model.AddConstraint(x + y <= 5, "c2");
+            model.AddObjective(new Objective(x + y, "cost"));
+
+            using (var solver = new FrontLineXpressSolver())
+            {
+                var solution = solver.Solve(model);
+
+                Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
+                Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
+                Assert.Null(solution.VariableValues);
+            }
+        }
+    }
+}
