@@ -1,5 +1,6 @@
 using TELVOTOR.Modeling.Optimization;
 using TELVOTOR.Modeling.Optimization.Enums;
+using TELVOTOR.Modeling.Optimization.Solver;
 using TELVOTOR.Modeling.Optimization.Solver.FrontLineXpressSDK2016;
 using Xunit;
 
@@ -17,17 +18,15 @@ namespace Tests.Frontline
             model.AddConstraint(x + 3 * y <= 6, "c1");
             // The constant moves to the bounds: x + y + 1 == 5 is the row x + y == 4.
             model.AddConstraint(x + y + 1 == 5, "c2");
-            model.AddObjective(new Objective(3 * x + 2 * y, "profit", ObjectiveSense.Maximize));
+            var profit = new Objective(3 * x + 2 * y, "profit", ObjectiveSense.Maximize);
+            model.AddObjective(profit);
 
-            using (var solver = new FrontLineXpressSolver())
-            {
-                var solution = solver.Solve(model);
+            var solution = new FrontLineXpressSolver().Solve(model);
 
-                Assert.Equal(SolutionStatus.Optimal, solution.Status);
-                Assert.Equal(3, solution.VariableValues["x"], 6);
-                Assert.Equal(1, solution.VariableValues["y"], 6);
-                Assert.Equal(11, solution.ObjectiveValues["profit"], 6);
-            }
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(3, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1, solution.VariableValues[y.Name], 6);
+            Assert.Equal(11, solution.ObjectiveValues[profit.Name], 6);
         }
 
         [Fact]
@@ -39,18 +38,16 @@ namespace Tests.Frontline
             model.AddVariables(new[] { x, y });
             model.AddConstraint(6 * x + 4 * y <= 24, "c1");
             model.AddConstraint(x + 2 * y <= 6, "c2");
-            model.AddObjective(new Objective(5 * x + 4 * y, "profit", ObjectiveSense.Maximize));
+            var profit = new Objective(5 * x + 4 * y, "profit", ObjectiveSense.Maximize);
+            model.AddObjective(profit);
 
-            using (var solver = new FrontLineXpressSolver())
-            {
-                var solution = solver.Solve(model);
+            var solution = new FrontLineXpressSolver().Solve(model);
 
-                // The relaxation reaches 21 at (3, 1.5); the integer optimum is 20 at (4, 0).
-                Assert.Equal(SolutionStatus.Optimal, solution.Status);
-                Assert.Equal(4, solution.VariableValues["x"], 6);
-                Assert.Equal(0, solution.VariableValues["y"], 6);
-                Assert.Equal(20, solution.ObjectiveValues["profit"], 6);
-            }
+            // The relaxation reaches 21 at (3, 1.5); the integer optimum is 20 at (4, 0).
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(4, solution.VariableValues[x.Name], 6);
+            Assert.Equal(0, solution.VariableValues[y.Name], 6);
+            Assert.Equal(20, solution.ObjectiveValues[profit.Name], 6);
         }
 
         [Fact]
@@ -64,14 +61,11 @@ namespace Tests.Frontline
             model.AddConstraint(x + y <= 5, "c2");
             model.AddObjective(new Objective(x + y, "cost"));
 
-            using (var solver = new FrontLineXpressSolver())
-            {
-                var solution = solver.Solve(model);
+            var solution = new FrontLineXpressSolver().Solve(model);
 
-                Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
-                Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
-                Assert.Null(solution.VariableValues);
-            }
+            Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
+            Assert.Null(solution.VariableValues);
         }
     }
 }

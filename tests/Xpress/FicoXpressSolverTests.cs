@@ -1,5 +1,6 @@
 using TELVOTOR.Modeling.Optimization;
 using TELVOTOR.Modeling.Optimization.Enums;
+using TELVOTOR.Modeling.Optimization.Solver;
 using TELVOTOR.Modeling.Optimization.Solver.FicoXpress843;
 using Xunit;
 
@@ -16,17 +17,15 @@ namespace Tests.Xpress
             model.AddVariables(new[] { x, y });
             model.AddConstraint(x + 3 * y <= 6, "c1");
             model.AddConstraint(x + y == 4, "c2");
-            model.AddObjective(new Objective(3 * x + 2 * y, "profit", ObjectiveSense.Maximize));
+            var profit = new Objective(3 * x + 2 * y, "profit", ObjectiveSense.Maximize);
+            model.AddObjective(profit);
 
-            using (var solver = new FicoXpressSolver())
-            {
-                var solution = solver.Solve(model);
+            var solution = new FicoXpressSolver().Solve(model);
 
-                Assert.Equal(SolutionStatus.Optimal, solution.Status);
-                Assert.Equal(3, solution.VariableValues["x"], 6);
-                Assert.Equal(1, solution.VariableValues["y"], 6);
-                Assert.Equal(11, solution.ObjectiveValues["profit"], 6);
-            }
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(3, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1, solution.VariableValues[y.Name], 6);
+            Assert.Equal(11, solution.ObjectiveValues[profit.Name], 6);
         }
 
         [Fact]
@@ -38,18 +37,16 @@ namespace Tests.Xpress
             model.AddVariables(new[] { x, y });
             model.AddConstraint(6 * x + 4 * y <= 24, "c1");
             model.AddConstraint(x + 2 * y <= 6, "c2");
-            model.AddObjective(new Objective(5 * x + 4 * y, "profit", ObjectiveSense.Maximize));
+            var profit = new Objective(5 * x + 4 * y, "profit", ObjectiveSense.Maximize);
+            model.AddObjective(profit);
 
-            using (var solver = new FicoXpressSolver())
-            {
-                var solution = solver.Solve(model);
+            var solution = new FicoXpressSolver().Solve(model);
 
-                // The relaxation reaches 21 at (3, 1.5); the integer optimum is 20 at (4, 0).
-                Assert.Equal(SolutionStatus.Optimal, solution.Status);
-                Assert.Equal(4, solution.VariableValues["x"], 6);
-                Assert.Equal(0, solution.VariableValues["y"], 6);
-                Assert.Equal(20, solution.ObjectiveValues["profit"], 6);
-            }
+            // The relaxation reaches 21 at (3, 1.5); the integer optimum is 20 at (4, 0).
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(4, solution.VariableValues[x.Name], 6);
+            Assert.Equal(0, solution.VariableValues[y.Name], 6);
+            Assert.Equal(20, solution.ObjectiveValues[profit.Name], 6);
         }
 
         [Fact]
@@ -63,14 +60,11 @@ namespace Tests.Xpress
             model.AddConstraint(x + y <= 5, "c2");
             model.AddObjective(new Objective(x + y, "cost"));
 
-            using (var solver = new FicoXpressSolver())
-            {
-                var solution = solver.Solve(model);
+            var solution = new FicoXpressSolver().Solve(model);
 
-                Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
-                Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
-                Assert.Null(solution.VariableValues);
-            }
+            Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
+            Assert.Null(solution.VariableValues);
         }
 
         [Fact]
@@ -80,17 +74,33 @@ namespace Tests.Xpress
             var x = new Variable("x");
             var y = new Variable("y");
             model.AddVariables(new[] { x, y });
-            model.AddConstraint(new Constraint(x + y, "range", 2, 4));
-            model.AddObjective(new Objective(x + 2 * y, "cost"));
+            var range = new Constraint(x + y, "range", 2, 4);
+            model.AddConstraint(range);
+            var cost = new Objective(x + 2 * y, "cost");
+            model.AddObjective(cost);
 
-            using (var solver = new FicoXpressSolver(new FicoXpressSolverConfiguration { CalculateDuals = true }))
-            {
-                var solution = solver.Solve(model);
+            var solution = new FicoXpressSolver(new FicoXpressSolverConfiguration { CalculateDuals = true }).Solve(model);
 
-                Assert.Equal(2, solution.ObjectiveValues["cost"], 6);
-                Assert.Equal(2, solution.VariableValues["x"], 6);
-                Assert.Equal(1, solution.DualVariableValues["range"], 6);
-            }
+            Assert.Equal(2, solution.ObjectiveValues[cost.Name], 6);
+            Assert.Equal(2, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1, solution.DualVariableValues[range.Name], 6);
+        }
+
+        [Fact]
+        public void EachPriorityLevelIsSolvedOnANewlyBuiltProblem()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 10);
+            var y = new Variable("y", 0, 10, VariableType.Integer);
+            model.AddVariables(new[] { x, y });
+            model.AddConstraint(x + y <= 4, "c1");
+            model.AddObjective(new Objective(x + y, "total", ObjectiveSense.Maximize, 1));
+            model.AddObjective(new Objective(x, "first", ObjectiveSense.Minimize, 0));
+
+            var solution = new FicoXpressSolver().Solve(model);
+
+            Assert.Equal(0, solution.VariableValues[x.Name], 6);
+            Assert.Equal(4, solution.VariableValues[y.Name], 6);
         }
     }
 }
