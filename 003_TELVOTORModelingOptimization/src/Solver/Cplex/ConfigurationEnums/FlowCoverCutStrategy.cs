@@ -1,0 +1,9 @@
+namespace TELVOTOR.Modeling.Optimization.Configuration
+{
+    /// <summary>
+    /// A CPLEX setting: how flow cover cuts are generated. The solver passes the value on as an integer.
+    /// </summary>
+    public enum FlowCoverCutStrategy
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TELVOTOR.Modeling.Optimization.Configuration
+{
+    /// <summary>
+    /// A CPLEX setting: the diving strategy of the MIP search. The solver passes the value on as an integer.
+    /// </summary>
+    public enum MipDiveStrategy
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TELVOTOR.Modeling.Optimization.Configuration
+{
+    /// <summary>
+    /// A CPLEX setting: the algorithm used on sifting subproblems. The solver passes the value on as an integer.
+    /// </summary>
+    public enum SiftingSubproblemAlgorithm
+    {
+    }
+}
