@@ -68,7 +68,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
         /// <exception cref="System.ArgumentException">Thrown, if <paramref name="exp"/> is of not supported type.</exception>
         INumExpr IExpressionVisitor<INumExpr>.Visit(Expression exp)
         {
-            if (exp == null)
+            if (exp is null)
             {
                 throw new ArgumentNullException("exp");
             }
@@ -131,7 +131,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
         /// <param name="expr">The expression in the times.</param>
         private INumExpr TimesScalar(double factor, Expression expr)
         {
-            if (expr == null)
+            if (expr is null)
             {
                 throw new ArgumentNullException("expr");
             }
@@ -167,7 +167,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
         /// <exception cref="System.ArgumentNullException">Thrown, if <paramref name="constantExpression"/> is null.</exception>
         private INumExpr VisitConstant(ConstantExpression constantExpression)
         {
-            if (constantExpression == null)
+            if (constantExpression is null)
             {
                 throw new ArgumentNullException("constantExpression");
             }
@@ -237,7 +237,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
         /// <exception cref="System.ArgumentNullException">Thrown, if <paramref name="term"/> is null.</exception>
         private INumExpr VisitTerm(Term term)
         {
-            if (term == null)
+            if (term is null)
             {
                 throw new ArgumentNullException("term");
             }
