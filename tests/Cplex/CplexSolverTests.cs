@@ -83,6 +83,29 @@ namespace Tests.Cplex
         }
 
         [Fact]
+        public void LowerPriorityObjectiveIsSolvedWithinTheHigherOptimum()
+        {
+            // First max x + y (ties along x + y = 4), then min x within that optimum: x = 1, y = 3.
+            var model = new Model("levels");
+            var x = new Variable("x", 0, 3);
+            var y = new Variable("y", 0, 3);
+            model.AddVariable(x);
+            model.AddVariable(y);
+            model.AddConstraint(x + y <= 4, "c1");
+            model.AddObjective(new Objective(x + y, "first", ObjectiveSense.Maximize, 2));
+            model.AddObjective(new Objective(1 * x, "second", ObjectiveSense.Minimize, 1));
+
+            using (var solver = new CplexSolver())
+            {
+                var solution = solver.Solve(model);
+
+                Assert.Equal(4, solution.GetObjectiveValue("first").Value, 6);
+                Assert.Equal(1, solution.GetObjectiveValue("second").Value, 6);
+                Assert.Equal(3, solution.VariableValues["y"], 6);
+            }
+        }
+
+        [Fact]
         public void InfeasibleModelIsReported()
         {
             var model = new Model("infeasible");
