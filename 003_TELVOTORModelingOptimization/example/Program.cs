@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
@@ -25,14 +26,23 @@ namespace TELVOTOR.Modeling.Optimization.Example
             // Names are kept as the file writes them, without the library's unique suffixes.
             new ModelScope(new Configuration.Configuration { NameHandling = NameHandlingStyle.Manual });
 
-            var solution = Solve(args[0], args.Length > 1 ? args[1] : "highs");
+            Solution solution;
+            try
+            {
+                solution = Solve(args[0], args.Length > 1 ? args[1] : "highs");
+            }
+            catch (Exception e) when (e is ArgumentException || e is IOException)
+            {
+                Console.WriteLine(e.Message);
+                return 1;
+            }
 
             Console.WriteLine($"Status: {solution.Status} (model {solution.ModelStatus})");
-            foreach (var objective in solution.ObjectiveValues ?? Enumerable.Empty<System.Collections.Generic.KeyValuePair<string, double>>())
+            foreach (var objective in solution.ObjectiveValues ?? new Dictionary<string, double>())
             {
                 Console.WriteLine($"Objective {objective.Key}: {objective.Value}");
             }
-            foreach (var variable in solution.VariableValues ?? Enumerable.Empty<System.Collections.Generic.KeyValuePair<string, double>>())
+            foreach (var variable in (solution.VariableValues ?? new Dictionary<string, double>()).OrderBy(v => v.Key))
             {
                 Console.WriteLine($"{variable.Key} = {variable.Value}");
             }
