@@ -102,7 +102,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100 {
         }
 
         private GRBLinExpr VisitConstant(ConstantExpression constantExpression) {
-            if (constantExpression == null) {
+            if (constantExpression is null) {
                 throw new ArgumentNullException("constantExpression");
             }
 
@@ -160,7 +160,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100 {
         }
 
         private GRBLinExpr VisitTerm(Term term) {
-            if (term == null) {
+            if (term is null) {
                 throw new ArgumentNullException("term");
             }
 

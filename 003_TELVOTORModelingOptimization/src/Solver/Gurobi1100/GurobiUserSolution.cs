@@ -2,7 +2,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
 {
     using System.Collections.Generic;
 
-    using Gurobi;
+    using global::Gurobi;
 
     /// <summary>
     /// Represents a solution given by user.
