@@ -834,7 +834,7 @@ namespace Gurobi
                 copy._objectives.Clear();
                 foreach (var objective in this._objectives)
                 {
-                    var copied = objective.CopyWithout();
+                    var copied = objective.CopySettings();
                     foreach (var pair in objective.Coefficients)
                     {
                         copied.Coefficients[map[pair.Key]] = pair.Value;
@@ -1249,7 +1249,7 @@ namespace Gurobi
                 return this.Coefficients.TryGetValue(variable, out var value) ? value : 0.0;
             }
 
-            public ObjectiveData CopyWithout()
+            public ObjectiveData CopySettings()
             {
                 return new ObjectiveData
                 {

@@ -8,6 +8,7 @@ namespace Tests.Gurobi
     using TELVOTOR.Modeling.Optimization.Configuration;
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Solver;
+    using TELVOTOR.Modeling.Optimization.Solver.Gurobi;
     using TELVOTOR.Modeling.Optimization.Solver.Gurobi1100;
 
     using Xunit;
@@ -122,6 +123,17 @@ namespace Tests.Gurobi
                 Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
                 Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
             }
+        }
+
+        [Fact]
+        public void ExpiredLimitedLicenceIsNeverUsed()
+        {
+            // Forced use of the limited licence fails, and so does a vendor licence that the
+            // optimizer cannot validate: the expired limited licence does not step in for it.
+            Assert.Throws<global::Gurobi.GRBException>(
+                () => new GurobiSolver(new GurobiSolverConfiguration { LimitedLicenseUsage = LimitedLicenseUsage.Always }));
+            Assert.Throws<global::Gurobi.GRBException>(
+                () => new GurobiSolver(new GurobiSolverConfiguration { IsvName = "isv", ApplicationName = "app", IsvCode = "code", DateCode = 20991231 }));
         }
     }
 }
