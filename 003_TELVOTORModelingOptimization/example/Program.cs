@@ -5,7 +5,13 @@ using System.Linq;
 
 using TELVOTOR.Modeling.Optimization.Configuration;
 using TELVOTOR.Modeling.Optimization.Enums;
+using TELVOTOR.Modeling.Optimization.Solver.Cplex124;
+using TELVOTOR.Modeling.Optimization.Solver.FicoXpress843;
+using TELVOTOR.Modeling.Optimization.Solver.FrontLineXpressSDK2016;
+using TELVOTOR.Modeling.Optimization.Solver.Gurobi1100;
 using TELVOTOR.Modeling.Optimization.Solver.Highs15x;
+using TELVOTOR.Modeling.Optimization.Solver.MipCL213;
+using TELVOTOR.Modeling.Optimization.Solver.Z3;
 
 namespace TELVOTOR.Modeling.Optimization.Example
 {
@@ -19,7 +25,7 @@ namespace TELVOTOR.Modeling.Optimization.Example
         {
             if (args.Length < 1 || args.Length > 2)
             {
-                Console.WriteLine("Usage: example <model.lp|model.mps> [solver]   (solver: highs)");
+                Console.WriteLine("Usage: example <model.lp|model.mps> [solver]   (solver: highs, gurobi, cplex, xpress, frontline, mipcl, z3)");
                 return 2;
             }
 
@@ -100,6 +106,18 @@ namespace TELVOTOR.Modeling.Optimization.Example
             {
                 case "highs":
                     return new HighsSolver15x();
+                case "gurobi":
+                    return new GurobiSolver();
+                case "cplex":
+                    return new CplexSolver();
+                case "xpress":
+                    return new FicoXpressSolver();
+                case "frontline":
+                    return new FrontLineXpressSolver();
+                case "mipcl":
+                    return new MipCLSolver();
+                case "z3":
+                    return new Z3Solver();
                 default:
                     throw new ArgumentException($"Unknown solver: {solverName}");
             }
