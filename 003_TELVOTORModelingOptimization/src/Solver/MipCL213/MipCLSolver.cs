@@ -73,10 +73,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
                 notConstraintReplacement: NotConstraintReplacement.ReplaceWithDefaultMethod,
                 orConstraintReplacement: OrConstraintReplacement.ReplaceWithDefaultMethod,
                 implicationConstraintReplacement: ImplicationConstraintReplacement.ReplaceWithDefaultMethod,
-                sosOneHandling: global::Optimization.Configuration.SOSHandling.Emulated,
-                sosTwoHandling: global::Optimization.Configuration.SOSHandling.Emulated,
-                sosNHandling: global::Optimization.Configuration.SOSHandling.Emulated,
-                triviallyFeasibleConstraintHandling: TriviallyFeasibleConstraintHandling.Native)
+                sos1Handling: global::Optimization.Configuration.SOSHandling.Emulated,
+                sos2Handling: global::Optimization.Configuration.SOSHandling.Emulated,
+                sos3Handling: global::Optimization.Configuration.SOSHandling.Emulated,
+                trivialConstraintHandling: TriviallyFeasibleConstraintHandling.Native)
         {
             this.WriteLogLine = s => Console.WriteLine(s);
         }
@@ -150,22 +150,22 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
             Expression newExpression = normalizedExpression;
 
             // set type of constraint
-            CMIP.enCtrType type;
+            CLP.enCtrType type;
             if (!double.IsNegativeInfinity(constraint.LowerBound) && double.IsPositiveInfinity(constraint.UpperBound))
             {
-                type = CMIP.enCtrType.ctLE;
+                type = CLP.enCtrType.CTR_LEFT;
             }
             else if (double.IsNegativeInfinity(constraint.LowerBound) && !double.IsPositiveInfinity(constraint.UpperBound))
             {
-                type = CMIP.enCtrType.ctGE;
+                type = CLP.enCtrType.CTR_RIGHT;
             }
             else if (Math.Abs(constraint.LowerBound - constraint.UpperBound) < ModelScope.Current.EPSILON)
             {
-                type = CMIP.enCtrType.ctEQ;
+                type = CLP.enCtrType.CTR_EQ;
             }
             else
             {
-                type = CMIP.enCtrType.ctRng;
+                type = CLP.enCtrType.CTR_LEFT | CLP.enCtrType.CTR_RIGHT;
             }
 
             // transfer any constant value to bounds, and set the constant value to 0
@@ -528,7 +528,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
                 double objValMipCl,
                 int prioLevel)
         {
-            var solution = new Solution(this._model, overallWallTime, modelStatus, solutionStatus, varValues, varOrigValues: null, objValues: objValues, busyAbortTimes: null, busyCount: 0);
+            var solution = new Solution(this._model, overallWallTime, modelStatus, solutionStatus, varValues, objectiveValues: objValues);
             solution.BestBoundByPriority[prioLevel] = bestBound;
 
             // print some informative messages

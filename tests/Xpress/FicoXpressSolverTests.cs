@@ -1,0 +1,106 @@
+using TELVOTOR.Modeling.Optimization;
+using TELVOTOR.Modeling.Optimization.Enums;
+using TELVOTOR.Modeling.Optimization.Solver;
+using TELVOTOR.Modeling.Optimization.Solver.FicoXpress843;
+using Xunit;
+
+namespace Tests.Xpress
+{
+    public class FicoXpressSolverTests
+    {
+        [Fact]
+        public void LinearModelReachesItsOptimum()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 3);
+            var y = new Variable("y");
+            model.AddVariables(new[] { x, y });
+            model.AddConstraint(x + 3 * y <= 6, "c1");
+            model.AddConstraint(x + y == 4, "c2");
+            var profit = new Objective(3 * x + 2 * y, "profit", ObjectiveSense.Maximize);
+            model.AddObjective(profit);
+
+            var solution = new FicoXpressSolver().Solve(model);
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(3, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1, solution.VariableValues[y.Name], 6);
+            Assert.Equal(11, solution.ObjectiveValues[profit.Name], 6);
+        }
+
+        [Fact]
+        public void MixedIntegerModelReachesItsOptimum()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 10, VariableType.Integer);
+            var y = new Variable("y", 0, 10, VariableType.Integer);
+            model.AddVariables(new[] { x, y });
+            model.AddConstraint(6 * x + 4 * y <= 24, "c1");
+            model.AddConstraint(x + 2 * y <= 6, "c2");
+            var profit = new Objective(5 * x + 4 * y, "profit", ObjectiveSense.Maximize);
+            model.AddObjective(profit);
+
+            var solution = new FicoXpressSolver().Solve(model);
+
+            // The relaxation reaches 21 at (3, 1.5); the integer optimum is 20 at (4, 0).
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(4, solution.VariableValues[x.Name], 6);
+            Assert.Equal(0, solution.VariableValues[y.Name], 6);
+            Assert.Equal(20, solution.ObjectiveValues[profit.Name], 6);
+        }
+
+        [Fact]
+        public void InfeasibleModelIsReported()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 10, VariableType.Integer);
+            var y = new Variable("y", 0, 10);
+            model.AddVariables(new[] { x, y });
+            model.AddConstraint(x + y >= 8, "c1");
+            model.AddConstraint(x + y <= 5, "c2");
+            model.AddObjective(new Objective(x + y, "cost"));
+
+            var solution = new FicoXpressSolver().Solve(model);
+
+            Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
+            Assert.Null(solution.VariableValues);
+        }
+
+        [Fact]
+        public void RangedConstraintGivesOneDualFromItsTwoRows()
+        {
+            var model = new Model();
+            var x = new Variable("x");
+            var y = new Variable("y");
+            model.AddVariables(new[] { x, y });
+            var range = new Constraint(x + y, "range", 2, 4);
+            model.AddConstraint(range);
+            var cost = new Objective(x + 2 * y, "cost");
+            model.AddObjective(cost);
+
+            var solution = new FicoXpressSolver(new FicoXpressSolverConfiguration { CalculateDuals = true }).Solve(model);
+
+            Assert.Equal(2, solution.ObjectiveValues[cost.Name], 6);
+            Assert.Equal(2, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1, solution.DualVariableValues[range.Name], 6);
+        }
+
+        [Fact]
+        public void EachPriorityLevelIsSolvedOnANewlyBuiltProblem()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 10);
+            var y = new Variable("y", 0, 10, VariableType.Integer);
+            model.AddVariables(new[] { x, y });
+            model.AddConstraint(x + y <= 4, "c1");
+            model.AddObjective(new Objective(x + y, "total", ObjectiveSense.Maximize, 1));
+            model.AddObjective(new Objective(x, "first", ObjectiveSense.Minimize, 0));
+
+            var solution = new FicoXpressSolver().Solve(model);
+
+            Assert.Equal(0, solution.VariableValues[x.Name], 6);
+            Assert.Equal(4, solution.VariableValues[y.Name], 6);
+        }
+    }
+}
