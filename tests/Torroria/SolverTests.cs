@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests.Torroria
 {
+    [Collection("Torroria storage")]
     public class SolverTests
     {
         static readonly MateriaPrima A = new MateriaPrima { Id = "1", Name = "Milho" };
@@ -29,19 +30,21 @@ namespace Tests.Torroria
         }
 
         [Fact]
-        public void SolveFindsTheCheapestMixWithinTheOffers()
+        public void SolveFindsTheCheapestMixWithinTheOffersOfAStoredProblem()
         {
-            var problema = Problema("P", 1000,
-                new Oferta { MateriaPrima = A, Max = 600 },
-                new Oferta { MateriaPrima = B },
-                new Oferta { MateriaPrima = C, Min = 200 });
+            Storage.Load(TestData.Folder(
+                materiasPrimas: "[{\"Id\":\"1\",\"Name\":\"Milho\"},{\"Id\":\"2\",\"Name\":\"Soja\"},{\"Id\":\"3\",\"Name\":\"Trigo\"}]",
+                problemas: "[{\"Id\":\"P\",\"Name\":\"Engorda\",\"PrevisaoFabrico\":1000," +
+                           "\"Precos\":{\"Moeda\":\"EUR\",\"Precos\":{\"1\":100,\"2\":200,\"3\":150}}," +
+                           "\"Ofertas\":[{\"MateriaPrima\":\"1\",\"Max\":600},{\"MateriaPrima\":\"2\"},{\"MateriaPrima\":\"3\",\"Min\":200}]}]"));
+            Problema problema = Storage.Problemas["P"];
 
             Solucao s = Solver.Solve(problema);
 
             Assert.Equal(120000, s.CustoTotal, 6);
             Assert.Equal(1000, s.Variaveis.Sum(v => v.Value), 6);
-            Assert.Equal(600, s.Variaveis.Single(v => v.MateriaPrima == A).Value, 6);
-            Assert.Equal(400, s.Variaveis.Single(v => v.MateriaPrima == C).Value, 6);
+            Assert.Equal(600, s.Variaveis.Single(v => v.MateriaPrima.Id == "1").Value, 6);
+            Assert.Equal(400, s.Variaveis.Single(v => v.MateriaPrima.Id == "3").Value, 6);
             Assert.All(s.Variaveis, v => Assert.Same(problema, v.Problema));
         }
 
