@@ -9,8 +9,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Scip70.WrapperCsharp
     /// are not const, they cannot serve as switch case labels, attribute arguments or default
     /// parameter values.
     /// </summary>
-    [ComVisible(true)]
-    public class Scip70WrapperCpp
+    public partial class Scip70WrapperCpp
     {
         /// <summary>
         /// Boolean results exchanged with the solver are integers, so compare them with TRUE and
