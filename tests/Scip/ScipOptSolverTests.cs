@@ -1,0 +1,119 @@
+namespace Tests.Scip
+{
+    using System.Collections.Generic;
+    using System.Linq;
+
+    using global::Optimization.Solver.ScipOpt70;
+
+    using TELVOTOR.Modeling.Optimization;
+    using TELVOTOR.Modeling.Optimization.Enums;
+    using TELVOTOR.Modeling.Optimization.Solver;
+
+    using Xunit;
+
+    public class ScipOptSolverTests
+    {
+        private static Solution Solve(Model model, Dictionary<Variable, double> startValues = null)
+        {
+            var solver = new ScipOptSolver();
+            try
+            {
+                return solver.Solve(model, startValues);
+            }
+            finally
+            {
+                solver.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LinearModelReachesItsOptimum()
+        {
+            // max x + y, x + 2y <= 4, 3x + y <= 6: optimum 2.8 at (1.6, 1.2), duals 0.4 and 0.2
+            var model = new Model("scip_lp");
+            var x = new Variable("x");
+            var y = new Variable("y");
+            model.AddConstraint(x + 2 * y <= 4, "c1");
+            model.AddConstraint(3 * x + y <= 6, "c2");
+            model.AddObjective(new Objective(x + y, "obj", ObjectiveSense.Maximize));
+
+            var solution = Solve(model);
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(ModelStatus.Feasible, solution.ModelStatus);
+            Assert.Equal(2.8, solution.GetObjectiveValue(0), 6);
+            Assert.Equal(1.6, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1.2, solution.VariableValues[y.Name], 6);
+            var duals = model.Constraints.Select(c => solution.DualVariableValues[c.Name]).ToArray();
+            Assert.Equal(new[] { 0.4, 0.2 }, duals.Select(d => System.Math.Round(d, 6)));
+        }
+
+        [Fact]
+        public void MixedIntegerModelReachesItsOptimum()
+        {
+            // min 3x + 2y, x integer, x - y == 0.5, 2.5 <= x + y <= 10: relaxation 6.5, optimum 9 at (2, 1.5)
+            var model = new Model("scip_mip");
+            var x = new Variable("x", 0, 10, VariableType.Integer);
+            var y = new Variable("y");
+            model.AddConstraint(x - y == 0.5, "eq");
+            model.AddConstraint("range", 2.5, 10, x + y);
+            model.AddObjective(new Objective(3 * x + 2 * y, "obj", ObjectiveSense.Minimize));
+
+            var solution = Solve(model);
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(9, solution.GetObjectiveValue(0), 6);
+            Assert.Equal(2, solution.VariableValues[x.Name], 6);
+            Assert.Equal(1.5, solution.VariableValues[y.Name], 6);
+        }
+
+        [Fact]
+        public void StartSolutionIsHandedOverAndOptimumStillReached()
+        {
+            // max 5a + 4b, 6a + 4b <= 24, a + 2b <= 6, a, b integer: relaxation 21 at (3, 1.5), optimum 20 at (4, 0)
+            var model = new Model("scip_start");
+            var a = new Variable("a", 0, 10, VariableType.Integer);
+            var b = new Variable("b", 0, 10, VariableType.Integer);
+            model.AddConstraint(6 * a + 4 * b <= 24, "c1");
+            model.AddConstraint(a + 2 * b <= 6, "c2");
+            model.AddObjective(new Objective(5 * a + 4 * b, "obj", ObjectiveSense.Maximize));
+
+            var solution = Solve(model, new Dictionary<Variable, double> { { a, 1 }, { b, 1 } });
+
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(20, solution.GetObjectiveValue(0), 6);
+            Assert.Equal(4, solution.VariableValues[a.Name], 6);
+        }
+
+        [Fact]
+        public void InfeasibleModelIsReported()
+        {
+            var model = new Model("scip_infeasible");
+            var x = new Variable("x");
+            var y = new Variable("y");
+            model.AddConstraint(x + y <= 1, "upper");
+            model.AddConstraint(x + y >= 2, "lower");
+            model.AddObjective(new Objective(x + y, "obj", ObjectiveSense.Minimize));
+
+            var solution = Solve(model);
+
+            Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
+        }
+
+        [Fact]
+        public void UnboundedModelIsReported()
+        {
+            var model = new Model("scip_unbounded");
+            var x = new Variable("x");
+            var y = new Variable("y");
+            model.AddConstraint(x - y <= 1, "c");
+            model.AddObjective(new Objective(x + y, "obj", ObjectiveSense.Maximize));
+
+            var solution = Solve(model);
+
+            Assert.Equal(ModelStatus.Unbounded, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
+        }
+    }
+}
