@@ -1,7 +1,6 @@
 namespace Tests.Scip
 {
     using System.Collections.Generic;
-    using System.Linq;
 
     using global::Optimization.Solver.ScipOpt70;
 
@@ -33,8 +32,10 @@ namespace Tests.Scip
             var model = new Model("scip_lp");
             var x = new Variable("x");
             var y = new Variable("y");
-            model.AddConstraint(x + 2 * y <= 4, "c1");
-            model.AddConstraint(3 * x + y <= 6, "c2");
+            var c1 = x + 2 * y <= 4;
+            var c2 = 3 * x + y <= 6;
+            model.AddConstraint(c1, "c1");
+            model.AddConstraint(c2, "c2");
             model.AddObjective(new Objective(x + y, "obj", ObjectiveSense.Maximize));
 
             var solution = Solve(model);
@@ -44,8 +45,8 @@ namespace Tests.Scip
             Assert.Equal(2.8, solution.GetObjectiveValue(0), 6);
             Assert.Equal(1.6, solution.VariableValues[x.Name], 6);
             Assert.Equal(1.2, solution.VariableValues[y.Name], 6);
-            var duals = model.Constraints.Select(c => solution.DualVariableValues[c.Name]).ToArray();
-            Assert.Equal(new[] { 0.4, 0.2 }, duals.Select(d => System.Math.Round(d, 6)));
+            Assert.Equal(0.4, solution.DualVariableValues[c1.Name], 6);
+            Assert.Equal(0.2, solution.DualVariableValues[c2.Name], 6);
         }
 
         [Fact]
