@@ -13,6 +13,8 @@ using TELVOTOR.Modeling.Optimization.Solver.Highs15x;
 using TELVOTOR.Modeling.Optimization.Solver.MipCL213;
 using TELVOTOR.Modeling.Optimization.Solver.Z3;
 
+using Optimization.Solver.ScipOpt70;
+
 namespace TELVOTOR.Modeling.Optimization.Example
 {
     /// <summary>
@@ -25,7 +27,7 @@ namespace TELVOTOR.Modeling.Optimization.Example
         {
             if (args.Length < 1 || args.Length > 2)
             {
-                Console.WriteLine("Usage: example <model.lp|model.mps> [solver]   (solver: highs, gurobi, cplex, xpress, frontline, mipcl, z3)");
+                Console.WriteLine("Usage: example <model.lp|model.mps> [solver]   (solver: highs, gurobi, cplex, xpress, frontline, mipcl, scip, z3)");
                 return 2;
             }
 
@@ -116,6 +118,8 @@ namespace TELVOTOR.Modeling.Optimization.Example
                     return new FrontLineXpressSolver();
                 case "mipcl":
                     return new MipCLSolver();
+                case "scip":
+                    return new ScipOptSolver();
                 case "z3":
                     return new Z3Solver();
                 default:
