@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 using com.torroria.domain;
@@ -14,7 +15,18 @@ namespace WpfControlLibrary.Example
         [STAThread]
         public static int Main(string[] args)
         {
-            if (com.torroria.LicenseManager.LoadLicense(Path.Combine(AppContext.BaseDirectory, "license.lic")) == null)
+            Dictionary<string, object> licence;
+            try
+            {
+                licence = com.torroria.LicenseManager.LoadLicense(Path.Combine(AppContext.BaseDirectory, "license.lic"));
+            }
+            catch (Exception)
+            {
+                // A file not made with the vendor's key fails to decrypt: it is refused like any other.
+                licence = null;
+            }
+
+            if (licence == null)
             {
                 MessageBox.Show(com.torroria.LicenseManager.GetLicenseRequest() + Environment.NewLine + Environment.NewLine
                     + com.torroria.LicenseManager.GetLicenseRequestHash(), "Licence request");
