@@ -808,7 +808,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
             // int.MaxValue asks the adapter for the whole hierarchy in one solve.
             Solution solution = this.BuildConfigureAndSolveOnAdapter(int.MaxValue, variableValues, isResolve);
-            if (solution.ModelStatus != ModelStatus.Unknown && solution.ObjectiveValues != null)
+            if (solution.Status != SolutionStatus.NoSolutionValues)
             {
                 foreach (var prioLevel in _model.ObjectiveStagesOrdered)
                 {
