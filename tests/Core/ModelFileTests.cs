@@ -1,12 +1,10 @@
 namespace Tests.Core
 {
-    using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
 
     using TELVOTOR.Modeling.Optimization;
-    using TELVOTOR.Modeling.Optimization.Configuration;
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Importer.MPS;
     using TELVOTOR.Modeling.Optimization.Importer.MST;
@@ -14,22 +12,8 @@ namespace Tests.Core
     using Xunit;
 
     [Collection(ModelScopeCollection.Name)]
-    public class ModelFileTests : IDisposable
+    public class ModelFileTests : ManualNamingTestBase
     {
-        private readonly ModelScope _scope;
-
-        public ModelFileTests()
-        {
-            // Names are kept as typed, so the files' names can be checked.
-            ModelScope.Current.Dispose();
-            this._scope = new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual });
-        }
-
-        public void Dispose()
-        {
-            this._scope.Dispose();
-        }
-
         [Fact]
         public void ReadsMpsFile()
         {

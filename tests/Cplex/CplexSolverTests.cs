@@ -1,11 +1,8 @@
 namespace Tests.Cplex
 {
-    using System;
-
     using Tests.Core;
 
     using TELVOTOR.Modeling.Optimization;
-    using TELVOTOR.Modeling.Optimization.Configuration;
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.Cplex124;
@@ -13,21 +10,8 @@ namespace Tests.Cplex
     using Xunit;
 
     [Collection(ModelScopeCollection.Name)]
-    public class CplexSolverTests : IDisposable
+    public class CplexSolverTests : ManualNamingTestBase
     {
-        private readonly ModelScope _scope;
-
-        public CplexSolverTests()
-        {
-            ModelScope.Current.Dispose();
-            this._scope = new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual });
-        }
-
-        public void Dispose()
-        {
-            this._scope.Dispose();
-        }
-
         [Fact]
         public void LinearModelReachesItsOptimumWithDuals()
         {

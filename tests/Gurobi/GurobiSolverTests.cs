@@ -1,11 +1,8 @@
 namespace Tests.Gurobi
 {
-    using System;
-
     using Tests.Core;
 
     using TELVOTOR.Modeling.Optimization;
-    using TELVOTOR.Modeling.Optimization.Configuration;
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.Gurobi;
@@ -14,21 +11,8 @@ namespace Tests.Gurobi
     using Xunit;
 
     [Collection(ModelScopeCollection.Name)]
-    public class GurobiSolverTests : IDisposable
+    public class GurobiSolverTests : ManualNamingTestBase
     {
-        private readonly ModelScope _scope;
-
-        public GurobiSolverTests()
-        {
-            ModelScope.Current.Dispose();
-            this._scope = new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual });
-        }
-
-        public void Dispose()
-        {
-            this._scope.Dispose();
-        }
-
         [Fact]
         public void LinearModelReachesItsOptimumWithDuals()
         {

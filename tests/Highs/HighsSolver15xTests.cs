@@ -4,7 +4,6 @@ namespace Tests.Highs
     using System.IO;
 
     using TELVOTOR.Modeling.Optimization;
-    using TELVOTOR.Modeling.Optimization.Configuration;
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Example;
     using TELVOTOR.Modeling.Optimization.Solver;
@@ -15,22 +14,8 @@ namespace Tests.Highs
     using Xunit;
 
     [Collection(ModelScopeCollection.Name)]
-    public class HighsSolver15xTests : IDisposable
+    public class HighsSolver15xTests : ManualNamingTestBase
     {
-        private readonly ModelScope _scope;
-
-        public HighsSolver15xTests()
-        {
-            // Names are kept as typed, so values can be looked up by the names given here.
-            ModelScope.Current.Dispose();
-            this._scope = new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual });
-        }
-
-        public void Dispose()
-        {
-            this._scope.Dispose();
-        }
-
         [Fact]
         public void SolvesLinearModel()
         {
