@@ -2,8 +2,6 @@ namespace Tests.Cplex
 {
     using Tests.Core;
 
-    using TELVOTOR.Modeling.Optimization;
-    using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.Cplex124;
 
@@ -15,15 +13,7 @@ namespace Tests.Cplex
         [Fact]
         public void LinearModelReachesItsOptimumWithDuals()
         {
-            // max 3x + 2y  s.t.  x + y <= 4,  x + 3y <= 9,  0 <= x <= 3  ->  x = 3, y = 1, 11
-            var model = new Model("lp");
-            var x = new Variable("x", 0, 3);
-            var y = new Variable("y");
-            model.AddVariable(x);
-            model.AddVariable(y);
-            model.AddConstraint(x + y <= 4, "c1");
-            model.AddConstraint(x + 3 * y <= 9, "c2");
-            model.AddObjective(new Objective(3 * x + 2 * y, "obj", ObjectiveSense.Maximize));
+            var model = StandardModels.Linear();
 
             using (var solver = new CplexSolver(new CplexSolverConfiguration { CalculateDuals = true }))
             {
@@ -44,15 +34,7 @@ namespace Tests.Cplex
         [Fact]
         public void MixedIntegerModelReachesItsOptimum()
         {
-            // max 5x + 4y  s.t.  6x + 4y <= 24,  x + 2y <= 6,  x, y integer  ->  x = 4, y = 0, 20
-            var model = new Model("mip");
-            var x = new Variable("x", 0, 10, VariableType.Integer);
-            var y = new Variable("y", 0, 10, VariableType.Integer);
-            model.AddVariable(x);
-            model.AddVariable(y);
-            model.AddConstraint(6 * x + 4 * y <= 24, "c1");
-            model.AddConstraint(x + 2 * y <= 6, "c2");
-            model.AddObjective(new Objective(5 * x + 4 * y, "obj", ObjectiveSense.Maximize));
+            var model = StandardModels.MixedInteger();
 
             using (var solver = new CplexSolver())
             {
@@ -70,14 +52,7 @@ namespace Tests.Cplex
         public void LowerPriorityObjectiveIsSolvedWithinTheHigherOptimum()
         {
             // First max x + y (ties along x + y = 4), then min x within that optimum: x = 1, y = 3.
-            var model = new Model("levels");
-            var x = new Variable("x", 0, 3);
-            var y = new Variable("y", 0, 3);
-            model.AddVariable(x);
-            model.AddVariable(y);
-            model.AddConstraint(x + y <= 4, "c1");
-            model.AddObjective(new Objective(x + y, "first", ObjectiveSense.Maximize, 2));
-            model.AddObjective(new Objective(1 * x, "second", ObjectiveSense.Minimize, 1));
+            var model = StandardModels.TwoPriorityLevels();
 
             using (var solver = new CplexSolver())
             {
@@ -92,12 +67,7 @@ namespace Tests.Cplex
         [Fact]
         public void InfeasibleModelIsReported()
         {
-            var model = new Model("infeasible");
-            var x = new Variable("x", 0, 10);
-            model.AddVariable(x);
-            model.AddConstraint(x >= 5, "low");
-            model.AddConstraint(x <= 3, "high");
-            model.AddObjective(new Objective(1 * x, "obj"));
+            var model = StandardModels.Infeasible();
 
             using (var solver = new CplexSolver())
             {

@@ -2,8 +2,6 @@ namespace Tests.Gurobi
 {
     using Tests.Core;
 
-    using TELVOTOR.Modeling.Optimization;
-    using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.Gurobi;
     using TELVOTOR.Modeling.Optimization.Solver.Gurobi1100;
@@ -16,15 +14,7 @@ namespace Tests.Gurobi
         [Fact]
         public void LinearModelReachesItsOptimumWithDuals()
         {
-            // max 3x + 2y  s.t.  x + y <= 4,  x + 3y <= 9,  0 <= x <= 3  ->  x = 3, y = 1, 11
-            var model = new Model("lp");
-            var x = new Variable("x", 0, 3);
-            var y = new Variable("y");
-            model.AddVariable(x);
-            model.AddVariable(y);
-            model.AddConstraint(x + y <= 4, "c1");
-            model.AddConstraint(x + 3 * y <= 9, "c2");
-            model.AddObjective(new Objective(3 * x + 2 * y, "obj", ObjectiveSense.Maximize));
+            var model = StandardModels.Linear();
 
             using (var solver = new GurobiSolver(new GurobiSolverConfiguration { CalculateDuals = true }))
             {
@@ -43,15 +33,7 @@ namespace Tests.Gurobi
         [Fact]
         public void MixedIntegerModelReachesItsOptimum()
         {
-            // max 5x + 4y  s.t.  6x + 4y <= 24,  x + 2y <= 6,  x, y integer  ->  x = 4, y = 0, 20
-            var model = new Model("mip");
-            var x = new Variable("x", 0, 10, VariableType.Integer);
-            var y = new Variable("y", 0, 10, VariableType.Integer);
-            model.AddVariable(x);
-            model.AddVariable(y);
-            model.AddConstraint(6 * x + 4 * y <= 24, "c1");
-            model.AddConstraint(x + 2 * y <= 6, "c2");
-            model.AddObjective(new Objective(5 * x + 4 * y, "obj", ObjectiveSense.Maximize));
+            var model = StandardModels.MixedInteger();
 
             using (var solver = new GurobiSolver())
             {
@@ -69,14 +51,7 @@ namespace Tests.Gurobi
         public void LowerPriorityObjectiveIsSolvedWithinTheAllowedDegradation()
         {
             // First max x + y (optimum 4), degraded by at most 1; then min x: x = 0, y = 3.
-            var model = new Model("levels");
-            var x = new Variable("x", 0, 3);
-            var y = new Variable("y", 0, 3);
-            model.AddVariable(x);
-            model.AddVariable(y);
-            model.AddConstraint(x + y <= 4, "c1");
-            model.AddObjective(new Objective(x + y, "first", ObjectiveSense.Maximize, 2));
-            model.AddObjective(new Objective(1 * x, "second", ObjectiveSense.Minimize, 1));
+            var model = StandardModels.TwoPriorityLevels();
             var configuration = new GurobiSolverConfiguration();
             configuration.PriorityLevelQualityDegradationDefinition.SetMaximumAbsoluteDegradationForPriorityLevel(2, 1);
 
@@ -93,12 +68,7 @@ namespace Tests.Gurobi
         [Fact]
         public void InfeasibleModelIsReported()
         {
-            var model = new Model("infeasible");
-            var x = new Variable("x", 0, 10);
-            model.AddVariable(x);
-            model.AddConstraint(x >= 5, "low");
-            model.AddConstraint(x <= 3, "high");
-            model.AddObjective(new Objective(1 * x, "obj"));
+            var model = StandardModels.Infeasible();
 
             using (var solver = new GurobiSolver())
             {

@@ -19,14 +19,7 @@ namespace Tests.Highs
         [Fact]
         public void SolvesLinearModel()
         {
-            var model = new Model();
-            var x = new Variable("x", 0, 3);
-            var y = new Variable("y");
-            model.AddConstraint(x + y <= 4, "c1");
-            model.AddConstraint(x + 3 * y <= 7, "c2");
-            model.AddObjective(new Objective(3 * x + 2 * y, "obj", ObjectiveSense.Maximize));
-
-            var solution = Solve(model);
+            var solution = Solve(StandardModels.Linear());
 
             Assert.Equal(SolutionStatus.Optimal, solution.Status);
             Assert.Equal(11, solution.GetObjectiveValue("obj").Value, 6);
@@ -40,32 +33,18 @@ namespace Tests.Highs
         [Fact]
         public void SolvesMixedIntegerModel()
         {
-            var model = new Model();
-            var a = new Variable("a", 0, 10, VariableType.Integer);
-            var b = new Variable("b", 0, 10, VariableType.Integer);
-            model.AddConstraint(6 * a + 4 * b <= 24, "c1");
-            model.AddConstraint(a + 2 * b <= 6, "c2");
-            model.AddObjective(new Objective(5 * a + 4 * b, "obj", ObjectiveSense.Maximize));
+            var solution = Solve(StandardModels.MixedInteger());
 
-            var solution = Solve(model);
-
-            // The relaxation's optimum is 21 at a = 3, b = 1.5.
             Assert.Equal(SolutionStatus.Optimal, solution.Status);
             Assert.Equal(20, solution.GetObjectiveValue("obj").Value, 6);
-            Assert.Equal(4, solution.GetVariableValue("a").Value, 6);
-            Assert.Equal(0, solution.GetVariableValue("b").Value, 6);
+            Assert.Equal(4, solution.GetVariableValue("x").Value, 6);
+            Assert.Equal(0, solution.GetVariableValue("y").Value, 6);
         }
 
         [Fact]
         public void ReportsInfeasibleModel()
         {
-            var model = new Model();
-            var x = new Variable("x", 0, 3);
-            var y = new Variable("y", 0, 3, VariableType.Integer);
-            model.AddConstraint(x + y >= 10, "c1");
-            model.AddObjective(new Objective(x + y, "obj"));
-
-            var solution = Solve(model);
+            var solution = Solve(StandardModels.Infeasible(VariableType.Integer));
 
             Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
             Assert.Equal(SolutionStatus.None, solution.Status);

@@ -5,9 +5,12 @@ namespace Tests.MipCL
     using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.MipCL213;
 
+    using Tests.Core;
+
     using Xunit;
 
-    public class MipCLSolverTests
+    [Collection(ModelScopeCollection.Name)]
+    public class MipCLSolverTests : ManualNamingTestBase
     {
         [Fact]
         public void LinearModelReachesItsOptimum()
@@ -32,33 +35,18 @@ namespace Tests.MipCL
         [Fact]
         public void MixedIntegerModelReachesItsOptimum()
         {
-            // min 3x + 2y, x integer, x - y == 0.5, 2.5 <= x + y <= 10: relaxation 6.5, optimum 9 at (2, 1.5)
-            var model = new Model("mipcl_mip");
-            var x = new Variable("x", 0, 10, VariableType.Integer);
-            var y = new Variable("y");
-            model.AddConstraint(x - y == 0.5, "eq");
-            model.AddConstraint("range", 2.5, 10, x + y);
-            model.AddObjective(new Objective(3 * x + 2 * y, "obj", ObjectiveSense.Minimize));
-
-            var solution = new MipCLSolver().Solve(model);
+            var solution = new MipCLSolver().Solve(StandardModels.MixedIntegerWithRange());
 
             Assert.Equal(SolutionStatus.Optimal, solution.Status);
             Assert.Equal(9, solution.GetObjectiveValue(0), 6);
-            Assert.Equal(2, solution.VariableValues[x.Name], 6);
-            Assert.Equal(1.5, solution.VariableValues[y.Name], 6);
+            Assert.Equal(2, solution.VariableValues["x"], 6);
+            Assert.Equal(1.5, solution.VariableValues["y"], 6);
         }
 
         [Fact]
         public void InfeasibleModelIsReported()
         {
-            var model = new Model("mipcl_infeasible");
-            var x = new Variable("x");
-            var y = new Variable("y");
-            model.AddConstraint(x + y <= 1, "upper");
-            model.AddConstraint(x + y >= 2, "lower");
-            model.AddObjective(new Objective(x + y, "obj", ObjectiveSense.Minimize));
-
-            var solution = new MipCLSolver().Solve(model);
+            var solution = new MipCLSolver().Solve(StandardModels.Infeasible());
 
             Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
             Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);

@@ -8,9 +8,12 @@ namespace Tests.Scip
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Solver;
 
+    using Tests.Core;
+
     using Xunit;
 
-    public class ScipOptSolverTests
+    [Collection(ModelScopeCollection.Name)]
+    public class ScipOptSolverTests : ManualNamingTestBase
     {
         private static Solution Solve(Model model, Dictionary<Variable, double> startValues = null)
         {
@@ -52,51 +55,30 @@ namespace Tests.Scip
         [Fact]
         public void MixedIntegerModelReachesItsOptimum()
         {
-            // min 3x + 2y, x integer, x - y == 0.5, 2.5 <= x + y <= 10: relaxation 6.5, optimum 9 at (2, 1.5)
-            var model = new Model("scip_mip");
-            var x = new Variable("x", 0, 10, VariableType.Integer);
-            var y = new Variable("y");
-            model.AddConstraint(x - y == 0.5, "eq");
-            model.AddConstraint("range", 2.5, 10, x + y);
-            model.AddObjective(new Objective(3 * x + 2 * y, "obj", ObjectiveSense.Minimize));
-
-            var solution = Solve(model);
+            var solution = Solve(StandardModels.MixedIntegerWithRange());
 
             Assert.Equal(SolutionStatus.Optimal, solution.Status);
             Assert.Equal(9, solution.GetObjectiveValue(0), 6);
-            Assert.Equal(2, solution.VariableValues[x.Name], 6);
-            Assert.Equal(1.5, solution.VariableValues[y.Name], 6);
+            Assert.Equal(2, solution.VariableValues["x"], 6);
+            Assert.Equal(1.5, solution.VariableValues["y"], 6);
         }
 
         [Fact]
         public void StartSolutionIsHandedOverAndOptimumStillReached()
         {
-            // max 5a + 4b, 6a + 4b <= 24, a + 2b <= 6, a, b integer: relaxation 21 at (3, 1.5), optimum 20 at (4, 0)
-            var model = new Model("scip_start");
-            var a = new Variable("a", 0, 10, VariableType.Integer);
-            var b = new Variable("b", 0, 10, VariableType.Integer);
-            model.AddConstraint(6 * a + 4 * b <= 24, "c1");
-            model.AddConstraint(a + 2 * b <= 6, "c2");
-            model.AddObjective(new Objective(5 * a + 4 * b, "obj", ObjectiveSense.Maximize));
+            var model = StandardModels.MixedInteger();
 
-            var solution = Solve(model, new Dictionary<Variable, double> { { a, 1 }, { b, 1 } });
+            var solution = Solve(model, new Dictionary<Variable, double> { { model.GetVariable("x"), 1 }, { model.GetVariable("y"), 1 } });
 
             Assert.Equal(SolutionStatus.Optimal, solution.Status);
             Assert.Equal(20, solution.GetObjectiveValue(0), 6);
-            Assert.Equal(4, solution.VariableValues[a.Name], 6);
+            Assert.Equal(4, solution.VariableValues["x"], 6);
         }
 
         [Fact]
         public void InfeasibleModelIsReported()
         {
-            var model = new Model("scip_infeasible");
-            var x = new Variable("x");
-            var y = new Variable("y");
-            model.AddConstraint(x + y <= 1, "upper");
-            model.AddConstraint(x + y >= 2, "lower");
-            model.AddObjective(new Objective(x + y, "obj", ObjectiveSense.Minimize));
-
-            var solution = Solve(model);
+            var solution = Solve(StandardModels.Infeasible());
 
             Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
             Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);

@@ -2,11 +2,13 @@ using TELVOTOR.Modeling.Optimization;
 using TELVOTOR.Modeling.Optimization.Enums;
 using TELVOTOR.Modeling.Optimization.Solver;
 using TELVOTOR.Modeling.Optimization.Solver.FicoXpress843;
+using Tests.Core;
 using Xunit;
 
 namespace Tests.Xpress
 {
-    public class FicoXpressSolverTests
+    [Collection(ModelScopeCollection.Name)]
+    public class FicoXpressSolverTests : ManualNamingTestBase
     {
         [Fact]
         public void LinearModelReachesItsOptimum()
@@ -31,36 +33,18 @@ namespace Tests.Xpress
         [Fact]
         public void MixedIntegerModelReachesItsOptimum()
         {
-            var model = new Model();
-            var x = new Variable("x", 0, 10, VariableType.Integer);
-            var y = new Variable("y", 0, 10, VariableType.Integer);
-            model.AddVariables(new[] { x, y });
-            model.AddConstraint(6 * x + 4 * y <= 24, "c1");
-            model.AddConstraint(x + 2 * y <= 6, "c2");
-            var profit = new Objective(5 * x + 4 * y, "profit", ObjectiveSense.Maximize);
-            model.AddObjective(profit);
+            var solution = new FicoXpressSolver().Solve(StandardModels.MixedInteger());
 
-            var solution = new FicoXpressSolver().Solve(model);
-
-            // The relaxation reaches 21 at (3, 1.5); the integer optimum is 20 at (4, 0).
             Assert.Equal(SolutionStatus.Optimal, solution.Status);
-            Assert.Equal(4, solution.VariableValues[x.Name], 6);
-            Assert.Equal(0, solution.VariableValues[y.Name], 6);
-            Assert.Equal(20, solution.ObjectiveValues[profit.Name], 6);
+            Assert.Equal(4, solution.VariableValues["x"], 6);
+            Assert.Equal(0, solution.VariableValues["y"], 6);
+            Assert.Equal(20, solution.ObjectiveValues["obj"], 6);
         }
 
         [Fact]
         public void InfeasibleModelIsReported()
         {
-            var model = new Model();
-            var x = new Variable("x", 0, 10, VariableType.Integer);
-            var y = new Variable("y", 0, 10);
-            model.AddVariables(new[] { x, y });
-            model.AddConstraint(x + y >= 8, "c1");
-            model.AddConstraint(x + y <= 5, "c2");
-            model.AddObjective(new Objective(x + y, "cost"));
-
-            var solution = new FicoXpressSolver().Solve(model);
+            var solution = new FicoXpressSolver().Solve(StandardModels.Infeasible(VariableType.Integer));
 
             Assert.Equal(ModelStatus.Infeasible, solution.ModelStatus);
             Assert.Equal(SolutionStatus.NoSolutionValues, solution.Status);
