@@ -34,8 +34,8 @@ namespace com.torroria.domain {
             Problemas = Read<List<ProblemaData>>(FicheiroProblemas).Select(p => p.ToProblema()).ToDictionary(p => p.Id);
         }
 
-        private static T Read<T>(string ficheiro) where T : new() {
-            string path = Path.Combine(Pasta, ficheiro);
+        internal static T Read<T>(string ficheiro) where T : new() {
+            string path = Path.Combine(Pasta ?? "", ficheiro);
             return File.Exists(path) ? JsonConvert.DeserializeObject<T>(File.ReadAllText(path)) : new T();
         }
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using com.torroria.domain;
-using Newtonsoft.Json;
 
 namespace com.torroria {
     /// <summary>Listing of the scales saved in the data folder's balancas.json.</summary>
@@ -11,8 +9,7 @@ namespace com.torroria {
         private readonly List<Balanca> balancas;
 
         public TabelaBalancas() {
-            string path = Path.Combine(Storage.Pasta ?? "", Storage.FicheiroBalancas);
-            balancas = File.Exists(path) ? JsonConvert.DeserializeObject<List<Balanca>>(File.ReadAllText(path)) : new List<Balanca>();
+            balancas = Storage.Read<List<Balanca>>(Storage.FicheiroBalancas);
         }
 
         protected override string Titulo { get { return "Balanças"; } }

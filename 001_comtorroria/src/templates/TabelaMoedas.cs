@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using com.torroria.domain;
-using Newtonsoft.Json;
 
 namespace com.torroria {
     /// <summary>Listing of the currencies saved in the data folder's moedas.json.</summary>
@@ -11,8 +9,7 @@ namespace com.torroria {
         private readonly List<Moeda> moedas;
 
         public TabelaMoedas() {
-            string path = Path.Combine(Storage.Pasta ?? "", Storage.FicheiroMoedas);
-            moedas = File.Exists(path) ? JsonConvert.DeserializeObject<List<Moeda>>(File.ReadAllText(path)) : new List<Moeda>();
+            moedas = Storage.Read<List<Moeda>>(Storage.FicheiroMoedas);
         }
 
         protected override string Titulo { get { return "Moedas"; } }
