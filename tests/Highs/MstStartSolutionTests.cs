@@ -4,7 +4,6 @@ namespace Tests.Highs
     using System.IO;
 
     using TELVOTOR.Modeling.Optimization;
-    using TELVOTOR.Modeling.Optimization.Configuration;
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Importer.MST;
     using TELVOTOR.Modeling.Optimization.Solver;
@@ -15,21 +14,8 @@ namespace Tests.Highs
     using Xunit;
 
     [Collection(ModelScopeCollection.Name)]
-    public class MstStartSolutionTests : IDisposable
+    public class MstStartSolutionTests : ManualNamingTestBase
     {
-        private readonly ModelScope _scope;
-
-        public MstStartSolutionTests()
-        {
-            ModelScope.Current.Dispose();
-            this._scope = new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual });
-        }
-
-        public void Dispose()
-        {
-            this._scope.Dispose();
-        }
-
         [Fact]
         public void SolvesMixedIntegerModelFromMstStart()
         {

@@ -1,9 +1,7 @@
 namespace Tests.Highs
 {
-    using System;
 
     using TELVOTOR.Modeling.Optimization;
-    using TELVOTOR.Modeling.Optimization.Configuration;
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.Highs15x;
@@ -13,21 +11,8 @@ namespace Tests.Highs
     using Xunit;
 
     [Collection(ModelScopeCollection.Name)]
-    public class OperatorLinearisationTests : IDisposable
+    public class OperatorLinearisationTests : ManualNamingTestBase
     {
-        private readonly ModelScope _scope;
-
-        public OperatorLinearisationTests()
-        {
-            ModelScope.Current.Dispose();
-            this._scope = new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual });
-        }
-
-        public void Dispose()
-        {
-            this._scope.Dispose();
-        }
-
         [Fact]
         public void SolvesFloorCeilOrNotImplicationAfterLinearisation()
         {
