@@ -26,7 +26,7 @@ namespace WpfControlLibrary
             {
                 new WindowDownload(url, file).ShowDialog();
             }
-            Process.Start(file);
+            Process.Start(new ProcessStartInfo(file) { UseShellExecute = true });
         }
 
         public WindowDownload(string url, string fileName)
