@@ -43,8 +43,18 @@ namespace WpfControlLibrary
                 Loaded += async (sender, e) =>
                 {
                     IsEnabled = false;
-                    await template.ToPDFAsync(filePath);
-                    IsEnabled = true;
+                    try
+                    {
+                        await template.ToPDFAsync(filePath);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message);
+                    }
+                    finally
+                    {
+                        IsEnabled = true;
+                    }
                 };
             }
         }
