@@ -89,6 +89,8 @@ namespace WpfControlLibrary
 
         private readonly System.Diagnostics.Stopwatch solverWatch = new System.Diagnostics.Stopwatch();
         private readonly SynchronizationContext syncContext = SynchronizationContext.Current;
+        private readonly object solveLock = new object();
+        private int runVersion;
 
         private double _increment;
         public double Increment
@@ -107,6 +109,7 @@ namespace WpfControlLibrary
         /// </summary>
         private async void update()
         {
+            int version = ++runVersion;
             solverWatch.Restart();
 
             Items.Clear();
@@ -115,6 +118,7 @@ namespace WpfControlLibrary
 
             await Task.Run(() =>
             {
+                lock (solveLock)
                 foreach (var i in getIncrements(initial, Increment))
                 {
                     double d = initial + i;
@@ -131,6 +135,8 @@ namespace WpfControlLibrary
                     SolverDuration = Duration.FromMilliseconds(solverWatch.ElapsedMilliseconds).ToString();
                     syncContext.Post(_ =>
                     {
+                        if (version != runVersion)
+                            return;
                         Items.Add(di);
                         NotifyPropertyChanged("SolverDuration");
                     }, 0);
