@@ -25,6 +25,12 @@ namespace TELVOTOR.Modeling.Optimization
         [DataMember] private double _upperBound;
         private object _lock;
 
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            _lock = new object();
+        }
+
         /// <summary>
         /// Initializes a new instance of the <see cref="Constraint"/> class.
         /// </summary>
