@@ -228,7 +228,7 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
             this._stringBuilder.AppendLine(this._objective.Sense.ToString());
             if (this._objective.Name != null && !this._objective.Name.Equals(string.Empty))
             {
-                this._stringBuilder.Append(" ").Append(this._objective.Name).Append(":");
+                this._stringBuilder.Append(" ").Append(this._objective.Name.RemoveUnsupportedCharacters()).Append(":");
             }
 
             IExpressionVisitor<string> visitor = new LPStringExprVisitor(this._variableNames);
