@@ -151,12 +151,12 @@ namespace TELVOTOR.Modeling.Optimization
 
             // Values may pass a bound by up to EPSILON. For example, with an upper bound of 10 and
             // EPSILON of 1e-6, a value of 10.0000005 is accepted, but 10.00001 is rejected.
-            if (this.Terms.Select(t => t.Variable).Any(
+            if (this.NonZeroTerms.Select(t => t.Variable).Any(
                 variable =>
                     variableValues[variable.Name] > variable.UpperBound + ModelScope.Current.EPSILON
                     || variableValues[variable.Name] < variable.LowerBound - ModelScope.Current.EPSILON))
             {
-                var v = this.Variables.First(x => variableValues[x.Name] > x.UpperBound || variableValues[x.Name] < x.LowerBound);
+                var v = this.NonZeroTerms.Select(t => t.Variable).First(x => variableValues[x.Name] > x.UpperBound || variableValues[x.Name] < x.LowerBound);
                 Console.WriteLine($"Variable: {v.Name} - LB: {v.LowerBound} - VALUE: {variableValues[v.Name]} - UB: {v.UpperBound}");
                 Console.WriteLine($"LB: {v.LowerBound}");
                 throw new ArgumentException("Make sure that all \"variableValues\" are in the Range [LowerBound, UpperBound] of the respective Variable.");
@@ -428,7 +428,7 @@ namespace TELVOTOR.Modeling.Optimization
             // This ensures the last index, start + count - 1, does not exceed int.MaxValue. For
             // example, start = int.MaxValue - 4 with count 5 ends at int.MaxValue and passes,
             // while count 6 throws.
-            if (start > int.MaxValue - count + 1)
+            if (start - 1 > int.MaxValue - count)
             {
                 throw new ArgumentOutOfRangeException("count", "start + count - 1 must be <= int.MaxValue");
             }
@@ -468,7 +468,7 @@ namespace TELVOTOR.Modeling.Optimization
 
             // This is the same last-index guard as the Expression overload. For example, start =
             // int.MaxValue - 4 allows count of at most 5.
-            if (start > int.MaxValue - count + 1)
+            if (start - 1 > int.MaxValue - count)
             {
                 throw new ArgumentOutOfRangeException("count", "start + count - 1 must be <= int.MaxValue");
             }
