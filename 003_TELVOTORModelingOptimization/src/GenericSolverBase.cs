@@ -86,11 +86,10 @@ namespace TELVOTOR.Modeling.Optimization
 
             set
             {
-                // The setter always throws once it acquires _busyLock, so a configuration can
-                // never be assigned through this typed property.
+                // The setter acquires _busyLock and stores the value through the base property.
                 lock (this._busyLock)
                 {
-                    throw new InvalidOperationException("solver is busy");
+                    base.Configuration = value;
                 }
             }
         }
