@@ -154,7 +154,7 @@ namespace TELVOTOR.Modeling.Optimization
                         constraintName = Guid.NewGuid().ToString();
                     }
 
-                    if (constraintLineString.Contains("<="))
+                    if (constraintLineString.Contains("<"))
                     {
                         // Splitting on the characters '<' and '=' leaves the left side first and
                         // the right-hand number last.
@@ -163,7 +163,7 @@ namespace TELVOTOR.Modeling.Optimization
                         var rhs = double.Parse(split.Last(), CultureInfo.InvariantCulture);
                         this.model.AddConstraint(constraintName, double.NegativeInfinity, rhs, sb.ToExpression());
                     }
-                    else if (constraintLineString.Contains(">="))
+                    else if (constraintLineString.Contains(">"))
                     {
                         var split = constraintLineString.Split(">=".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                         this.ParseExpression(split, sb);
@@ -172,7 +172,7 @@ namespace TELVOTOR.Modeling.Optimization
                     }
                     else
                     {
-                        // No "<=" or ">=" found, so the line is taken as an equality and both
+                        // No "<" or ">" found, so the line is taken as an equality and both
                         // bounds get the right-hand side.
                         var split = constraintLineString.Split("=".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                         this.ParseExpression(split, sb);
@@ -211,7 +211,7 @@ namespace TELVOTOR.Modeling.Optimization
 
                     // Infinity spellings are mapped to the text double.Parse accepts under the
                     // invariant culture.
-                    var split1 = s.Split("<=".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Select(s1 =>
+                    var split1 = s.Split("<>=".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Select(s1 =>
                     {
                         var str2 = s1.ToLowerInvariant().Trim();
                         if (str2 == "inf" || str2 == "+inf")
@@ -226,12 +226,17 @@ namespace TELVOTOR.Modeling.Optimization
 
                         return s1;
                     }).ToArray();
-                    if (split1.Length == 2)
+                    if (s.Contains(">"))
+                    {
+                        Array.Reverse(split1);
+                    }
+
+                    if (split1.Length == 2 && (s.Contains("<") || s.Contains(">")))
                     {
                         // Letters left after removing exponent markers mean the first part is a
                         // name, as in "x <= 5"; otherwise it is a number, as in "5 <= x".
                         if (split1.First().ToLowerInvariant().Replace("e+", string.Empty).Any(char.IsLetter)
-                            || split1.First().ToLowerInvariant().Replace("e-", string.Empty).Any(char.IsLetter))
+                            && split1.First().ToLowerInvariant().Replace("e-", string.Empty).Any(char.IsLetter))
                         {
                             this.variables[split1.First().Trim()].UpperBound = double.Parse(split1.Skip(1).First(), CultureInfo.InvariantCulture);
                         }
@@ -334,11 +339,11 @@ namespace TELVOTOR.Modeling.Optimization
                         dictionary.Add(this.variables[sosItems[i]], double.Parse(sosItems[i + 1], CultureInfo.InvariantCulture));
                     }
 
-                    if (split.First().ToLowerInvariant().Contains("s1"))
+                    if (split.First().Split(':').Last().ToLowerInvariant().Contains("s1"))
                     {
                         this.model.AddSOS1(dictionary);
                     }
-                    else if (split.First().ToLowerInvariant().Contains("s2"))
+                    else if (split.First().Split(':').Last().ToLowerInvariant().Contains("s2"))
                     {
                         this.model.AddSOS2(dictionary);
                     }
