@@ -1668,7 +1668,7 @@ namespace TELVOTOR.Modeling.Optimization
                 throw new Exception("Could not remove objective with name " + name + ".");
             }
 
-            if (removedObjective != null)
+            if (removedObjective != null && removedObjective.OriginalName != null)
             {
                 // The alias goes with the objective, so the name can be reused afterwards.
                 this._objectiveUserNameToExtendedName.TryRemove(removedObjective.OriginalName, out var removedName);
@@ -2328,9 +2328,8 @@ namespace TELVOTOR.Modeling.Optimization
                 {
                     var freshVariableList = freshVariables.Distinct().SortValuesIfDeterministicModeEnabled().ToList();
 
-                    // Here every registered solver is notified, not only those whose CurrentModel
-                    // is this model.
-                    foreach (var s in this._registeredSolvers)
+                    // Only registered solvers whose CurrentModel is this model are notified.
+                    foreach (var s in this.RegisteredSolversWorkingOnThisModel)
                     {
                         s.AddVariables(freshVariableList);
                     }
