@@ -221,10 +221,10 @@ namespace TELVOTOR.Modeling.Optimization
                         this.TransformOperatorConstraint(operatorConstraint);
                     }
 
-                    // All operator constraints are dropped from the model after rewriting,
-                    // including those left as DoNotReplace. Those left alone are not kept in
-                    // OriginalOperatorConstraints, so a restore does not bring them back.
-                    this.Solver.CurrentModel._operatorConstraints = new ConcurrentBag<OperatorConstraint>();
+                    // Rewritten operator constraints are dropped from the model and kept in
+                    // OriginalOperatorConstraints for restore. Those left as DoNotReplace stay in the model.
+                    this.Solver.CurrentModel._operatorConstraints = new ConcurrentBag<OperatorConstraint>(
+                        this.Solver.CurrentModel.OperatorConstraints.Where(o => !this.OriginalOperatorConstraints.Contains(o)));
 
                     if (this.Solver.CurrentModel.Objectives != null)
                     {
@@ -598,6 +598,7 @@ namespace TELVOTOR.Modeling.Optimization
             }
             else
             {
+                varCeilRepresent.LowerBound = Math.Ceiling(minEstimate);
                 this.AddHelperConstraint((-1.0 * varCeilRepresent) + expCeilNormalized, double.NegativeInfinity, 0.0);
                 this.AddHelperConstraint(((1.0 * varCeilRepresent) - expCeilNormalized - (1.0 - (3.5 * ModelScope.Current.EPSILON))), double.NegativeInfinity, 0.0);
             }
@@ -628,10 +629,13 @@ namespace TELVOTOR.Modeling.Optimization
             // applying generalized big-m formulation
             if (minEstimate > double.NegativeInfinity)
             {
-                // Each finite side of e's range is applied on its own. An infinite side leaves the
-                // helper's default bound in place, and the default lower bound is 0, so a negative
-                // floor is then infeasible.
+                // Each finite side of e's range is applied on its own. An infinite lower side
+                // frees the helper's lower bound, so a negative floor stays feasible.
                 varFloorRepresent.LowerBound = Math.Floor(minEstimate);
+            }
+            else
+            {
+                varFloorRepresent.LowerBound = double.NegativeInfinity;
             }
 
             if (maxEstimate < double.PositiveInfinity)
