@@ -233,10 +233,8 @@ namespace TELVOTOR.Modeling.Optimization
                         {
                             case MpsBoundType.UP:
                                 variable.UpperBound = double.Parse(lastField);
-                                // UP also resets the lower bound to zero, which overrides any LO
-                                // line read earlier for the same variable. The order of bound
-                                // lines matters.
-                                variable.LowerBound = 0;
+                                // UP leaves the lower bound as it is, so a LO, MI or FR line read
+                                // earlier for the same variable is kept.
                                 break;
 
                             case MpsBoundType.LO:
@@ -384,8 +382,7 @@ namespace TELVOTOR.Modeling.Optimization
 
         /// <summary>
         /// Each ROWS entry becomes exactly one constraint or objective. A row with no entry in the
-        /// RHS section still has its zero default only if the RHS header was present. Otherwise the
-        /// lookup here throws.
+        /// RHS section keeps a right hand side of zero, whether or not the RHS header was present.
         /// </summary>
         private void AddConstraintsAndObjectiveToModel()
         {
@@ -397,6 +394,11 @@ namespace TELVOTOR.Modeling.Optimization
 
                 var con = new Constraint(sumExpression);
                 con._name = name;
+                if (!this._constraintsRhs.ContainsKey(con.Name))
+                {
+                    this._constraintsRhs[con.Name] = 0;
+                }
+
                 var contype = this._constraintTypes[name];
                 switch (contype)
                 {

@@ -249,8 +249,7 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
         }
 
         /// <summary>
-        /// Writes the bound lines. The reader's UP line also sets the lower bound to 0, so UP is
-        /// written before LO.
+        /// Writes the bound lines.
         /// </summary>
         private void WriteBounds(Variable variable)
         {
