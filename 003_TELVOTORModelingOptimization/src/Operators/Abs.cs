@@ -63,10 +63,15 @@ namespace TELVOTOR.Modeling.Optimization.Operators
             get
             {
                 var @operator = this.Expressions.Single();
-                // This takes the smaller absolute bound. For example, -7 and 3 give 3, even though
-                // a range that crosses zero can reach 0.
+                // This takes the smaller absolute bound, or 0 when the range crosses zero.
+                // For example, -7 and 3 give 0, while 2 and 5 give 2.
                 var minAbsoluteLowerBound = Math.Abs(@operator.MinimumRowSumEstimate);
                 var minAbsoluteUpperBound = Math.Abs(@operator.MaximumRowSumEstimate);
+                if (@operator.MinimumRowSumEstimate < 0 && @operator.MaximumRowSumEstimate > 0)
+                {
+                    return 0;
+                }
+
                 return Math.Min(minAbsoluteLowerBound, minAbsoluteUpperBound);
             }
         }
