@@ -379,6 +379,13 @@ EXPORT int CSharp_SCIPaddVarObj(Scip *scip, SCIP_VAR *var, double addobj)
     return OKAY;
 }
 
+EXPORT int CSharp_SCIPchgVarObj(Scip *scip, SCIP_VAR *var, double newobj)
+{
+    if (scip == NULL || var == NULL) return INVALIDCALL;
+    var->obj = newobj;
+    return OKAY;
+}
+
 /* Variables and constraints belong to the problem and are freed with it; a release only drops
  * the caller's reference. */
 EXPORT int CSharp_SCIPreleaseVar(Scip *scip, SCIP_VAR **var)

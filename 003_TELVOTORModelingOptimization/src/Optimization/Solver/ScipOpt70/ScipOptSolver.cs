@@ -259,8 +259,7 @@ namespace Optimization.Solver.ScipOpt70
 
                 CallAndAbortOnError(() => Scip70WrapperCpp.SCIPsolve(_scip));
 
-                // This subtracts a TimeSpan from DateTime.Now, which yields a DateTime rather than
-                // a duration.
+                // This subtracts a DateTime from DateTime.Now, which yields a TimeSpan duration.
                 var totalSolveTime = DateTime.Now - modelBuildTime;
                 var solution = ExtractSolution(totalSolveTime, prioLevel);
                 return solution;
@@ -418,7 +417,7 @@ namespace Optimization.Solver.ScipOpt70
                 else
                 {
                     int dir = objective.Sense == ObjectiveSense.Maximize ? 1 : -1;
-                    bestBound = Math.Abs(solObj) + dir * gap * Math.Abs(solObj);
+                    bestBound = solObj + dir * gap * Math.Abs(solObj);
                 }
             }
             else
@@ -804,7 +803,7 @@ namespace Optimization.Solver.ScipOpt70
             // coefficients from an earlier objective would accumulate.
             foreach (var scipVar in _variablesInScip)
             {
-                CallAndAbortOnError(() => Scip70WrapperCpp.SCIPaddVarObj(_scip, scipVar.Value, 0.0));
+                CallAndAbortOnError(() => Scip70WrapperCpp.SCIPchgVarObj(_scip, scipVar.Value, 0.0));
             }
 
             foreach (var objTerm in expression.Terms)
