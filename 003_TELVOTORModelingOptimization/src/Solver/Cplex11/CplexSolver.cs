@@ -57,6 +57,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
 
         internal Dictionary<string, INumVar> VariablesInCplex;
 
+        private Dictionary<string, IConversion> conversionsInCplex = new Dictionary<string, IConversion>();
+
         #endregion
 
         #region DLL Import
@@ -215,6 +217,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
                 this.Cplex.SetName(string.Empty);
                 this.Cplex.SetWarning(null);
                 this.Cplex.ClearModel();
+                this.conversionsInCplex = new Dictionary<string, IConversion>();
                 this.VariablesInCplex = new Dictionary<string, INumVar>();
                 this.ConstraintsInCplex = new Dictionary<string, IRange>();
             }
@@ -341,21 +344,35 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
 
             lock (_busyLock)
             {
-                // Type changes add a conversion to the model and leave the original variable in
-                // place; requesting the type a variable already has is a no-op.
+                // Type changes replace any earlier conversion of the variable and leave the original
+                // variable in place; requesting its original type only drops that conversion.
+                IConversion existing;
+                if (this.conversionsInCplex.TryGetValue(name, out existing))
+                {
+                    this.Cplex.Remove(existing);
+                    this.conversionsInCplex.Remove(name);
+                }
+
                 if (type.Equals(VariableType.Continuous) && !this.VariablesInCplex[name].Type.Equals(NumVarType.Float))
                 {
-                    this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Float));
+                    this.AddConversion(name, NumVarType.Float);
                 }
                 else if (type.Equals(VariableType.Integer) && !this.VariablesInCplex[name].Type.Equals(NumVarType.Int))
                 {
-                    this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Int));
+                    this.AddConversion(name, NumVarType.Int);
                 }
                 else if (type.Equals(VariableType.Binary) && !this.VariablesInCplex[name].Type.Equals(NumVarType.Bool))
                 {
-                    this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Bool));
+                    this.AddConversion(name, NumVarType.Bool);
                 }
             }
+        }
+
+        private void AddConversion(string name, NumVarType type)
+        {
+            IConversion conversion = this.Cplex.Conversion(this.VariablesInCplex[name], type);
+            this.Cplex.Add(conversion);
+            this.conversionsInCplex[name] = conversion;
         }
 
         void ICanManipulateANativeSolver.ChangeVariableUpperBound(string name, double upperbound)
@@ -425,17 +442,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
                 throw new ArgumentException("name must not be null or white space.", "name");
             }
 
-            // Only the adapter's name maps and model link are dropped; nothing is taken out of the
-            // CPLEX model itself, and the given name is not used.
-            this.VariablesInCplex = new Dictionary<string, INumVar>();
-            this.ConstraintsInCplex = new Dictionary<string, IRange>();
-            Model model = this._model;
-            if (model != null)
+            // Only the given name is dropped from the adapter's variable map; nothing is taken out
+            // of the CPLEX model itself.
+            lock (_busyLock)
             {
-                ((ICanRegisterSolvers)model).Unregister(this);
+                this.VariablesInCplex.Remove(name);
             }
-
-            this._model = null;
         }
 
         void ICanManipulateANativeSolver.AddSOS(Dictionary<Variable, double> variableWeights, SOSType type)
@@ -850,6 +862,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
         /// </summary>
         private void InitialzeCplexModel(int prioLevel = 0)
         {
+            this.conversionsInCplex = new Dictionary<string, IConversion>();
             this.VariablesInCplex = new Dictionary<string, INumVar>();
             this.ConstraintsInCplex = new Dictionary<string, IRange>();
 
@@ -1187,7 +1200,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
             }
 
             // The placeholder constraint is removed from CPLEX; removing the variable then only
-            // resets the adapter's maps, and any error is swallowed.
+            // drops its name from the adapter's variable map, and any error is swallowed.
             this.RemoveConstraint(dummyConstraint.Name);
 
             try
