@@ -116,6 +116,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
                 throw new ArgumentNullException("vars");
             }
 
+            if (vars.Length == 0)
+            {
+                return this._cplex.LinearNumExpr(factor);
+            }
+
             // IlogCplex can not handle more than two variables within a product
             if (vars.Length != 2)
             {
