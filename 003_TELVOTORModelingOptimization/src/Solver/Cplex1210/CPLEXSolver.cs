@@ -467,6 +467,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex1210
             {
                 Cplex.End();
             }
+
+            if (freeManagedObjectsAlso)
+            {
+                _consoleAndFileOutLogger?.Dispose();
+                _consoleAndFileOutLogger = null;
+            }
         }
 
         #endregion Dispose
@@ -537,6 +543,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex1210
                 ((ICanRegisterSolvers)_model).Register(this);
             }
 
+            Cplex?.End();
             Cplex = new Cplex();
             ConfigureCallbacks();
 
