@@ -153,6 +153,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
                 ((ICanRegisterSolvers)this._model).Register(this);
             }
 
+            if (this.Cplex != null)
+            {
+                this.Cplex.End();
+            }
+
             this.Cplex = new ILOG.CPLEX.Cplex();
             if (this.Configuration.LogOutput != null)
             {
@@ -426,8 +431,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
                 this.Cplex.SetName(String.Empty);
                 this.Cplex.SetWarning(null);
                 this.Cplex.ClearModel();
-                this.VariablesInCplex = new Dictionary<string, INumVar>();
+                this.VariablesInCplex.Clear();
                 this.ConstraintsInCplex = new Dictionary<string, IRange>();
+                this.NumExprVisitor = new NumExprVisitor(this.VariablesInCplex, this.Cplex);
+                this.Ev = this.NumExprVisitor;
             }
         }
 
@@ -860,7 +867,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
         /// </summary>
         private void InitialzeCplexModel(int prioLevel = 0)
         {
-            this.VariablesInCplex = new Dictionary<string, INumVar>();
+            this.VariablesInCplex.Clear();
             this.ConstraintsInCplex = new Dictionary<string, IRange>();
 
             foreach (var variable in this._model.Variables)
@@ -936,7 +943,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
             }
 
             // The status callback gets the variable map that exists at this moment;
-            // InitialzeCplexModel later replaces VariablesInCplex with a new dictionary.
+            // InitialzeCplexModel later fills that same VariablesInCplex dictionary.
             this.Cplex.Use(new StatusCallback(this.Status, this.VariablesInCplex));
             // The aborter is created here, so Abort before the first build would dereference null.
             this.CplexAborter = new ILOG.CPLEX.Cplex.Aborter();
