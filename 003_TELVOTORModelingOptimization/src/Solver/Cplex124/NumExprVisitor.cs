@@ -112,8 +112,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
                 throw new ArgumentNullException("vars");
             }
 
-            // Any count other than two builds a single-variable product from element zero; an
-            // empty array fails on that access instead of producing a constant factor.
+            // An empty array gives the constant factor; any other count than two builds a
+            // single-variable product from element zero.
+            if (vars.Length == 0)
+            {
+                return this._cplex.LinearNumExpr(factor);
+            }
+
             if (vars.Length != 2)
             {
                 return this._cplex.Prod(factor, vars[0]);
@@ -190,8 +195,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
                 throw new ArgumentNullException("plus");
             }
 
-            // An item of none of the four known types leaves addedExpression as it was, so the
-            // previous item's expression, or the initial empty one, is added again.
+            // An item of none of the four known types is rejected instead of being added.
             INumExpr addedExpression = this._cplex.LinearNumExpr();
             // Sum starts null so the first item is used directly instead of adding it to an extra
             // zero expression; an empty sum therefore returns null.
@@ -214,6 +218,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
                 else if (item is Term)
                 {
                     addedExpression = this.VisitTerm(item as Term);
+                }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + item.GetType() + ".");
                 }
 
                 if (sum == null)
