@@ -611,7 +611,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
                 ((ICanRegisterSolvers)_model).Register(this);
             }
 
-            // A new native instance is created on every build; the previous one is not ended here.
+            // A new native instance is created on every build; the previous one is ended here.
+            if (this.Cplex != null)
+            {
+                this.Cplex.End();
+            }
+
             this.Cplex = new Cplex();
             if (this.Configuration.LogOutput != null)
             {
@@ -620,8 +625,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
 
             // The callbacks capture Branched, Status and the current VariablesInCplex at build
             // time. Handlers subscribed later are not seen until the next build, and the map
-            // passed to the status callback is the one created above, not the one
-            // InitialzeCplexModel creates later.
+            // passed to the status callback is the one created above, which
+            // InitialzeCplexModel clears and refills later.
             this.ConfigureCallbacks();
             // This dereferences _model without a null check; BuildSolverModelAdapterSpecific
             // checks it beforehand.
@@ -856,7 +861,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
 
         private void InitialzeCplexModel(int prioLevel = 0)
         {
-            this.VariablesInCplex = new Dictionary<string, INumVar>();
+            this.VariablesInCplex.Clear();
             this.ConstraintsInCplex = new Dictionary<string, IRange>();
             // Variables must be created before the visitor is built, because the visitor
             // translates expressions by looking up names in VariablesInCplex.
