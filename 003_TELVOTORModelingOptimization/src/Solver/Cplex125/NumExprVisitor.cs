@@ -115,9 +115,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
                 throw new ArgumentNullException("vars");
             }
 
-            // Any length other than two is treated as a single factor, and only vars[0] is used.
-            // An empty array, as from a product of constants only, makes vars[0] throw
-            // IndexOutOfRangeException.
+            // An empty array, as from a product of constants only, yields the folded constant.
+            if (vars.Length == 0)
+            {
+                return this._cplex.LinearNumExpr(factor);
+            }
+
+            // Any other length than two is treated as a single factor, and only vars[0] is used.
             if (vars.Length != 2)
             {
                 return this._cplex.Prod(factor, vars[0]);
