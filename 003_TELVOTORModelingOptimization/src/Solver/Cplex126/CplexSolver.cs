@@ -573,6 +573,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex126
                 ((ICanRegisterSolvers)this._model).Register(this);
             }
 
+            this.Cplex?.End();
             this.Cplex = new ILOG.CPLEX.Cplex();
             this.ConfigureCallbacks();
             this.Cplex.SetName(this._model.Name);
@@ -804,7 +805,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex126
         /// </summary>
         private void InitialzeCplexModel(int prioLevel = 0)
         {
-            this.VariablesInCplex = new Dictionary<string, INumVar>();
+            this.VariablesInCplex.Clear();
             this.ConstraintsInCplex = new Dictionary<string, IRange>();
 
             foreach (Variable var in this._model.Variables)
