@@ -579,7 +579,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex128
             this.Cplex.SetParam(Cplex.LongParam.MIPInterval, (long)this.Configuration.MipNodeLogInterval);
             this.Cplex.SetParam(Cplex.IntParam.MIRCuts, (int)this.Configuration.MixedIntegerRoundingCutStrategy);
             this.Cplex.SetParam(Cplex.IntParam.NodeAlg, (int)this.Configuration.MipSubproblemAlgorithm);
-            this.Cplex.SetParam(Cplex.IntParam.NodeAlg, System.Math.Max(-1, this.Configuration.MipStartRepairAttempts));
+            this.Cplex.SetParam(Cplex.IntParam.RepairTries, System.Math.Max(-1, this.Configuration.MipStartRepairAttempts));
             this.Cplex.SetParam(Cplex.IntParam.SiftAlg, (int)this.Configuration.SiftingSubproblemAlgorithm);
             this.Cplex.SetParam(Cplex.IntParam.BarAlg, (int)this.Configuration.BarrierAlgorithm);
             this.Cplex.SetParam(Cplex.IntParam.RootAlg, (int)this.Configuration.RootAlgorithm);
@@ -1205,10 +1205,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex128
             var dummyConstraint = new Constraint(dummyVariable, "", 0, 0);
             Console.WriteLine($"WARNING: The current model does not contain any Intger or Binary variables. CPLEX currently only accepts MIP models. We'll automatically add a dummy Integer variable with name \"{dummyVariable.Name}\" and remove" +
                               $" it directly after calling Solve() on Cplex. This is a known bug and tracked in Issue #18859.");
-            // Both objects are only created and registered in the lookup maps here. They reach the
-            // native model only if the creation calls add them.
-            this.CreateCplexVariable(dummyVariable);
-            this.CreateCplexConstraint(dummyConstraint);
+            // Both objects are created, registered in the lookup maps and added to the native
+            // model here.
+            this.Cplex.Add(this.CreateCplexVariable(dummyVariable));
+            this.Cplex.Add(this.CreateCplexConstraint(dummyConstraint));
 
             return dummyConstraint;
         }
