@@ -1430,10 +1430,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
 
             Console.WriteLine("WARNING: The current model does not contain any Intger or Binary variables. CPLEX currently only accepts MIP models. We'll automatically add a dummy Integer variable with name \"{0}\" and remove it directly after calling Solve() on Cplex. This is a known bug and tracked in Issue #18859.", dummyVariable.Name);
 
-            // The dummy is created in the native model and mapped, and it is removed again by
+            // The dummy is created, added to the native model and mapped, and it is removed again by
             // RemoveMipDummy after the solve.
-            this.CreateCplexVariable(dummyVariable);
-            this.CreateCplexConstraint(dummyConstraint);
+            this.AddVariableToCplexModel(dummyVariable);
+            this.AddConstraintToCplexModel(dummyConstraint);
 
             return dummyConstraint;
         }
