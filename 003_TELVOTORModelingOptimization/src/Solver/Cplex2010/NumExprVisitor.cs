@@ -120,11 +120,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
             }
 
             // With two variables this builds a quadratic product, for example factor 3 with x and
-            // y gives 3*x*y. Otherwise only the first variable is used. The cast gives both
-            // branches of the conditional the common type INumExpr.
+            // y gives 3*x*y. With one variable only that one is used, and with none the factor
+            // alone is returned. The casts give the branches the common type INumExpr.
             return vars.Length == 2
                        ? this._cplex.Prod(factor, vars[0], vars[1])
-                       : this._cplex.Prod(factor, vars[0]) as INumExpr;
+                       : vars.Length == 1
+                             ? this._cplex.Prod(factor, vars[0]) as INumExpr
+                             : this._cplex.LinearNumExpr(factor) as INumExpr;
         }
 
         /// <summary>
