@@ -53,6 +53,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FicoXpress79
             if (this.MessageCallback != null)
                 this.MessageCallback -= this.LogToConsole;
 
+            LogFileStream?.Flush();
+            LogFileStream?.Close();
+            LogFileStream = null;
+
             base.DisposeCustom();
         }
 
