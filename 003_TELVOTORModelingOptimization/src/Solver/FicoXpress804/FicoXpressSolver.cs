@@ -67,6 +67,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FicoXpress804
                 // instance after disposal.
                 this.MessageCallback -= this.LogToConsole;
             }
+            this.LogFileStream?.Flush();
+            this.LogFileStream?.Close();
+            this.LogFileStream = null;
             base.DisposeCustom();
         }
 
