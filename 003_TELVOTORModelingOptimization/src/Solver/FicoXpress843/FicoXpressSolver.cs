@@ -70,10 +70,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FicoXpress843
         {
             if (this.MessageCallback != null)
             {
-                // Only the console handler is detached here; the file handler and the stream stay
-                // as they are.
+                // Only the console handler is detached here; the file handler stays as it is.
                 this.MessageCallback -= this.LogToConsole;
             }
+
+            this.LogFileStream?.Flush();
+            this.LogFileStream?.Close();
+            this.LogFileStream = null;
 
             base.DisposeCustom();
         }
@@ -112,8 +115,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FicoXpress843
         public override void ClearLastModel()
         {
             this._model = null;
-            // Calling this when no problem has been built throws on the null _xprbProb.
-            this._xprbProb.Dispose();
+            // Calling this when no problem has been built leaves the null _xprbProb as it is.
+            this._xprbProb?.Dispose();
             this._xprbProb = null;
         }
 
