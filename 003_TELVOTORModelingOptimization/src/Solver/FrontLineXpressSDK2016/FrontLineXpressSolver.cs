@@ -198,7 +198,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FrontLineXpressSDK2016
             var problemType = objective.Sense == ObjectiveSense.Minimize ? Solver_Type.Minimize : Solver_Type.Maximize;
 
             // Only the coefficient array (Item2) reaches the solver; the objective constant in
-            // Item1 is dropped, so the solver's objective value excludes it.
+            // Item1 is left out, so it is added to the solver's objective value when read back.
             var objectiveCoefficients = this.GetObjectiveCoefficients(objective, constraintMatrix.ColumnCount);
 
             // A fresh Problem is created on every build because its column and row counts are
@@ -435,7 +435,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FrontLineXpressSDK2016
                 {
                     // Only the first objective row is read, matching the single objective row set
                     // up in the build.
-                    var solvedObjective = FrontLineProblem.FcnObjective.FinalValue[0];
+                    var solvedObjective = FrontLineProblem.FcnObjective.FinalValue[0] + objectiveOfCurrentPriorityLevel.Expression.Normalize().Constant;
                     objectiveValues.Add(objectiveOfCurrentPriorityLevel.Name, solvedObjective);
                 }
 
