@@ -1404,8 +1404,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
 
             // Presolve works on a copy, and removed variables are the names found in the original
             // but not in the presolved model. For example, an original {x, y, z} and a presolved
-            // {x, z} give {y}. On success, the presolved model replaces _grbModel and is the model
-            // that gets optimized.
+            // {x, z} give {y}. The presolved copy is used only for this comparison and is then
+            // disposed, so the original model is the one that gets optimized.
             if (ModelScope.Current.ComputeRemovedVariables)
             {
                 try
@@ -1419,7 +1419,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
 
                     _model.SetRemovedVariables(removedVariables);
 
-                    _grbModel = presolvedModel;
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1701,10 +1701,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
                 var constraint = constraintTuple.Item1;
                 var expression = constraintTuple.Item2;
 
-                if ((constraint.LazyConstraintLevel ?? LazyConstraintLevel.NotLazy) != LazyConstraintLevel.NotLazy)
-                {
-                    lazyConstraints.Add(Tuple.Create(cnt, constraint.LazyConstraintLevel.Value));
-                }
+                var lazyLevel = constraint.LazyConstraintLevel ?? LazyConstraintLevel.NotLazy;
 
                 // A constraint becomes one Gurobi row per finite side. The row Name_LB is expr >=
                 // lower and exists only when the lower bound is not -infinity. The row Name_UB is
@@ -1722,6 +1719,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
                     // 1E+100.
                     rightHandSides.Add(Math.Min(Math.Max(constraint.LowerBound, -1E+100), 1E+100));
                     names.Add(constraint.Name + "_LB");
+                    if (lazyLevel != LazyConstraintLevel.NotLazy)
+                    {
+                        lazyConstraints.Add(Tuple.Create(grbExpressions.Count - 1, lazyLevel));
+                    }
                 }
 
                 if (!double.IsPositiveInfinity(constraint.UpperBound))
@@ -1732,6 +1733,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
                     // -1E+100.
                     rightHandSides.Add(Math.Max(Math.Min(constraint.UpperBound, 1E+100), -1E+100));
                     names.Add(constraint.Name + "_UB");
+                    if (lazyLevel != LazyConstraintLevel.NotLazy)
+                    {
+                        lazyConstraints.Add(Tuple.Create(grbExpressions.Count - 1, lazyLevel));
+                    }
                 }
 
                 cnt++;
