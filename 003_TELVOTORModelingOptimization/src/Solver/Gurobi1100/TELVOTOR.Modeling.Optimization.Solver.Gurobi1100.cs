@@ -1570,9 +1570,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
                 {
                     System.Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
                     // Presolve returns a separate model. The removed variables are every original
-                    // name minus the names still present after presolve. On success _grbModel is
-                    // replaced by the presolved model, so Optimize and all later reads use that
-                    // model. On failure the original model is kept.
+                    // name minus the names still present after presolve. The presolved model is
+                    // only inspected and then disposed, so Optimize and all later reads use the
+                    // original model.
                     var presolved = this._grbModel.Presolve();
                     var varsInPresolved = presolved.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVars = new HashSet<string>(this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)));
@@ -1580,7 +1580,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
                     removedVars.ExceptWith(varsInPresolved);
 
                     this._model.SetRemovedVariables(removedVars);
-                    this._grbModel = presolved;
+                    presolved.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1849,9 +1849,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
                 var modelingConstraint = linConstraint.Item1;
                 GRBLinExpr gurobiLinExpression = linConstraint.Item2;
 
+                LazyConstraintLevel? lazyLevel = null;
                 if (modelingConstraint.LazyConstraintLevel.HasValue && modelingConstraint.LazyConstraintLevel != LazyConstraintLevel.NotLazy)
                 {
-                    lazyConstraints.Add(Tuple.Create(index, modelingConstraint.LazyConstraintLevel.Value));
+                    lazyLevel = modelingConstraint.LazyConstraintLevel.Value;
                 }
 
                 // Every modeling constraint becomes up to two solver rows: "name_LB" with >= and
@@ -1867,6 +1868,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
                     // negative infinity never reaches this line, so its constraint has no _LB row.
                     rightHandSides.Add(Math.Min(Math.Max(modelingConstraint.LowerBound, -GRB.INFINITY), GRB.INFINITY));
                     names.Add(modelingConstraint.Name + "_LB");
+                    if (lazyLevel.HasValue)
+                    {
+                        lazyConstraints.Add(Tuple.Create(index, lazyLevel.Value));
+                    }
+
+                    ++index;
                 }
 
                 if (!double.IsPositiveInfinity(modelingConstraint.UpperBound)) // if a*x <= h
@@ -1878,9 +1885,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
                     // gets no _UB row.
                     rightHandSides.Add(Math.Max(Math.Min(modelingConstraint.UpperBound, GRB.INFINITY), -GRB.INFINITY));
                     names.Add(modelingConstraint.Name + "_UB");
-                }
+                    if (lazyLevel.HasValue)
+                    {
+                        lazyConstraints.Add(Tuple.Create(index, lazyLevel.Value));
+                    }
 
-                ++index;
+                    ++index;
+                }
             }
 
             // All linear rows go to the solver in one AddConstrs call. Row k is built from
