@@ -80,12 +80,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46
             }
 
             var quadraticExpression = new GRBQuadExpr();
-            // A single variable yields a linear product; the cast makes the caller see a
-            // GRBQuadExpr, so VisitPlus promotes its sum to quadratic even though no squared term
-            // exists.
+            // A single variable yields a linear product, returned as a GRBLinExpr so that callers
+            // keep it linear.
             if (vars.Length != 2)
             {
-                return (GRBQuadExpr)(factor * vars[0]);
+                return factor * vars[0];
             }
 
             // Example: factor 3 with variables x and y gives the quadratic term 3*x*y; passing the
