@@ -78,11 +78,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
             }
 
             var quadraticExpression = new GRBQuadExpr();
-            // A single variable yields a linear product cast to GRBQuadExpr, so VisitPlus promotes
-            // its sum to quadratic even without a squared term.
+            // A single variable yields a linear product, so VisitPlus and TimesScalar keep it
+            // linear.
             if (vars.Length != 2)
             {
-                return (GRBQuadExpr)(factor * vars[0]);
+                return factor * vars[0];
             }
 
             // Example: factor 3 with variables x and y gives 3*x*y; the same variable twice gives
@@ -313,10 +313,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
             {
                 return this.TimesScalar(factor, expressionsToVisit.ElementAt(0));
             }
+            else if (variablesMultiply.Count == 0)
+            {
+                // A product of constants alone leaves no variables, so the folded scalar is the
+                // result.
+                return new GRBLinExpr(factor);
+            }
             else
             {
-                // A product of constants alone leaves no variables, and TimesQuadratic throws
-                // ArgumentOutOfRangeException for it.
                 return this.TimesQuadratic(factor, variablesMultiply.ToArray());
             }
         }
