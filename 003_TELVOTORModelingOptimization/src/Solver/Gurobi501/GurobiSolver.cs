@@ -1129,7 +1129,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi501
             {
                 // ObjBound can be unavailable, for example for an LP or when no bound exists.
                 // BestBound is then left unset.
-                solution.BestBound = this.grbModel.Get(GRB.DoubleAttr.ObjBound);
+                var bound = this.grbModel.Get(GRB.DoubleAttr.ObjBound);
+                solution.BestBound = this.GetMergedObjectiveForPriorityLevel(prioLevel, true)?.Sense == ObjectiveSense.Maximize
+                    ? bound * -1
+                    : bound;
             }
             catch
             {
