@@ -104,9 +104,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
                 return factor * vars[0] * vars[1];
             }
 
-            // A single variable is returned as a quadratic expression, so callers always get
-            // GRBQuadExpr from this method.
-            return (GRBQuadExpr)(factor * vars[0]);
+            // A single variable is returned as a linear expression, so a linear product stays
+            // GRBLinExpr.
+            return factor * vars[0];
         }
 
         /// <summary>
