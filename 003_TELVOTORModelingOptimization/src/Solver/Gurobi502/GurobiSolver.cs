@@ -210,9 +210,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
             lock (this._busyLock)
             {
                 this._model = null;
-                // Reset runs before the reference is dropped. This call assumes a GRBModel exists,
-                // because Reset is called on the field directly.
-                this._grbModel.Reset();
+                // The native model, if one has been built, is disposed before the reference is
+                // dropped.
+                this._grbModel?.Dispose();
                 this._grbModel = null;
                 this._variablesInGurobi = new Dictionary<string, GRBVar>();
 
@@ -1096,7 +1096,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
             {
                 // ObjBound is not available for every status or model type, for example for a pure
                 // LP. A failure here leaves BestBound unset instead of failing the solve.
-                solution.BestBound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                var bound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                var boundObjective = this.GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                solution.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
             }
             catch
             {
