@@ -90,11 +90,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
                         2));
             }
 
-            // A single variable still produces a quadratic expression, so callers must be able to
+            // A single variable produces a linear expression, so callers must be able to
             // take either result type.
             if (vars.Length != 2)
             {
-                GRBQuadExpr singleVariableExpression = factor * vars[0];
+                GRBLinExpr singleVariableExpression = factor * vars[0];
                 return singleVariableExpression;
             }
 
