@@ -376,7 +376,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
                     switch (targetType)
                     {
                         case VariableType.Binary:
-                            type = 'I';
+                            type = 'B';
                             break;
                         case VariableType.Continuous:
                             type = 'C';
