@@ -1229,8 +1229,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi562
             }
             else
             {
-                solutionStatus = SolutionStatus.NoSolutionValues;
-                modelStatus = ModelStatus.Unknown;
+                solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
             }
 
             System.Collections.Generic.Dictionary<string, double> solution = null;
