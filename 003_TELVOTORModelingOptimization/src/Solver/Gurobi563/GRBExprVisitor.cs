@@ -105,10 +105,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
                 return factor * vars[0] * vars[1];
             }
 
-            // A single variable is still returned as GRBQuadExpr, so every product of plain terms
-            // comes back quadratic. For example, 2·x becomes a quadratic expression with an empty
-            // quadratic part. VisitPlus then promotes any sum containing it.
-            return (GRBQuadExpr)(factor * vars[0]);
+            // A single variable is returned as GRBLinExpr. For example, 2·x becomes a linear
+            // expression, so a sum containing it stays linear.
+            return factor * vars[0];
         }
 
         /// <summary>
@@ -145,8 +144,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
             {
                 GRBExpr result = VisitTimes(expr as ITimes);
 
-                // The same applies to nested products, including single-variable ones, because
-                // TimesQuadratic returns GRBQuadExpr.
+                // The same applies to nested products of two variables, because TimesQuadratic
+                // returns GRBQuadExpr for those.
                 if (result.GetType() != typeof(GRBLinExpr))
                 {
                     throw new ArgumentException($"Expression must be of type {typeof(GRBLinExpr)}");
