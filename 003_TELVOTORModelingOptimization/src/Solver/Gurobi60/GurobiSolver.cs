@@ -189,9 +189,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi60
             lock (_busyLock)
             {
                 _model = null;
-                // Reset is called before the reference is dropped. The native model is not
-                // disposed here.
-                _grbModel.Reset();
+                // The native model, if any, is disposed before the reference is dropped.
+                _grbModel?.Dispose();
                 _grbModel = null;
                 // A new empty map is needed because AddVariable skips names that are already
                 // present.
