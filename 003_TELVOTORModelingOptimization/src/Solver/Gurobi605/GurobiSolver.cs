@@ -1176,7 +1176,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
             {
                 // ObjBound is not available for every model or status. In that case the exception
                 // is swallowed and BestBound keeps its default.
-                solution.BestBound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                var boundObjective = this.GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                var bound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                solution.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
             }
             catch
             {
