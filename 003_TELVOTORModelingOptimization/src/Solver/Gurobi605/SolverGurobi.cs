@@ -62,8 +62,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
         }
 
         /// <summary>
-        /// Builds factor * x * y for two variables or factor * x for one. The result is always
-        /// typed as a quadratic expression so callers can test for GRBQuadExpr uniformly.
+        /// Builds factor * x * y for two variables or factor * x for one. Only the product of two
+        /// variables is a quadratic expression; factor * x stays linear.
         /// </summary>
         private GRBExpr TimesQuadratic(double factor, GRBVar[] vars)
         {
@@ -86,9 +86,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
                 return factor * vars[0] * vars[1];
             }
 
-            // Overload GRBLinExpr * GRBVar and GRBQuadExpr * GRBVar not available yet
-            // Cast GRBLinExpr to GRBQuadExpr -> GRBQuadExpr implicitly cast to GRBExpr
-            return (GRBQuadExpr)(factor * vars[0]);
+            // A single variable gives a linear expression, so sums and scalings containing it
+            // stay linear.
+            return factor * vars[0];
         }
 
         /// <summary>
