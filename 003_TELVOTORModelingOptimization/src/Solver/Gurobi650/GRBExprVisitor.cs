@@ -104,8 +104,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
                 throw new ArgumentNullException("vars");
             }
 
-            // Only one or two variables are accepted; an empty product such as a pure constant
-            // product falls through to here and throws.
+            // Only one or two variables are accepted; an empty variable array throws.
             if (vars.Length < 1 || vars.Length > 2)
             {
                 throw new ArgumentOutOfRangeException(string.Format("You provided an invalid number of arguments. Count must be between {0} and {1}", 1, 2));
@@ -369,7 +368,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
                 return this.TimesScalar(factor, expressions.ElementAt(0));
             }
             // With no nested expression and no variables, as in a product of constants only,
-            // TimesQuadratic throws because the array is empty.
+            // the constant product is returned as a linear expression.
+            if (variables.Count == 0)
+            {
+                return new GurobiSharp.GRBLinExpr(factor);
+            }
             return this.TimesQuadratic(factor, variables.ToArray());
         }
 
