@@ -451,7 +451,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
                     if (targetType == VariableType.Continuous)
                         vtype = GRB.CONTINUOUS;
                     else if (targetType == VariableType.Binary)
-                        vtype = GRB.INTEGER;
+                        vtype = GRB.BINARY;
                     else
                     {
                         // For an integral target type, the variable becomes binary when both
