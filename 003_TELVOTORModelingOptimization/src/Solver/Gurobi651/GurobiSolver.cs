@@ -808,12 +808,15 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
                     // Presolve returns a separate reduced model. Its variables are compared by
                     // name, and any name missing from it counts as removed.
-                    var remainingVariables = _grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
-                    var removedVariables = _grbModel.GetVars()
-                        .Select(v => v.Get(GRB.StringAttr.VarName))
-                        .Except(remainingVariables)
-                        .ToList();
-                    _model.SetRemovedVariables(removedVariables);
+                    using (var presolvedModel = _grbModel.Presolve())
+                    {
+                        var remainingVariables = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                        var removedVariables = _grbModel.GetVars()
+                            .Select(v => v.Get(GRB.StringAttr.VarName))
+                            .Except(remainingVariables)
+                            .ToList();
+                        _model.SetRemovedVariables(removedVariables);
+                    }
                 }
                 catch (GRBException)
                 {
@@ -1028,19 +1031,21 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
             // no continuous variables, the dictionary stays empty.
             if (_model.Variables.Any(v => v.Type == VariableType.Continuous))
             {
-                var fixedModel = _grbModel.FixedModel();
-                fixedModel.GetEnv().Set(GRB.IntParam.Presolve, 0);
-                fixedModel.Optimize();
-                foreach (var constraint in fixedModel.GetConstrs())
+                using (var fixedModel = _grbModel.FixedModel())
                 {
-                    try
+                    fixedModel.GetEnv().Set(GRB.IntParam.Presolve, 0);
+                    fixedModel.Optimize();
+                    foreach (var constraint in fixedModel.GetConstrs())
                     {
-                        // Rows without a Pi value on the fixed model are skipped rather than
-                        // ending the whole collection.
-                        dualValues.Add(constraint.Get(GRB.StringAttr.ConstrName), constraint.Get(GRB.DoubleAttr.Pi));
-                    }
-                    catch (GRBException)
-                    {
+                        try
+                        {
+                            // Rows without a Pi value on the fixed model are skipped rather than
+                            // ending the whole collection.
+                            dualValues.Add(constraint.Get(GRB.StringAttr.ConstrName), constraint.Get(GRB.DoubleAttr.Pi));
+                        }
+                        catch (GRBException)
+                        {
+                        }
                     }
                 }
             }
