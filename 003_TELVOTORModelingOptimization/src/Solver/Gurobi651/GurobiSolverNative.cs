@@ -565,17 +565,17 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                         ConstraintLowerBoundRow.Add(name, ConstraintUpperBoundRow[name]);
                     }
 
-                    GRB.DoubleAttr attr = GRB.DoubleAttr.LB;
+                    GRB.DoubleAttr attr = GRB.DoubleAttr.RHS;
                     string attrName = attr.ToString();
                     var valueIndex = this.ConstraintLowerBoundRow[name];
                     int[] cind = { valueIndex };
 
                     // A pure lower bound constraint is stored as -Expression <= -lowerBound, so
-                    // the new value is negated and written to the opposite attribute. For example,
-                    // a new lower bound of 5 becomes -5.
+                    // the new value is negated before it is written. For example, a new lower
+                    // bound of 5 becomes -5.
                     if (AddedAsPureLowerBoundConstraint.Contains(name))
                     {
-                        attr = GRB.DoubleAttr.UB;
+                        attr = GRB.DoubleAttr.RHS;
                         attrName = attr.ToString();
                         //When added as pure lowerbound we have: -Expression <= -lowerBound
                         lowerbound = -lowerbound;
@@ -619,16 +619,16 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                         ConstraintUpperBoundRow.Add(name, ConstraintLowerBoundRow[name]);
                     }
 
-                    GRB.DoubleAttr attr = GRB.DoubleAttr.UB;
+                    GRB.DoubleAttr attr = GRB.DoubleAttr.RHS;
                     string attrName = attr.ToString();
                     var valueIndex = this.ConstraintUpperBoundRow[name];
                     int[] cind = { valueIndex };
 
                     // For a pure lower bound constraint the row reads -Expression <= -lowerBound,
-                    // so an upper bound value is negated and written to the opposite attribute.
+                    // so an upper bound value is negated before it is written.
                     if (AddedAsPureLowerBoundConstraint.Contains(name))
                     {
-                        attr = GRB.DoubleAttr.LB;
+                        attr = GRB.DoubleAttr.RHS;
                         attrName = attr.ToString();
                         //When added as pure lowerbound we have: -Expression <= upperBound * (-1)
                         upperbound = -upperbound;
