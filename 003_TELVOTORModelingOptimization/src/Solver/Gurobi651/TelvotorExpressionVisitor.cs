@@ -140,11 +140,27 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
             {
                 if (expResult is IPlus)
                 {
-                    plusExpressions.Add(this.VisitPlus(expResult as IPlus));
+                    var plusResult = this.VisitPlus(expResult as IPlus);
+                    if ((plusResult.Variables == null) || !plusResult.Variables.Any())
+                    {
+                        factor *= plusResult.Constant;
+                    }
+                    else
+                    {
+                        plusExpressions.Add(plusResult);
+                    }
                 }
                 else if (expResult is ITimes)
                 {
-                    timesExpressions.Add(this.VisitTimes(expResult as ITimes));
+                    var timesResult = this.VisitTimes(expResult as ITimes);
+                    if ((timesResult.Variables == null) || !timesResult.Variables.Any())
+                    {
+                        factor *= timesResult.Constant;
+                    }
+                    else
+                    {
+                        timesExpressions.Add(timesResult);
+                    }
                 }
                 else if (expResult is ConstantExpression)
                 {
@@ -169,8 +185,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                 }
             }
 
-            // A nested product that reduced to zero makes the whole product zero, so its scaled
-            // parts are skipped. Sums and bare terms are not checked here.
+            // A nested product or sum that reduced to a constant was folded into the factor above,
+            // so a zero factor scales every part to zero.
             if (!timesExpressions.Any(x => (x is ConstantExpression) && (Math.Abs(x.Constant - 0.0) < ModelScope.Current.EPSILON)))
             {
                 foreach (var timesExpression in timesExpressions)
