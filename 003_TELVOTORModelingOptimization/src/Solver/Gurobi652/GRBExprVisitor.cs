@@ -76,9 +76,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
                 return factor * vars[0] * vars[1];
             }
 
-            // The single-variable result is cast to a quadratic so both branches return the same
-            // kind of expression.
-            return (GRBQuadExpr)(factor * vars[0]);
+            // The single-variable result stays linear so sums and scaled products keep it linear.
+            return factor * vars[0];
         }
 
         /// <summary>
