@@ -974,7 +974,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
             {
                 // ObjBound is not available for every model type or status. In that case any error
                 // is swallowed and BestBound is left at its default.
-                sol.BestBound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                double objBound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                sol.BestBound = this.GetMergedObjectiveForPriorityLevel(prioLevel, true)?.Sense == ObjectiveSense.Maximize ? objBound * -1.0 : objBound;
             }
             catch
             {
