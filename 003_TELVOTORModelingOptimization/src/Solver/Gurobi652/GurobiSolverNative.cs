@@ -633,16 +633,17 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
                         this.ConstraintLowerBoundRow.Add(name, this.ConstraintUpperBoundRow[name]);
                     }
 
-                    var attr = GRB.DoubleAttr.LB;
+                    var attr = GRB.DoubleAttr.RHS;
                     var attrName = attr.ToString();
                     var inds = new[] { this.ConstraintLowerBoundRow[name] };
+                    lowerbound -= ExpressionNormalizer.Visit(this._model.Constraints.First(c => c.Name == name).Expression).Constant;
                     if (this.AddedAsPureLowerBoundConstraint.Contains(name))
                     {
-                        attr = GRB.DoubleAttr.UB;
+                        attr = GRB.DoubleAttr.RHS;
                         attrName = attr.ToString();
                         // A pure lower-bound constraint is stored as its negated form, -expression
                         // <= -lowerBound. Changing its lower bound therefore writes the negated
-                        // value into the row's upper-bound attribute. For example, a new lower
+                        // value into the row's right-hand side. For example, a new lower
                         // bound of 7 is written as 7 → -7.
                         lowerbound = -lowerbound;
                     }
@@ -693,12 +694,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
                         this.ConstraintUpperBoundRow.Add(name, this.ConstraintLowerBoundRow[name]);
                     }
 
-                    var attr = GRB.DoubleAttr.UB;
+                    var attr = GRB.DoubleAttr.RHS;
                     var attrName = attr.ToString();
                     var inds = new[] { this.ConstraintUpperBoundRow[name] };
+                    upperbound -= ExpressionNormalizer.Visit(this._model.Constraints.First(c => c.Name == name).Expression).Constant;
                     if (this.AddedAsPureLowerBoundConstraint.Contains(name))
                     {
-                        attr = GRB.DoubleAttr.LB;
+                        attr = GRB.DoubleAttr.RHS;
                         attrName = attr.ToString();
                         // The stored row is -expression <= -lowerBound, so a new upper bound lands
                         // on the negated side. For example, 4 is written as -4.
