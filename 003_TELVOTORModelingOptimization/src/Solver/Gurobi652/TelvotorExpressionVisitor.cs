@@ -146,11 +146,27 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
             {
                 if (expression is IPlus)
                 {
-                    plus.Add(this.VisitPlus(expression as IPlus));
+                    var visitedPlus = this.VisitPlus(expression as IPlus);
+                    if (visitedPlus.Terms == null || visitedPlus.Terms.All(t => t.Factor == 0))
+                    {
+                        factor *= visitedPlus.Constant;
+                    }
+                    else
+                    {
+                        plus.Add(visitedPlus);
+                    }
                 }
                 else if (expression is ITimes)
                 {
-                    times2.Add(this.VisitTimes(expression as ITimes));
+                    var visitedTimes = this.VisitTimes(expression as ITimes);
+                    if (visitedTimes.Terms == null || visitedTimes.Terms.All(t => t.Factor == 0))
+                    {
+                        factor *= visitedTimes.Constant;
+                    }
+                    else
+                    {
+                        times2.Add(visitedTimes);
+                    }
                 }
                 else if (expression is ConstantExpression)
                 {
@@ -178,8 +194,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
 
             // Check if any of the nested times expressions is a constant expression equal to zero. In this case the nested times expressions are ignored.
             var ignoreTimes = times2.Any(x => x is ConstantExpression && x.Constant.IsAlmost(0.0));
-            // A nested product that reduces to the constant zero makes this contribution zero, so
-            // all nested products are dropped; sums and plain terms are still added.
+            // A nested product or sum that reduces to a constant was folded into the factor above,
+            // so a zero factor scales every part to zero.
             if (!ignoreTimes)
             {
                 foreach (var expression in times2)
