@@ -739,6 +739,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi70
             ((ICanRegisterSolvers)this._model).Register(this);
             // Each build creates a fresh native model. Variables, objectives, constraints and SOS
             // sets are then added in that order.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
             this.ConfigureCallbacks();
             this._variablesInGurobi = new ConcurrentDictionary<string, GRBVar>();
@@ -959,9 +960,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi70
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
                     // Presolve returns a separate reduced model. The names that are missing from
                     // it are the variables that presolve removed.
-                    var variablesLeftAfterPresolve = this._grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
-                    var variablesRemovedByPresolve = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(variablesLeftAfterPresolve).ToList();
-                    this._model.SetRemovedVariables(variablesRemovedByPresolve);
+                    using (var presolvedModel = this._grbModel.Presolve())
+                    {
+                        var variablesLeftAfterPresolve = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                        var variablesRemovedByPresolve = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(variablesLeftAfterPresolve).ToList();
+                        this._model.SetRemovedVariables(variablesRemovedByPresolve);
+                    }
                 }
                 catch (GRBException)
                 {
@@ -1569,19 +1573,21 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi70
             // MIP solve
             if (this._model.Variables.Any(v => v.Type == VariableType.Continuous))
             {
-                var fixedWithIntValues = this._grbModel.FixedModel();
-                fixedWithIntValues.GetEnv().Set(GRB.IntParam.Presolve, 0);
-                fixedWithIntValues.Optimize();
-                foreach (var cnstr in fixedWithIntValues.GetConstrs())
+                using (var fixedWithIntValues = this._grbModel.FixedModel())
                 {
-                    try
+                    fixedWithIntValues.GetEnv().Set(GRB.IntParam.Presolve, 0);
+                    fixedWithIntValues.Optimize();
+                    foreach (var cnstr in fixedWithIntValues.GetConstrs())
                     {
-                        // Rows whose Pi cannot be read are left out of the result.
-                        dualValues.Add(cnstr.Get(GRB.StringAttr.ConstrName), cnstr.Get(GRB.DoubleAttr.Pi));
-                    }
-                    catch (GRBException)
-                    {
-                        // ignored
+                        try
+                        {
+                            // Rows whose Pi cannot be read are left out of the result.
+                            dualValues.Add(cnstr.Get(GRB.StringAttr.ConstrName), cnstr.Get(GRB.DoubleAttr.Pi));
+                        }
+                        catch (GRBException)
+                        {
+                            // ignored
+                        }
                     }
                 }
             }
