@@ -100,8 +100,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
                 throw new ArgumentNullException(nameof(vars));
             }
 
-            // Only one or two variables are accepted. An empty array, which VisitTimes passes when
-            // a product holds only constants, throws here.
+            // Only one or two variables are accepted. An empty array throws here.
             if (vars.Length < 1 || vars.Length > 2)
             {
                 throw new ArgumentOutOfRangeException(
@@ -346,6 +345,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
             if (expressions.Count == 1)
             {
                 return this.TimesScalar(factor, expressions.ElementAt(0));
+            }
+
+            if (vars.Count == 0)
+            {
+                return new GRBLinExpr(factor);
             }
 
             return this.TimesQuadratic(factor, vars.ToArray());
