@@ -603,6 +603,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
 				}
 				
 
+				_grbModel?.Dispose();
 				_grbModel = new GRBModel(_gurobiEnvironment);
 				ConfigureCallbacks();
 
@@ -955,22 +956,25 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
 
 		protected void AddConstraints(IEnumerable<Constraint> constraintsEnumerable)
 		{
-			var grbLinConstraints = new ConcurrentBag<Tuple<Constraint, GRBLinExpr>>();
-			var grbQuadConstraints = new ConcurrentBag<Tuple<Constraint, GRBQuadExpr>>();
+			var grbLinConstraints = new List<Tuple<Constraint, GRBLinExpr>>();
+			var grbQuadConstraints = new List<Tuple<Constraint, GRBQuadExpr>>();
 
-			Parallel.ForEach(constraintsEnumerable, (constraint, state) => {
+			var visitedConstraints = constraintsEnumerable.AsParallel().AsOrdered().Select(constraint => {
 				Expression expression = constraint.Expression.IsLinear ? constraint.Expression : constraint.Expression.Normalize();
-				GRBExpr grbExpr = _ev.Visit(expression);
+				return Tuple.Create(constraint, _ev.Visit(expression));
+			}).ToList();
 
-				if (grbExpr is GRBQuadExpr grbQuad)
+			foreach (var visited in visitedConstraints)
+			{
+				if (visited.Item2 is GRBQuadExpr grbQuad)
 				{
-					grbQuadConstraints.Add(Tuple.Create(constraint, grbQuad));
+					grbQuadConstraints.Add(Tuple.Create(visited.Item1, grbQuad));
 				}
-				else if (grbExpr is GRBLinExpr grbLin)
+				else if (visited.Item2 is GRBLinExpr grbLin)
 				{
-					grbLinConstraints.Add(Tuple.Create(constraint, grbLin));
+					grbLinConstraints.Add(Tuple.Create(visited.Item1, grbLin));
 				}
-			});
+			}
 
 			// in case some Constraints are Linear try to add them in an batch
 			if (grbLinConstraints.Any())
@@ -984,7 +988,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
 			}
 		}
 
-		private void AddLinearConstraintBatch(ConcurrentBag<Tuple<Constraint, GRBLinExpr>> grbLinConstraints)
+		private void AddLinearConstraintBatch(List<Tuple<Constraint, GRBLinExpr>> grbLinConstraints)
 		{
 			List<GRBLinExpr> grbLinExprList = new List<GRBLinExpr>(grbLinConstraints.Count * 2);
 			List<char> constrRelList = new List<char>(grbLinConstraints.Count * 2);
