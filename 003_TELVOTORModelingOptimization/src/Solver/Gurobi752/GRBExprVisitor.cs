@@ -89,8 +89,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
                 throw new ArgumentNullException(nameof(vars));
             }
 
-            // An ITimes that holds only constants leaves the list empty and ends up here. For
-            // example, 2 * 3 throws instead of giving the constant 6.
+            // An ITimes that holds only constants is handled in VisitTimes, so 2 * 3 gives the
+            // constant 6 and an empty list is not expected here.
             if (vars.Length < 1 || vars.Length > 2)
             {
                 throw new ArgumentOutOfRangeException("You provided an invalid number of arguments. Count must be between 1 and 2");
@@ -360,6 +360,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
                 // Nested products are flattened by recursion. The factor gathered at this level
                 // scales the result of the nested expression.
                 return this.TimesScalar(factor, expr.ElementAt(0));
+            }
+
+            // constant multiplication
+            if (vars.Count == 0)
+            {
+                return new GRBLinExpr(factor);
             }
 
             // quadratic multiplication
