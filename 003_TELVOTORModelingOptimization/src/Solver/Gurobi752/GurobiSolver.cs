@@ -1523,6 +1523,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
                 if (grbExpr.GetType() == typeof(GRBLinExpr))
                 {
                     GRBLinExpr grbLinExpr = (GRBLinExpr)grbExpr;
+
+                    // Coefficients of the currently selected objective start at zero for every
+                    // variable, so terms absent from the expression do not keep earlier values.
+                    foreach (GRBVar knownVar in this._variablesInGurobi.Values)
+                    {
+                        knownVar.ObjN = 0.0;
+                    }
+
                     for (int lhsIndex = 0; lhsIndex < grbLinExpr.Size; lhsIndex++)
                     {
                         GRBVar grbVar = grbLinExpr.GetVar(lhsIndex);
