@@ -1399,20 +1399,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
             var sense = new List<char>(grbLinConstraints.Count * 2);
             var rightHandSides = new List<double>(grbLinConstraints.Count * 2);
             var names = new List<string>(grbLinConstraints.Count * 2);
-            var maybeLazyConstraints = new List<Tuple<int, LazyConstraintLevel>>(grbLinConstraints.Count); // constraint index and lazy level
+            var maybeLazyConstraints = new List<Tuple<int, LazyConstraintLevel>>(grbLinConstraints.Count); // row index and lazy level
             int constrIndex = 0;
             foreach (Tuple<Constraint, GRBLinExpr> tuple in grbLinConstraints)
             {
                 var constraint = tuple.Item1;
                 var linExpr = tuple.Item2;
 
-                // A constraint counts as lazy only when its level differs from the enum's default
-                // value. A null level and an explicit default level are treated the same and never
-                // touch the Lazy attribute.
-                if (constraint.LazyConstraintLevel.GetValueOrDefault() != default(LazyConstraintLevel))
-                {
-                    maybeLazyConstraints.Add(Tuple.Create(constrIndex, constraint.LazyConstraintLevel.Value));
-                }
+                var firstRow = grbExpressions.Count;
 
                 // Each modeling constraint becomes up to two native rows, one ">=" row named with
                 // the "_LB" suffix and one "<=" row named with the "_UB" suffix. An infinite side
@@ -1463,6 +1457,17 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
                     names.Add(constraint.Name + "_UB");
                 }
 
+                // A constraint counts as lazy only when its level differs from the enum's default
+                // value. A null level and an explicit default level are treated the same and never
+                // touch the Lazy attribute. Each row emitted for a lazy constraint is recorded.
+                if (constraint.LazyConstraintLevel.GetValueOrDefault() != default(LazyConstraintLevel))
+                {
+                    for (int row = firstRow; row < grbExpressions.Count; row++)
+                    {
+                        maybeLazyConstraints.Add(Tuple.Create(row, constraint.LazyConstraintLevel.Value));
+                    }
+                }
+
                 ++constrIndex;
             }
 
@@ -1473,11 +1478,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
 
             foreach (var item in maybeLazyConstraints)
             {
-                // The Item1 stored here is the index of the source constraint, but the array
-                // returned by AddConstrs has one entry per emitted row. A constraint with both
-                // bounds finite emits two rows, so after such a constraint the two counts no
-                // longer line up. Example: constraint 0 has both bounds (rows 0 and 1) and
-                // constraint 1 is lazy with only an upper bound (row 2); the stored index is 1.
+                // The Item1 stored here is the index of an emitted row, which matches the
+                // position in the array returned by AddConstrs.
                 addedGrbConstraints[item.Item1].Lazy = (int)item.Item2;
             }
         }
@@ -1624,13 +1626,18 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
                 if (grbObjExpr.GetType() == typeof(GRBLinExpr))
                 {
                     var linear = (GRBLinExpr)grbObjExpr;
+                    foreach (GRBVar known in this._variablesInGurobi.Values)
+                    {
+                        known.ObjN = 0;
+                    }
+
                     for (int ii = 0; ii < linear.Size; ii++)
                     {
                         GRBVar var = linear.GetVar(ii);
                         double val = linear.GetCoeff(ii);
 
-                        // Variables that do not appear in this expression keep whatever ObjN value
-                        // they already had for this index.
+                        // Variables that do not appear in this expression keep the zero ObjN value
+                        // set just above for this index.
                         var.ObjN = val;
                     }
 
