@@ -1259,9 +1259,14 @@ We're working on this. Please excuse the inconveinience.");
                 // put this constraint into the lowerLevelLazyConstraints list if it is, indeed, lower-level lazy.
                 if (constraint.LazyConstraintLevel.GetValueOrDefault() != 0)
                 {
-                    // Only the source position is recorded here. The returned rows are looked up
-                    // by this index after the batch add.
-                    lazyConstraintLevels.Add(Tuple.Create(i, constraint.LazyConstraintLevel.Value));
+                    // The native row positions this constraint will occupy are recorded here. The
+                    // returned rows are looked up by these indices after the batch add.
+                    var firstRow = grbExpressions.Count;
+                    var rowCount = (double.IsNegativeInfinity(constraint.LowerBound) ? 0 : 1) + (double.IsPositiveInfinity(constraint.UpperBound) ? 0 : 1);
+                    for (var row = firstRow; row < firstRow + rowCount; row++)
+                    {
+                        lazyConstraintLevels.Add(Tuple.Create(row, constraint.LazyConstraintLevel.Value));
+                    }
                 }
 
                 // construct the remaining information of the constraint. attention: LHS means the lower bound. RHS means the upper bound.
@@ -1295,10 +1300,8 @@ We're working on this. Please excuse the inconveinience.");
             // configure the lower level lazy constraints now.
             foreach (var constraintLevel in lazyConstraintLevels)
             {
-                // The stored index i counts source constraints, but AddConstrs returns one entry
-                // per emitted row, and a two-sided constraint emits two rows. The lookup therefore
-                // matches the intended row only while every constraint before it emitted exactly
-                // one row.
+                // The stored index counts emitted rows, matching the entries returned by
+                // AddConstrs.
                 constraintsInGurobi[constraintLevel.Item1].Lazy = (int)constraintLevel.Item2;
             }
         }
@@ -1442,7 +1445,12 @@ We're working on this. Please excuse the inconveinience.");
                     var linearExpression = (GRBLinExpr)grbExpression;
 
                     // ObjN coefficients are set variable by variable. Variables that do not appear
-                    // in this expression keep whatever coefficient they had before.
+                    // in this expression are reset to zero first.
+                    foreach (var knownVar in _variablesInGurobi.Values)
+                    {
+                        knownVar.ObjN = 0.0;
+                    }
+
                     for (var j = 0; j < linearExpression.Size; j++)
                     {
                         var var = linearExpression.GetVar(j);
