@@ -245,6 +245,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi900
                 {
                     expr = this.VisitTerm(exp as Term);
                 }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + exp.GetType() + ".");
+                }
 
                 // If this is the fist quadratic expression: convert linear expression to quadratic.
                 if (begunQuad == false && expr is GRBQuadExpr)
