@@ -303,8 +303,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi912
             }
 
 
-            // A product of constants only leaves the variable list empty, and TimesQuadratic
-            // throws for zero variables.
+            // A product of constants only leaves the variable list empty, so the folded factor is
+            // returned as a constant, since TimesQuadratic throws for zero variables.
+            if (variables.Count == 0)
+            {
+                return new GRBLinExpr(factor);
+            }
+
             return TimesQuadratic(factor, variables.ToArray());
         }
     }
