@@ -304,7 +304,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi950
 
 
             // A product of constants only leaves the variable list empty, and TimesQuadratic
-            // throws for zero variables.
+            // throws for zero variables, so the folded constant is returned directly.
+            if (variables.Count == 0)
+            {
+                return new GRBLinExpr(factor);
+            }
+
             return TimesQuadratic(factor, variables.ToArray());
         }
     }
