@@ -1362,7 +1362,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi950
                     this._model.SetRemovedVariables(removedVariables);
 
                     // set the presolved model as the gurobi model. The #var and #constr showing up in the logs correspond to the presolved model then.
+                    var originalModel = this._grbModel;
                     this._grbModel = presolvedModel;
+                    this._variablesInGurobi = new ConcurrentDictionary<string, GRBVar>(presolvedModel.GetVars().ToDictionary(v => v.Get(GRB.StringAttr.VarName)));
+                    this._ev = new GRBExprVisitor(this._variablesInGurobi);
+                    this._grbModel.SetCallback(new StatusInfoCallback(this._variablesInGurobi, this.Status, bestBoundExtractor, this.UserSolutionQueue.Dequeue));
+                    originalModel.Dispose();
                 }
                 catch (GRBException)
                 {
