@@ -193,6 +193,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Highs13x
             switch (highsModelStatus)
             {
                 case HighsModelStatus.kOptimal:
+                    return (SolutionStatus.Optimal, ModelStatus.Solved);
+
                 // A stop on an objective bound or target is reported as Solved with a feasible
                 // solution.
                 case HighsModelStatus.kObjectiveBound:
