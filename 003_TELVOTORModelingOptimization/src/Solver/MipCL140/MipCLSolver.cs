@@ -509,12 +509,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL140
                     if (_mipcl_mipmodel.isSolution())
                     {
                         modelStat = ModelStatus.Feasible;
-                        solStat = SolutionStatus.Optimal;
+                        solStat = _mipcl_mipmodel.isSolved() ? SolutionStatus.Optimal : SolutionStatus.Feasible;
                     }
                     else if (_mipcl_mipmodel.isSolved() && !_mipcl_mipmodel.isLpInfeasible() && !_mipcl_mipmodel.isLpUnbounded())
                     {
-                        modelStat = ModelStatus.Feasible;
-                        solStat = SolutionStatus.Feasible;
+                        modelStat = ModelStatus.Infeasible;
+                        solStat = SolutionStatus.NoSolutionValues;
                     }
                     else if (_mipcl_mipmodel.isLpInfeasible())
                     {
@@ -556,7 +556,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL140
                                 // example line: `x(359 290) = 0.500000 (fractional)`
                                 if (line.StartsWith("x("))
                                 {
-                                    // The first number is the column index and the second is the
+                                    // The first number is the column index and the last is the
                                     // value; negative values keep their minus sign because it is
                                     // in the character class.
                                     MatchCollection numbers = Regex.Matches(line, @"([-?\d.]+)");
@@ -567,7 +567,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL140
                                         // the catch below turns that into a null result.
                                         throw new Exception($"could not read mipcl result from line {line}");
                                     }
-                                    double val = double.Parse(numbers[1].Value, NumberStyles.Any, CultureInfo.InvariantCulture);
+                                    double val = double.Parse(numbers[numbers.Count - 1].Value, NumberStyles.Any, CultureInfo.InvariantCulture);
                                     variable.Value = val;
                                     VariableValues.Add(variable.Name, val);
                                 }
