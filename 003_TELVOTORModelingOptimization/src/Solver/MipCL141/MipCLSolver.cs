@@ -63,8 +63,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL141
             // The lock is static, so this waits on any solve or build in any instance.
             lock (solverLock)
             {
-                // This throws if no model has been built yet or it was already cleared.
-                this._mipcl_mipmodel.Dispose();
+                // Nothing is disposed if no model has been built yet or it was already cleared.
+                this._mipcl_mipmodel?.Dispose();
                 this._mipcl_mipmodel = null;
             }
         }
@@ -491,12 +491,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL141
 
                     // The checks run in order, and the first one that matches sets the status. If
                     // none matches, the status stays Unknown with no values.
-                    if (this._mipcl_mipmodel.isSolution())
+                    if (this._mipcl_mipmodel.isSolution() && this._mipcl_mipmodel.isSolved())
                     {
                         modelStatus = ModelStatus.Feasible;
                         solutionStatus = SolutionStatus.Optimal;
                     }
-                    else if (this._mipcl_mipmodel.isSolved() && !this._mipcl_mipmodel.isLpInfeasible() && !this._mipcl_mipmodel.isLpUnbounded())
+                    else if (this._mipcl_mipmodel.isSolution() || (this._mipcl_mipmodel.isSolved() && !this._mipcl_mipmodel.isLpInfeasible() && !this._mipcl_mipmodel.isLpUnbounded()))
                     {
                         modelStatus = ModelStatus.Feasible;
                         solutionStatus = SolutionStatus.Feasible;
@@ -604,6 +604,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL141
                 catch (Exception e)
                 {
                     Console.WriteLine(e.Message);
+                    throw;
                 }
             }
             return null;
