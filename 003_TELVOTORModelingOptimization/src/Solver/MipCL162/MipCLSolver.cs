@@ -483,16 +483,21 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL162
                     }
 
                     // convert mipcl result code to our code
-                    if (this._mipcl_mipmodel.isSolution())
+                    if (this._mipcl_mipmodel.isSolution() && this._mipcl_mipmodel.isSolved())
                     {
                         mipclModelStatus = ModelStatus.Feasible;
                         mipclSolutionStatus = SolutionStatus.Optimal;
                     }
-                    else if (this._mipcl_mipmodel.isSolved() && !this._mipcl_mipmodel.isLpInfeasible()
-                             && !this._mipcl_mipmodel.isLpUnbounded())
+                    else if (this._mipcl_mipmodel.isSolution())
                     {
                         mipclModelStatus = ModelStatus.Feasible;
                         mipclSolutionStatus = SolutionStatus.Feasible;
+                    }
+                    else if (this._mipcl_mipmodel.isSolved() && !this._mipcl_mipmodel.isLpInfeasible()
+                             && !this._mipcl_mipmodel.isLpUnbounded())
+                    {
+                        mipclModelStatus = ModelStatus.Infeasible;
+                        mipclSolutionStatus = SolutionStatus.NoSolutionValues;
                     }
                     else if (this._mipcl_mipmodel.isLpInfeasible())
                     {
