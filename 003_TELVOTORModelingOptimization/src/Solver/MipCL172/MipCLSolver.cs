@@ -379,12 +379,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL172
                         _mipcl_mipmodel.optimize();
                     }
 
-                    // isSolution is reported as Optimal. A solved run that is neither infeasible
-                    // nor unbounded is reported as Feasible.
+                    // A found solution is reported as Optimal only when proven optimal. A solved
+                    // run that is neither infeasible nor unbounded is reported as Feasible.
                     if (_mipcl_mipmodel.isSolution())
                     {
                         modelStatus = ModelStatus.Feasible;
-                        solutionStatus = SolutionStatus.Optimal;
+                        solutionStatus = _mipcl_mipmodel.isSolved() ? SolutionStatus.Optimal : SolutionStatus.Feasible;
                     }
                     else if (_mipcl_mipmodel.isSolved() && !_mipcl_mipmodel.isLpInfeasible() && !_mipcl_mipmodel.isLpUnbounded())
                     {
@@ -424,7 +424,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL172
                                 var line = reader.ReadLine();
                                 if (line.StartsWith("x("))
                                 {
-                                    var matches = Regex.Matches(line, "([-?\\d.]+)");
+                                    var matches = Regex.Matches(line, "([-+]?(?:\\d+\\.?\\d*|\\.\\d+)(?:[eE][-+]?\\d+)?)");
                                     Variable variable;
                                     if (!_colIndexToVariable.TryGetValue(int.Parse(matches[0].Value), out variable))
                                     {
@@ -479,6 +479,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL172
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
+                    throw;
                 }
             }
 
