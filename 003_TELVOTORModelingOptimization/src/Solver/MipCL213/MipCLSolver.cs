@@ -508,7 +508,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
-                    return null;
+                    throw;
                 }
             }
         }
