@@ -90,7 +90,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver
                 {
                     // Removing ";dir" drops every occurrence that follows a separator. For
                     // example, "a;dir;b" becomes "a;b".
-                    var newEnvironment = environment.Replace(@";" + libDir, string.Empty);
+                    var newEnvironment = string.Join(@";", environment.Split(';').Where((e, i) => i == 0 || e != libDir));
                     // A leading entry has no separator before it, so it is cut here. For example,
                     // "dir;a" becomes "a". A PATH that is exactly dir is left unchanged.
                     if (newEnvironment.StartsWith(libDir + @";"))
