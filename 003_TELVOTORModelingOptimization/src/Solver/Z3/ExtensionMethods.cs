@@ -1,5 +1,6 @@
 namespace TELVOTOR.Modeling.Optimization.Solver.Z3
 {
+    using System;
     using System.Globalization;
 
     using Microsoft.Z3;
@@ -49,12 +50,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Z3
             if (!double.IsInfinity(value))
             {
                 // Values within 1e-06 of a whole number become integer numerals, so 2.0000001
-                // yields an integer constant from its invariant text.
+                // yields an integer constant from the invariant text of its rounded value.
                 if (value.IsInteger(1e-06))
                 {
                     // Invariant culture keeps the decimal point a dot, which Z3 numeral parsing
                     // expects regardless of the machine locale.
-                    return ctx.MkInt(value.ToString(CultureInfo.InvariantCulture));
+                    return ctx.MkInt(Math.Round(value).ToString("F0", CultureInfo.InvariantCulture));
                 }
                 else
                 {
