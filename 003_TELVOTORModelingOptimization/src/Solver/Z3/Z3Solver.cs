@@ -153,8 +153,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Z3
         /// <param name="constraint">The constraint.</param>
         protected void AddConstraint(Constraint constraint)
         {
-            // The result is null when both bounds are infinite, and is added unchecked.
-            this.exprsInZ3.Add(this.TransformConstraintToBoolExpr(constraint));
+            // The result is null when both bounds are infinite; such a constraint is skipped.
+            BoolExpr expr = this.TransformConstraintToBoolExpr(constraint);
+            if (expr != null)
+            {
+                this.exprsInZ3.Add(expr);
+            }
         }
 
         /// <summary>
