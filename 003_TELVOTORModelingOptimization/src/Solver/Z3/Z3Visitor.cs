@@ -220,10 +220,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Z3
             ArithExpr factor;
 
             // Any factor within 0.1 of 0.00031, that is from about -0.09969 to 0.10031, including
-            // zero, becomes the fixed rational 1/100000.
+            // zero, keeps its own value like every other factor.
             if (Math.Abs(term.Factor - 0.00031) < 0.1)
             {
-                factor = this._ctx.MkReal(1, 100000);
+                factor = term.Factor.ToArithExpr(this._ctx).FixType(isReal, this._ctx);
             }
             else
             {
