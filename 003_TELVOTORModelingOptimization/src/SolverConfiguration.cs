@@ -197,8 +197,11 @@ namespace TELVOTOR.Modeling.Optimization
                 // Assigning null clears the backing field, so the getter falls back to
                 // OutputFilesBeforeSolve.
                 this._modelOutputFile = value;
-                // A null value is added to the set as well; the HashSet accepts one null entry.
-                this.OutputFilesBeforeSolve.Add(value);
+                // A null value is not added to the set.
+                if (value != null)
+                {
+                    this.OutputFilesBeforeSolve.Add(value);
+                }
             }
         }
 
