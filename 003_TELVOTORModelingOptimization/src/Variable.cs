@@ -126,7 +126,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// so it never changes.
         /// </summary>
         [DataMember]
-        public string Name { get; }
+        public string Name { get; private set; }
 
         public VariableType Type
         {
@@ -142,22 +142,23 @@ namespace TELVOTOR.Modeling.Optimization
             {
                 lock (this._lock)
                 {
-                    // The type is stored before the bound checks run. If a check throws, the
-                    // variable keeps the new Binary type while the models keep the old one.
-                    this._type = value;
+                    // The type is stored only after the bound checks pass, so a failed check
+                    // leaves the variable and the models with the old type.
 
                     // Bounds that were already set must fit binary when switching to it: a
                     // variable with bounds [0, 5] cannot become Binary until its upper bound is
                     // lowered.
-                    if (this._type == VariableType.Binary && !UpperBound.IsAlmost(0, 1))
+                    if (value == VariableType.Binary && !UpperBound.IsAlmost(0, 1))
                     {
                         throw new ArgumentException(string.Format(CultureInfo.InvariantCulture, "Variable shall be switched to binary, but its upper bound {0:0.####} is not valid for binary", UpperBound));
                     }
 
-                    if (this._type == VariableType.Binary && !LowerBound.IsAlmost(0, 1))
+                    if (value == VariableType.Binary && !LowerBound.IsAlmost(0, 1))
                     {
                         throw new ArgumentException(string.Format(CultureInfo.InvariantCulture, "Variable shall be switched to binary, but its lower bound {0:0.####} is not valid for binary", LowerBound));
                     }
+
+                    this._type = value;
 
                     // Inform all registered models where this variable is used
                     if (this.RegisteredModels != null)
@@ -592,6 +593,12 @@ namespace TELVOTOR.Modeling.Optimization
                 // nothing.
                 this.RegisteredModels?.Remove(model);
             }
+        }
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            this._lock = new object();
         }
         #endregion
 
