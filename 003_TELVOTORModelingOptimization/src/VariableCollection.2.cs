@@ -647,9 +647,8 @@ namespace TELVOTOR.Modeling.Optimization
                 // of the first set. With sets of sizes 2, 3 and 4, the last set is walked 2 x 3 =
                 // 6 times.
                 var remaining = CrossProduct(Drop(lists, 1));
-                // A null first element means nothing is left, so each item of the last set forms a
-                // tuple of one element.
-                if (remaining.FirstOrDefault() == null)
+                // When no sets follow, each item of the last set forms a tuple of one element.
+                if (!Drop(lists, 1).Any())
                 {
                     foreach (var item in first)
                     {
@@ -865,12 +864,14 @@ namespace TELVOTOR.Modeling.Optimization
                 var originalIndexByVariableName = originalCollection._variables
                     .ToDictionary(kvp => kvp.Value.Name, kvp => kvp.Key);
                 _variables = new ConcurrentDictionary<object[], Variable>(new ArrayEqualityComparer());
+                VariableNameToIndex = new Dictionary<string, object[]>();
                 // Cloned variables whose names do not occur in the original are skipped, so they
                 // get no index. The keys are the original index arrays themselves, not copies, so
                 // original and clone share index objects.
                 foreach (var clonedVariable in clonedVariables.Where(v => originalIndexByVariableName.ContainsKey(v.Name)))
                 {
                     _variables[originalIndexByVariableName[clonedVariable.Name]] = clonedVariable;
+                    VariableNameToIndex[clonedVariable.Name] = originalIndexByVariableName[clonedVariable.Name];
                 }
             }
             catch (Exception exception)
