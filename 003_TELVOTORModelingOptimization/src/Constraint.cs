@@ -229,7 +229,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// The level of laziness.
         /// </value>
         [DataMember]
-        public LazyConstraintLevel? LazyConstraintLevel { get; }
+        public LazyConstraintLevel? LazyConstraintLevel { get; private set; }
 
         /// <summary>
         /// The set is created lazily on the first Register call and stays null until then; the
