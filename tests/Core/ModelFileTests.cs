@@ -246,5 +246,91 @@ namespace Tests.Core
             File.WriteAllLines(path, lines);
             return path;
         }
+
+        [Fact]
+        public void LpObjectiveNameIsWrittenWithoutUnsupportedCharacters()
+        {
+            var model = new Model("named");
+            var x = new Variable("x", 0, 4);
+            model.AddConstraint(new Constraint(x + 0, "cap", upperBound: 3));
+            model.AddObjective(new Objective(2 * x, "total cost"));
+
+            var copy = new Model();
+            copy.Read(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(Write(model, FileType.LP))), FileType.LP);
+
+            var objective = copy.Objectives.Single();
+            Assert.Equal("totalcost", objective.Name);
+            AssertRow(objective.Expression, ("x", 2));
+        }
+
+        [Fact]
+        public void SumOverEmptyRangeIsZero()
+        {
+            var x = new Variable("x");
+
+            Assert.Equal(0, Expression.Sum(0, 0, i => (Expression)x).Evaluate(new Dictionary<string, double>()));
+            Assert.Equal(0, Expression.Sum(5, 0, i => 1.0 * x).Evaluate(new Dictionary<string, double>()));
+        }
+
+        [Fact]
+        public void EvaluateSkipsTermsWithZeroFactor()
+        {
+            var x = new Variable("x", 0, 4);
+            var y = new Variable("y", 0, 4);
+
+            Assert.Equal(6, (3 * x + 0 * y).Evaluate(new Dictionary<string, double> { ["x"] = 2 }));
+        }
+
+        [Fact]
+        public void FailedSwitchToBinaryKeepsTheType()
+        {
+            var x = new Variable("x", 0, 5);
+
+            Assert.Throws<System.ArgumentException>(() => x.Type = VariableType.Binary);
+            Assert.Equal(VariableType.Continuous, x.Type);
+        }
+
+        [Fact]
+        public void VariableAndConstraintSurviveDataContractRoundTrip()
+        {
+            var x = RoundTrip(new Variable("x", 1, 5, VariableType.Integer));
+            Assert.Equal(("x", 1d, 5d, VariableType.Integer), (x.Name, x.LowerBound, x.UpperBound, x.Type));
+
+            var c = RoundTrip(new Constraint(null, "c", 1, 5));
+            Assert.Equal(("c", 1d, 5d), (c.Name, c.LowerBound, c.UpperBound));
+        }
+
+        [Fact]
+        public void CollectionWithAnEmptySetHasNoVariables()
+        {
+            var model = new Model();
+            new VariableCollection<int, int>(model, new[] { 1, 2 }, new int[0], "e", (i, j) => $"e{i}_{j}");
+            var collection = model.VariableCollections.Single();
+
+            Assert.Empty(collection.ValidIndices);
+            Assert.Empty(collection.CreateAllVariables());
+        }
+
+        [Fact]
+        public void DeepClonedCollectionCreatesNewVariables()
+        {
+            var model = BuildModel();
+            var z = new VariableCollection<int>(model, new[] { 1, 2 }, "z", i => $"z{i}");
+            model.AddConstraint(new Constraint(z[1] + 0, "zone", upperBound: 1));
+            model.UpdateVariablesFromModelContent();
+
+            var clone = model.DeepClone().VariableCollections.Single();
+
+            Assert.Equal("z2", clone[2].Name);
+        }
+
+        private static T RoundTrip<T>(T value)
+        {
+            var serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(T), new[] { typeof(ConstantExpression) });
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, value);
+            stream.Position = 0;
+            return (T)serializer.ReadObject(stream);
+        }
     }
 }
