@@ -138,5 +138,27 @@ namespace Tests.Highs
                 solver.Dispose();
             }
         }
+
+        [Fact]
+        public void AssignedConfigurationIsUsedBySolve()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lp");
+            var configuration = new HighsSolverConfiguration15x();
+            configuration.OutputFilesBeforeSolve.Add(new FileInfo(file));
+            var solver = new HighsSolver15x();
+            try
+            {
+                solver.Configuration = configuration;
+                var solution = solver.Solve(StandardModels.Linear());
+
+                Assert.Equal(SolutionStatus.Optimal, solution.Status);
+                Assert.True(File.Exists(file));
+            }
+            finally
+            {
+                solver.Dispose();
+                File.Delete(file);
+            }
+        }
     }
 }
