@@ -332,5 +332,58 @@ namespace Tests.Core
             stream.Position = 0;
             return (T)serializer.ReadObject(stream);
         }
+
+        [Fact]
+        public void ReadsLpFileWithOtherRelationSpellings()
+        {
+            var model = Read(
+                FileType.LP,
+                "Minimize",
+                " obj: x + y + z + w",
+                "Subject To",
+                " lt: x + y < 4",
+                " ge: x - y => -1",
+                "Bounds",
+                " x >= 1",
+                " 5 >= y",
+                " z = 2",
+                " 1e-05 <= w",
+                "SOS",
+                " s1: S2:: x:1 y:2 z:3",
+                "End");
+
+            Assert.Equal((double.NegativeInfinity, 4), Bounds(model.GetConstraint("lt")));
+            Assert.Equal((-1, double.PositiveInfinity), Bounds(model.GetConstraint("ge")));
+            AssertVariable(model, "x", 1, double.PositiveInfinity, VariableType.Continuous);
+            AssertVariable(model, "y", 0, 5, VariableType.Continuous);
+            AssertVariable(model, "z", 2, 2, VariableType.Continuous);
+            AssertVariable(model, "w", 1e-05, double.PositiveInfinity, VariableType.Continuous);
+            Assert.Empty(model.SOS1Sets);
+            Assert.Single(model.SOS2Sets);
+        }
+
+        [Fact]
+        public void ReadsMpsFileKeepingEarlierLowerBoundsAndWithoutRhsSection()
+        {
+            var model = Read(
+                FileType.MPS,
+                "NAME small",
+                "ROWS",
+                " N cost",
+                " G need",
+                "COLUMNS",
+                " x cost 1 need 1",
+                " y cost 1 need 1",
+                "BOUNDS",
+                " LO BND x 2",
+                " UP BND x 8",
+                " MI BND y",
+                " UP BND y 5",
+                "ENDATA");
+
+            AssertVariable(model, "x", 2, 8, VariableType.Continuous);
+            AssertVariable(model, "y", double.NegativeInfinity, 5, VariableType.Continuous);
+            Assert.Equal((0, double.PositiveInfinity), Bounds(model.GetConstraint("need")));
+        }
     }
 }
