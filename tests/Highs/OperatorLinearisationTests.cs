@@ -2,7 +2,9 @@ namespace Tests.Highs
 {
 
     using TELVOTOR.Modeling.Optimization;
+    using TELVOTOR.Modeling.Optimization.Configuration;
     using TELVOTOR.Modeling.Optimization.Enums;
+    using TELVOTOR.Modeling.Optimization.Operators;
     using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.Highs15x;
 
@@ -33,6 +35,37 @@ namespace Tests.Highs
             Assert.Equal(18, solution.GetObjectiveValue("obj").Value, 6);
             Assert.InRange(solution.GetVariableValue("x").Value, 4 - 1e-6, 4.7);
             Assert.InRange(solution.GetVariableValue("y").Value, 2.5, 2.8 + 1e-6);
+        }
+
+        [Fact]
+        public void SolvesNegativeFloorAndCeilOfHalfBoundedVariables()
+        {
+            var model = new Model();
+            var x = new Variable("x", -3.5, double.PositiveInfinity);
+            var y = new Variable("y", double.NegativeInfinity, 10);
+            model.AddConstraint(y <= -2.5, "c1");
+            model.AddObjective(new Objective(2 * Expression.Ceiling(x) - Expression.Floor(y), "obj"));
+
+            var solution = new HighsSolver15x().Solve(model);
+
+            // ceil(x) is at least ceil(-3.5) = -3 and floor(y) at most floor(-2.5) = -3: 2 * -3 + 3.
+            Assert.Equal(SolutionStatus.Optimal, solution.Status);
+            Assert.Equal(-3, solution.GetObjectiveValue("obj").Value, 6);
+        }
+
+        [Fact]
+        public void KeepsOperatorConstraintThatIsNotReplaced()
+        {
+            ModelScope.Current.Dispose();
+            new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual, NotConstraintReplacement = NotConstraintReplacement.DoNotReplace });
+            var model = new Model();
+            var x = new Variable("x", 0, 10);
+            model.AddConstraint(!(x <= 2.5));
+            model.AddObjective(new Objective(Expression.Floor(x), "obj"));
+
+            new HighsSolver15x().Solve(model);
+
+            Assert.IsType<Not>(Assert.Single(model.OperatorConstraints));
         }
     }
 }
