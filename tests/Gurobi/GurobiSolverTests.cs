@@ -2,6 +2,9 @@ namespace Tests.Gurobi
 {
     using Tests.Core;
 
+    using TELVOTOR.Modeling.Optimization;
+    using TELVOTOR.Modeling.Optimization.Configuration;
+    using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Solver;
     using TELVOTOR.Modeling.Optimization.Solver.Gurobi;
     using TELVOTOR.Modeling.Optimization.Solver.Gurobi1100;
@@ -88,6 +91,32 @@ namespace Tests.Gurobi
                 () => new GurobiSolver(new GurobiSolverConfiguration { LimitedLicenseUsage = LimitedLicenseUsage.Always }));
             Assert.Throws<global::Gurobi.GRBException>(
                 () => new GurobiSolver(new GurobiSolverConfiguration { IsvName = "isv", ApplicationName = "app", IsvCode = "code", DateCode = 20991231 }));
+        }
+
+        [Fact]
+        public void NewVariablesOfAnotherModelStayOutOfTheSolver()
+        {
+            ModelScope.Current.Dispose();
+            new ModelScope(new Configuration { NameHandling = NameHandlingStyle.Manual, ModelBehavior = ModelBehavior.Auto });
+            var first = new Model("first");
+            var x = new Variable("x", 0, 3);
+            first.AddConstraint(x <= 2, "c1");
+            first.AddObjective(new Objective(x, "obj", ObjectiveSense.Maximize));
+            var second = new Model("second");
+            var y = new Variable("y", 0, 3);
+            second.AddConstraint(y <= 1, "c1");
+            second.AddObjective(new Objective(y, "obj", ObjectiveSense.Maximize));
+
+            using (var solver = new GurobiSolver())
+            {
+                solver.Solve(first);
+                solver.Solve(second);
+                // The solver now works on the second model; a variable new to the first must not reach it.
+                first.AddConstraint(x + new Variable("z", 0, 5) <= 4, "c2");
+                var solution = solver.Solve(second);
+
+                Assert.Equal(new[] { "y" }, solution.VariableValues.Keys);
+            }
         }
     }
 }
