@@ -210,7 +210,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
         public override void ClearLastModel()
         {
             // The name, warning stream and model are reset but the CPLEX instance and its
-            // callbacks stay; the name maps are replaced so old names no longer resolve.
+            // callbacks stay; the name maps are emptied so old names no longer resolve.
             lock (_busyLock)
             {
                 this._model = null;
@@ -218,8 +218,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
                 this.Cplex.SetWarning(null);
                 this.Cplex.ClearModel();
                 this.conversionsInCplex = new Dictionary<string, IConversion>();
-                this.VariablesInCplex = new Dictionary<string, INumVar>();
+                this.VariablesInCplex.Clear();
                 this.ConstraintsInCplex = new Dictionary<string, IRange>();
+                this.NumExprVisitor = new NumExprVisitor(this.VariablesInCplex, this.Cplex);
+                this.Ev = this.NumExprVisitor;
             }
         }
 
@@ -605,6 +607,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
                 ((ICanRegisterSolvers)_model).Register(this);
             }
 
+            if (this.Cplex != null)
+            {
+                this.Cplex.End();
+            }
+
             // create new CPLEX instance
 
             this.Cplex = new Cplex();
@@ -863,7 +870,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
         private void InitialzeCplexModel(int prioLevel = 0)
         {
             this.conversionsInCplex = new Dictionary<string, IConversion>();
-            this.VariablesInCplex = new Dictionary<string, INumVar>();
+            this.VariablesInCplex.Clear();
             this.ConstraintsInCplex = new Dictionary<string, IRange>();
 
             foreach (var variable in _model.Variables)
@@ -933,7 +940,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
             }
 
             // The status callback receives VariablesInCplex at this moment; InitialzeCplexModel
-            // later replaces that dictionary, so the callback keeps the earlier instance.
+            // later fills that same dictionary.
             this.Cplex.Use(new StatusCallback(this.Status, this.VariablesInCplex));
 
             // A fresh aborter is created per CPLEX instance, so Abort only affects the instance
