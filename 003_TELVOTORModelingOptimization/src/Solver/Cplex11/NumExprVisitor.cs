@@ -220,6 +220,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex11
                 {
                     linearExpr = this.VisitTerm(summand as Term);
                 }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + summand.GetType() + ".");
+                }
 
                 if (result == null)
                 {
