@@ -200,8 +200,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
                 throw new ArgumentNullException("plus");
             }
 
-            // Reassigned in every loop pass. An operand of an unrecognised type does not throw; it
-            // reuses the previous operand's expression, which is then added again.
+            // Reassigned in every loop pass. An operand of an unrecognised type is rejected
+            // instead of being added.
             INumExpr left = this._cplex.LinearNumExpr();
             INumExpr numExpr = null;
 
@@ -222,6 +222,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
                 else if (expr is Term)
                 {
                     left = this.VisitTerm(expr as Term);
+                }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + expr.GetType() + ".");
                 }
 
                 // The first operand seeds the running sum, so no extra zero term is added.
