@@ -220,6 +220,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
                 {
                     expr = this.VisitTerm((Term)e);
                 }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + e.GetType() + ".");
+                }
 
                 if (numExpr == null)
                 {
