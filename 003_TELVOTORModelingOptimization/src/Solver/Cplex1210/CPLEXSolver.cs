@@ -37,6 +37,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex1210
         internal BranchCallback CplexBranchCallback;
         internal IExpressionVisitor<INumExpr> ExpressionVisitor;
         internal ConcurrentDictionary<string, INumVar> VariablesInCplex;
+        private ConcurrentDictionary<string, IConversion> conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
         private FileAndConsoleWriter _consoleAndFileOutLogger;
 
         public event EventHandler<CplexBranchingEventArgs> Branched;
@@ -79,8 +80,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex1210
                 Cplex.SetName(string.Empty);
                 Cplex.SetWarning(null);
                 Cplex.ClearModel();
+                conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
                 VariablesInCplex = new ConcurrentDictionary<string, INumVar>();
                 ConstraintsInCplex = new ConcurrentDictionary<string, IRange>();
+                ExpressionVisitor = new NumExprVisitor(VariablesInCplex, Cplex);
             }
         }
 
@@ -287,21 +290,34 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex1210
 
             lock (_busyLock)
             {
-                // A conversion is added only when the type actually changes. Asking for the
-                // current type does nothing.
+                // A type change replaces any earlier conversion of the variable. Asking for the
+                // variable's original type only drops that conversion.
+                IConversion existing;
+                if (conversionsInCplex.TryRemove(name, out existing))
+                {
+                    Cplex.Remove(existing);
+                }
+
                 if (type.Equals(VariableType.Continuous) && !VariablesInCplex[name].Type.Equals(NumVarType.Float))
                 {
-                    Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Float));
+                    AddConversion(name, NumVarType.Float);
                 }
                 else if (type.Equals(VariableType.Integer) && !VariablesInCplex[name].Type.Equals(NumVarType.Int))
                 {
-                    Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Int));
+                    AddConversion(name, NumVarType.Int);
                 }
                 else if (type.Equals(VariableType.Binary) && !VariablesInCplex[name].Type.Equals(NumVarType.Bool))
                 {
-                    Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Bool));
+                    AddConversion(name, NumVarType.Bool);
                 }
             }
+        }
+
+        private void AddConversion(string name, NumVarType type)
+        {
+            var conversion = Cplex.Conversion(VariablesInCplex[name], type);
+            Cplex.Add(conversion);
+            conversionsInCplex[name] = conversion;
         }
 
         /// <summary>
@@ -800,6 +816,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex1210
             lpEnumerator.MoveNext();
             var lp = (ILPMatrix)lpEnumerator.Current;
 
+            conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
             VariablesInCplex = new ConcurrentDictionary<string, INumVar>();
             ConstraintsInCplex = new ConcurrentDictionary<string, IRange>();
 
@@ -1349,8 +1366,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex1210
             var dummyConstraint = new Constraint(dummyVariable, string.Empty, 0, 0);
             Console.WriteLine(
                 $"WARNING: The current model does not contain any Intger or Binary variables. CPLEX currently only accepts MIP models. We'll automatically add a dummy Integer variable with name \"{dummyVariable.Name}\" and remove it directly after calling Solve() on Cplex. This is a known bug and tracked in Issue #18859.");
-            CreateCplexVariable(dummyVariable);
-            CreateCplexConstraint(dummyConstraint);
+            AddVariableToCplexModel(dummyVariable);
+            AddConstraintToCplexModel(dummyConstraint);
             return dummyConstraint;
         }
 
