@@ -220,5 +220,8 @@ namespace ILOG.Concert
         internal NumVar Var { get; private set; }
 
         internal NumVarType Type { get; private set; }
+
+        /// <summary>The variable's type before this conversion was added; null while not added.</summary>
+        internal NumVarType? Previous { get; set; }
     }
 }

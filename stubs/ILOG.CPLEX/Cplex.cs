@@ -136,8 +136,19 @@ namespace ILOG.CPLEX
         public IConversion Add(IConversion conversion)
         {
             var c = (Conversion)conversion;
+            c.Previous = c.Var.Type;
             c.Var.Type = c.Type;
             return conversion;
+        }
+
+        public void Remove(IConversion conversion)
+        {
+            var c = (Conversion)conversion;
+            if (c.Previous.HasValue)
+            {
+                c.Var.Type = c.Previous.Value;
+                c.Previous = null;
+            }
         }
 
         public void Remove(IRange range)

@@ -370,6 +370,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
         /// </summary>
         internal Dictionary<string, INumVar> VariablesInCplex;
 
+        private Dictionary<string, IConversion> conversionsInCplex = new Dictionary<string, IConversion>();
+
         #endregion
         #region Native Methods
 
@@ -431,6 +433,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
                 this.Cplex.SetName(String.Empty);
                 this.Cplex.SetWarning(null);
                 this.Cplex.ClearModel();
+                this.conversionsInCplex.Clear();
                 this.VariablesInCplex.Clear();
                 this.ConstraintsInCplex = new Dictionary<string, IRange>();
                 this.NumExprVisitor = new NumExprVisitor(this.VariablesInCplex, this.Cplex);
@@ -570,31 +573,45 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
             }
             lock (this._busyLock)
             {
-                // A type change is done by adding a conversion to the model; nothing is added if
-                // the variable already has the requested type, and any other type value is
-                // ignored.
+                // A type change is done by adding a conversion to the model, replacing any earlier
+                // conversion of the variable; nothing is added if the variable's original type is
+                // requested, and any other type value is ignored.
+                IConversion existing;
+                if (this.conversionsInCplex.TryGetValue(name, out existing))
+                {
+                    this.Cplex.Remove(existing);
+                    this.conversionsInCplex.Remove(name);
+                }
+
                 if (type.Equals(VariableType.Continuous))
                 {
                     if (!this.VariablesInCplex[name].Type.Equals(NumVarType.Float))
                     {
-                        this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Float));
+                        this.AddConversion(name, NumVarType.Float);
                     }
                 }
                 else if (type.Equals(VariableType.Integer))
                 {
                     if (!this.VariablesInCplex[name].Type.Equals(NumVarType.Int))
                     {
-                        this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Int));
+                        this.AddConversion(name, NumVarType.Int);
                     }
                 }
                 else if (type.Equals(VariableType.Binary))
                 {
                     if (!this.VariablesInCplex[name].Type.Equals(NumVarType.Bool))
                     {
-                        this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Bool));
+                        this.AddConversion(name, NumVarType.Bool);
                     }
                 }
             }
+        }
+
+        private void AddConversion(string name, NumVarType type)
+        {
+            IConversion conversion = this.Cplex.Conversion(this.VariablesInCplex[name], type);
+            this.Cplex.Add(conversion);
+            this.conversionsInCplex[name] = conversion;
         }
 
         void ICanManipulateANativeSolver.ChangeVariableUpperBound(string name, double upperbound)
@@ -867,6 +884,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
         /// </summary>
         private void InitialzeCplexModel(int prioLevel = 0)
         {
+            this.conversionsInCplex.Clear();
             this.VariablesInCplex.Clear();
             this.ConstraintsInCplex = new Dictionary<string, IRange>();
 
