@@ -242,21 +242,35 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
 
             lock (_busyLock)
             {
-                // A conversion object is added only when the native type differs from the
-                // requested one; a repeated call with the same type does nothing.
+                // A conversion object replaces any earlier conversion of the variable and is added
+                // only when the variable's original native type differs from the requested one.
+                IConversion existing;
+                if (this.conversionsInCplex.TryGetValue(name, out existing))
+                {
+                    this.Cplex.Remove(existing);
+                    this.conversionsInCplex.Remove(name);
+                }
+
                 if (type.Equals(VariableType.Continuous) && !this.VariablesInCplex[name].Type.Equals(NumVarType.Float))
                 {
-                    this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Float));
+                    this.AddConversion(name, NumVarType.Float);
                 }
                 else if (type.Equals(VariableType.Integer) && !this.VariablesInCplex[name].Type.Equals(NumVarType.Int))
                 {
-                    this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Int));
+                    this.AddConversion(name, NumVarType.Int);
                 }
                 else if (type.Equals(VariableType.Binary) && !this.VariablesInCplex[name].Type.Equals(NumVarType.Bool))
                 {
-                    this.Cplex.Add(this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Bool));
+                    this.AddConversion(name, NumVarType.Bool);
                 }
             }
+        }
+
+        private void AddConversion(string name, NumVarType type)
+        {
+            IConversion conversion = this.Cplex.Conversion(this.VariablesInCplex[name], type);
+            this.Cplex.Add(conversion);
+            this.conversionsInCplex[name] = conversion;
         }
 
         /// <summary>
@@ -436,6 +450,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
 
         internal Dictionary<string, INumVar> VariablesInCplex;
 
+        private Dictionary<string, IConversion> conversionsInCplex = new Dictionary<string, IConversion>();
+
         #endregion
 
         #region Native Methods
@@ -500,13 +516,16 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
             lock (_busyLock)
             {
                 // The native instance is cleared and reused rather than ended. Its name and
-                // warning stream are reset along with the model, and the name maps are replaced.
+                // warning stream are reset along with the model, and the name maps are emptied.
                 _model = null;
                 this.Cplex.SetName(string.Empty);
                 this.Cplex.SetWarning(null);
                 this.Cplex.ClearModel();
-                this.VariablesInCplex = new Dictionary<string, INumVar>();
+                this.conversionsInCplex.Clear();
+                this.VariablesInCplex.Clear();
                 this.ConstraintsInCplex = new Dictionary<string, IRange>();
+                this.NumExprVisitor = new NumExprVisitor(this.VariablesInCplex, this.Cplex);
+                this.Ev = this.NumExprVisitor;
             }
         }
 
@@ -861,6 +880,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex125
 
         private void InitialzeCplexModel(int prioLevel = 0)
         {
+            this.conversionsInCplex.Clear();
             this.VariablesInCplex.Clear();
             this.ConstraintsInCplex = new Dictionary<string, IRange>();
             // Variables must be created before the visitor is built, because the visitor
