@@ -66,6 +66,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex126
         /// </summary>
         internal Dictionary<string, INumVar> VariablesInCplex;
 
+        private Dictionary<string, IConversion> conversionsInCplex = new Dictionary<string, IConversion>();
+
         /// <summary>
         /// The file and console out logger which will be used for console outputs and writing a file with cplex console logs
         /// /// </summary>
@@ -206,15 +208,18 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex126
         public override void ClearLastModel()
         {
             // The Cplex instance is reused; only its model, name and warning stream are reset, and
-            // the lookup maps are replaced with empty ones.
+            // the lookup maps are emptied.
             lock (this._busyLock)
             {
                 this._model = null;
                 this.Cplex.SetName(string.Empty);
                 this.Cplex.SetWarning(null);
                 this.Cplex.ClearModel();
-                this.VariablesInCplex = new Dictionary<string, INumVar>();
+                this.conversionsInCplex.Clear();
+                this.VariablesInCplex.Clear();
                 this.ConstraintsInCplex = new Dictionary<string, IRange>();
+                this.NumExprVisitor = new NumExprVisitor(this.VariablesInCplex, this.Cplex);
+                this.Ev = this.NumExprVisitor;
             }
         }
 
@@ -338,26 +343,38 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex126
             lock (this._busyLock)
             {
                 // A type change is applied by adding a conversion to the model, not by changing
-                // the variable; nothing is added if the variable already has the requested type.
+                // the variable, and replaces any earlier conversion of the variable; nothing is
+                // added if the variable's original type is requested.
+                IConversion existing;
+                if (this.conversionsInCplex.TryGetValue(name, out existing))
+                {
+                    this.Cplex.Remove(existing);
+                    this.conversionsInCplex.Remove(name);
+                }
+
                 if (type.Equals(VariableType.Continuous)
                     && !this.VariablesInCplex[name].Type.Equals(NumVarType.Float))
                 {
-                    this.Cplex.Add(
-                        this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Float));
+                    this.AddConversion(name, NumVarType.Float);
                 }
                 else if (type.Equals(VariableType.Integer)
                     && !this.VariablesInCplex[name].Type.Equals(NumVarType.Int))
                 {
-                    this.Cplex.Add(
-                        this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Int));
+                    this.AddConversion(name, NumVarType.Int);
                 }
                 else if (type.Equals(VariableType.Binary)
                     && !this.VariablesInCplex[name].Type.Equals(NumVarType.Bool))
                 {
-                    this.Cplex.Add(
-                        this.Cplex.Conversion(this.VariablesInCplex[name], NumVarType.Bool));
+                    this.AddConversion(name, NumVarType.Bool);
                 }
             }
+        }
+
+        private void AddConversion(string name, NumVarType type)
+        {
+            IConversion conversion = this.Cplex.Conversion(this.VariablesInCplex[name], type);
+            this.Cplex.Add(conversion);
+            this.conversionsInCplex[name] = conversion;
         }
 
         void ICanManipulateANativeSolver.ChangeVariableUpperBound(string name, double upperbound)
@@ -505,6 +522,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex126
             if (freeManagedObjectsAlso && this.Cplex != null)
             {
                 this.Cplex.End();
+            }
+
+            if (freeManagedObjectsAlso)
+            {
+                _consoleAndFileOutLogger?.Dispose();
+                _consoleAndFileOutLogger = null;
             }
         }
 
@@ -805,6 +828,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex126
         /// </summary>
         private void InitialzeCplexModel(int prioLevel = 0)
         {
+            this.conversionsInCplex.Clear();
             this.VariablesInCplex.Clear();
             this.ConstraintsInCplex = new Dictionary<string, IRange>();
 
