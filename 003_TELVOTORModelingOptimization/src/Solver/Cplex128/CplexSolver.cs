@@ -61,6 +61,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex128
         internal IExpressionVisitor<INumExpr> ExpressionVisitor;
 
         internal ConcurrentDictionary<string, INumVar> VariablesInCplex;
+        private ConcurrentDictionary<string, IConversion> conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
         private FileAndConsoleWriter _consoleAndFileOutLogger;
 
         public CplexSolver(CplexSolverConfiguration configuration = null)
@@ -110,8 +111,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex128
                 this.Cplex.SetName(string.Empty);
                 this.Cplex.SetWarning(null);
                 this.Cplex.ClearModel();
+                this.conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
                 this.VariablesInCplex = new ConcurrentDictionary<string, INumVar>();
                 this.ConstraintsInCplex = new ConcurrentDictionary<string, IRange>();
+                this.ExpressionVisitor = new NumExprVisitor(this.VariablesInCplex, this.Cplex);
             }
         }
 
@@ -279,28 +282,43 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex128
                 throw new ArgumentException("name must not be null or white space.", nameof(name));
             lock (_busyLock)
             {
+                // A type change replaces any earlier conversion of the variable; the original
+                // variable keeps its type.
+                IConversion existing;
+                if (conversionsInCplex.TryRemove(name, out existing))
+                {
+                    Cplex.Remove(existing);
+                }
+
                 if (type.Equals(VariableType.Continuous))
                 {
                     if (!VariablesInCplex[name].Type.Equals(NumVarType.Float))
                     {
-                        Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Float));
+                        AddConversion(name, NumVarType.Float);
                     }
                 }
                 else if (type.Equals(VariableType.Integer))
                 {
                     if (!VariablesInCplex[name].Type.Equals(NumVarType.Int))
                     {
-                        Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Int));
+                        AddConversion(name, NumVarType.Int);
                     }
                 }
                 else if (type.Equals(VariableType.Binary))
                 {
                     if (!VariablesInCplex[name].Type.Equals(NumVarType.Bool))
                     {
-                        Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Bool));
+                        AddConversion(name, NumVarType.Bool);
                     }
                 }
             }
+        }
+
+        private void AddConversion(string name, NumVarType type)
+        {
+            var conversion = Cplex.Conversion(VariablesInCplex[name], type);
+            Cplex.Add(conversion);
+            conversionsInCplex[name] = conversion;
         }
 
         void ICanManipulateANativeSolver.ChangeVariableUpperBound(string name, double upperbound)
@@ -430,6 +448,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex128
                 {
                     this.Cplex.End();
                 }
+
+                _consoleAndFileOutLogger?.Dispose();
+                _consoleAndFileOutLogger = null;
             }
         }
 
@@ -492,6 +513,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex128
             {
                 ((ICanRegisterSolvers)_model).Register(this);
             }
+            this.Cplex?.End();
             this.Cplex = new Cplex();
             // Callbacks are set up right after creation, so the aborter exists before any solve.
             this.ConfigureCallbacks();
@@ -761,6 +783,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex128
             var lp = m.Current as IMPModeler;
 
             // The maps are reset again so a rebuild starts with no entries from an earlier model.
+            this.conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
             this.VariablesInCplex = new ConcurrentDictionary<string, INumVar>();
             this.ConstraintsInCplex = new ConcurrentDictionary<string, IRange>();
 
