@@ -55,6 +55,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
 
         private FileAndConsoleWriter _consoleAndFileOutLogger;
 
+        private ConcurrentDictionary<string, IConversion> conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
+
         #endregion
 
         #region Constructors and Destructors
@@ -117,8 +119,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
                 Cplex.SetWarning(null);
                 Cplex.ClearModel();
 
+                conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
                 VariablesInCplex = new ConcurrentDictionary<string, INumVar>();
                 ConstraintsInCplex = new ConcurrentDictionary<string, IRange>();
+                ExpressionVisitor = new NumExprVisitor(VariablesInCplex, Cplex);
             }
         }
 
@@ -333,21 +337,35 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
 
             lock (_busyLock)
             {
-                // A Conversion object is added only when the requested type differs from the
-                // current native type. Requesting the current type adds nothing.
+                // A Conversion object replaces any earlier conversion of the variable and is added
+                // only when the requested type differs from the original native type. Requesting
+                // the original type only drops the earlier conversion.
+                IConversion existing;
+                if (conversionsInCplex.TryRemove(name, out existing))
+                {
+                    Cplex.Remove(existing);
+                }
+
                 if (type.Equals(VariableType.Continuous) && !VariablesInCplex[name].Type.Equals(NumVarType.Float))
                 {
-                    Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Float));
+                    AddConversion(name, NumVarType.Float);
                 }
                 else if (type.Equals(VariableType.Integer) && !VariablesInCplex[name].Type.Equals(NumVarType.Int))
                 {
-                    Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Int));
+                    AddConversion(name, NumVarType.Int);
                 }
                 else if (type.Equals(VariableType.Binary) && !VariablesInCplex[name].Type.Equals(NumVarType.Bool))
                 {
-                    Cplex.Add(Cplex.Conversion(VariablesInCplex[name], NumVarType.Bool));
+                    AddConversion(name, NumVarType.Bool);
                 }
             }
+        }
+
+        private void AddConversion(string name, NumVarType type)
+        {
+            var conversion = Cplex.Conversion(VariablesInCplex[name], type);
+            Cplex.Add(conversion);
+            conversionsInCplex[name] = conversion;
         }
 
         /// <summary>
@@ -544,6 +562,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
             {
                 Cplex.End();
             }
+
+            if (freeManagedObjectsAlso)
+            {
+                _consoleAndFileOutLogger?.Dispose();
+                _consoleAndFileOutLogger = null;
+            }
         }
 
         /// <inheritdoc />
@@ -607,6 +631,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
             VariablesInCplex = new ConcurrentDictionary<string, INumVar>();
             ConstraintsInCplex = new ConcurrentDictionary<string, IRange>();
             ((ICanRegisterSolvers)_model)?.Register(this);
+            this.Cplex?.End();
             this.Cplex = new Cplex();
 
             // The branch callback is attached only if Branched already has subscribers at build
@@ -903,6 +928,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex2010
         private void InitializeCplexModel(int prioLevel = 0)
         {
             // The maps are reset here so that the conversion starts from empty lookups.
+            this.conversionsInCplex = new ConcurrentDictionary<string, IConversion>();
             this.VariablesInCplex = new ConcurrentDictionary<string, INumVar>();
             this.ConstraintsInCplex = new ConcurrentDictionary<string, IRange>();
 
