@@ -75,8 +75,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FicoXpress79
         public override void ClearLastModel()
         {
             _model = null;
-            // This throws if no model was built, because _xprbProb is null until then.
-            _xprbProb.Dispose();
+            // Nothing is disposed if no model was built, because _xprbProb is null until then.
+            _xprbProb?.Dispose();
             _xprbProb = null;
         }
 
