@@ -102,9 +102,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL140
             // instance is using the solver.
             lock (solverLock)
             {
-                // Throws NullReferenceException if no model was built or it was already cleared,
-                // because the field is not checked for null first.
-                _mipcl_mipmodel.Dispose();
+                // Nothing is disposed if no model was built or it was already cleared.
+                _mipcl_mipmodel?.Dispose();
                 _mipcl_mipmodel = null;
             }
         }
@@ -443,8 +442,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL140
         /// </returns>
         protected override Solution SolveAdapterSpecific(int prioLevel = 0, IDictionary<Variable, double> variableValues = null)
         {
-            // Checked outside the lock, so this exception propagates and is not turned into a null
-            // result by the catch below.
+            // Checked outside the lock, before any native state is touched.
             if (_model == null)
             {
                 throw new InvalidOperationException("Model is null!");
@@ -557,14 +555,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL140
                                 if (line.StartsWith("x("))
                                 {
                                     // The first number is the column index and the last is the
-                                    // value; negative values keep their minus sign because it is
-                                    // in the character class.
-                                    MatchCollection numbers = Regex.Matches(line, @"([-?\d.]+)");
+                                    // value; a sign and an exponent are kept with the number.
+                                    MatchCollection numbers = Regex.Matches(line, @"([-+]?(?:\d+\.?\d*|\.\d+)(?:[eE][-+]?\d+)?)");
                                     Variable variable;
                                     if (!_colIndexToVariable.TryGetValue(int.Parse(numbers[0].Value), out variable))
                                     {
-                                        // A column index with no mapped variable aborts the read;
-                                        // the catch below turns that into a null result.
+                                        // A column index with no mapped variable aborts the read.
                                         throw new Exception($"could not read mipcl result from line {line}");
                                     }
                                     double val = double.Parse(numbers[numbers.Count - 1].Value, NumberStyles.Any, CultureInfo.InvariantCulture);
@@ -624,9 +620,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL140
                 }
                 catch (Exception ex)
                 {
-                    // Any failure inside the lock is only written to the console, so callers get
-                    // null rather than an exception.
-                    System.Console.WriteLine(ex.Message); return null;
+                    // Any failure inside the lock is written to the console and passed on.
+                    System.Console.WriteLine(ex.Message); throw;
                 }
             }
         }
