@@ -496,10 +496,15 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL141
                         modelStatus = ModelStatus.Feasible;
                         solutionStatus = SolutionStatus.Optimal;
                     }
-                    else if (this._mipcl_mipmodel.isSolution() || (this._mipcl_mipmodel.isSolved() && !this._mipcl_mipmodel.isLpInfeasible() && !this._mipcl_mipmodel.isLpUnbounded()))
+                    else if (this._mipcl_mipmodel.isSolution())
                     {
                         modelStatus = ModelStatus.Feasible;
                         solutionStatus = SolutionStatus.Feasible;
+                    }
+                    else if (this._mipcl_mipmodel.isSolved() && !this._mipcl_mipmodel.isLpInfeasible() && !this._mipcl_mipmodel.isLpUnbounded())
+                    {
+                        modelStatus = ModelStatus.Infeasible;
+                        solutionStatus = SolutionStatus.NoSolutionValues;
                     }
                     else if (this._mipcl_mipmodel.isLpInfeasible())
                     {
@@ -543,7 +548,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL141
 
                                 // The first number on the line is the column index and the second
                                 // is the value. An index that is not a known column throws.
-                                var stringValues = Regex.Matches(line, @"([-?\d.]+)");
+                                var stringValues = Regex.Matches(line, @"([-+]?(?:\d+\.?\d*|\.\d+)(?:[eE][-+]?\d+)?)");
                                 Variable v;
                                 if (this._colIndexToVariable.TryGetValue(int.Parse(stringValues[0].Value), out v))
                                 {
