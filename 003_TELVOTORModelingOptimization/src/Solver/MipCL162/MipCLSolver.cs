@@ -542,7 +542,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL162
                                 {
 
                                     // parse two doubles
-                                    var matches = System.Text.RegularExpressions.Regex.Matches(curLine, @"([-?\d.]+)");
+                                    var matches = System.Text.RegularExpressions.Regex.Matches(curLine, @"([-+]?(?:\d+\.?\d*|\.\d+)(?:[eE][-+]?\d+)?)");
                                     Variable curVariable;
                                     if (!this._colIndexToVariable.TryGetValue(int.Parse(matches[0].Value), out curVariable))
                                     {
@@ -621,9 +621,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL162
                 }
                 catch (Exception e)
                 {
-                    // Every exception inside the solve is written to the console, and the method
-                    // then returns null instead of throwing.
+                    // Every exception inside the solve is written to the console and passed on.
                     Console.WriteLine(e.Message);
+                    throw;
                 }
             }
 
