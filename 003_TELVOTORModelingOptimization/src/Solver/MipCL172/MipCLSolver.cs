@@ -380,7 +380,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL172
                     }
 
                     // A found solution is reported as Optimal only when proven optimal. A solved
-                    // run that is neither infeasible nor unbounded is reported as Feasible.
+                    // run without a solution whose relaxation is neither infeasible nor unbounded
+                    // is reported as Infeasible.
                     if (_mipcl_mipmodel.isSolution())
                     {
                         modelStatus = ModelStatus.Feasible;
@@ -388,8 +389,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL172
                     }
                     else if (_mipcl_mipmodel.isSolved() && !_mipcl_mipmodel.isLpInfeasible() && !_mipcl_mipmodel.isLpUnbounded())
                     {
-                        modelStatus = ModelStatus.Feasible;
-                        solutionStatus = SolutionStatus.Feasible;
+                        modelStatus = ModelStatus.Infeasible;
+                        solutionStatus = SolutionStatus.NoSolutionValues;
                     }
                     else if (_mipcl_mipmodel.isLpInfeasible())
                     {
