@@ -577,7 +577,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
                         if (line.StartsWith("x("))
                         {
                             // x(varInd)=value
-                            var keyValue = Regex.Matches(line, @"([-?\d.]+)");
+                            var keyValue = Regex.Matches(line, @"([-+]?(?:\d+\.?\d*|\.\d+)(?:[eE][-+]?\d+)?)");
                             Variable var;
                             if (!this._colIndexToVariable.TryGetValue(int.Parse(keyValue[0].Value), out var))
                             {
@@ -642,7 +642,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
             if (this._mipcl_mipmodel.isSolution())
             {
                 modelStatus = ModelStatus.Feasible;
-                solutionStatus = SolutionStatus.Optimal;
+                solutionStatus = this._mipcl_mipmodel.isSolved() ? SolutionStatus.Optimal : SolutionStatus.Feasible;
             }
             else if (this._mipcl_mipmodel.isSolved() && !this._mipcl_mipmodel.isLpInfeasible() && !this._mipcl_mipmodel.isLpUnbounded() && !this._mipcl_mipmodel.isInfeasible())
             {
