@@ -43,6 +43,22 @@ namespace Tests.Frontline
         }
 
         [Fact]
+        public void ObjectiveValueIncludesTheObjectiveConstant()
+        {
+            var model = new Model();
+            var x = new Variable("x", 0, 10);
+            model.AddVariables(new[] { x });
+            model.AddConstraint(x >= 2, "c1");
+            var cost = new Objective(x + 5, "cost", ObjectiveSense.Minimize);
+            model.AddObjective(cost);
+
+            var solution = new FrontLineXpressSolver().Solve(model);
+
+            Assert.Equal(2, solution.VariableValues[x.Name], 6);
+            Assert.Equal(7, solution.ObjectiveValues[cost.Name], 6);
+        }
+
+        [Fact]
         public void InfeasibleModelIsReported()
         {
             var solution = new FrontLineXpressSolver().Solve(StandardModels.Infeasible(VariableType.Integer));
