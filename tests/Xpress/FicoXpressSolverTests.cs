@@ -52,6 +52,17 @@ namespace Tests.Xpress
         }
 
         [Fact]
+        public void ClearLastModelBeforeAnyBuildDoesNotThrow()
+        {
+            var solver = new FicoXpressSolver();
+
+            solver.ClearLastModel();
+
+            var solution = solver.Solve(StandardModels.MixedInteger());
+            Assert.Equal(20, solution.ObjectiveValues["obj"], 6);
+        }
+
+        [Fact]
         public void RangedConstraintGivesOneDualFromItsTwoRows()
         {
             var model = new Model();
