@@ -44,6 +44,27 @@ namespace Tests.MipCL
         }
 
         [Fact]
+        public void SolutionStoppedByTheTimeLimitIsNotReportedOptimal()
+        {
+            // 41 binaries of weight 2 under capacity 41: every relaxation keeps half an item, so
+            // the search cannot prove its incumbent optimal within one second.
+            var model = new Model("mipcl_time_limit");
+            var items = new Variable[41];
+            for (var i = 0; i < items.Length; i++)
+            {
+                items[i] = new Variable("x" + i, 0, 1, VariableType.Binary);
+            }
+
+            model.AddConstraint(Expression.Sum(0, items.Length, i => 2 * items[i]) <= 41, "capacity");
+            model.AddObjective(new Objective(Expression.Sum(0, items.Length, i => (1 + i / 1000.0) * items[i]), "obj", ObjectiveSense.Maximize));
+
+            var solution = new MipCLSolver(new MipCLSolverConfiguration { TimeLimit = 1 }).Solve(model);
+
+            Assert.Equal(ModelStatus.Feasible, solution.ModelStatus);
+            Assert.Equal(SolutionStatus.Feasible, solution.Status);
+        }
+
+        [Fact]
         public void InfeasibleModelIsReported()
         {
             var solution = new MipCLSolver().Solve(StandardModels.Infeasible());
