@@ -104,8 +104,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                 throw new ArgumentNullException("vars");
             }
 
-            // Only one or two variables are accepted; an empty product such as a pure constant
-            // product falls through to here and throws.
+            // Only one or two variables are accepted; a pure constant product is handled in
+            // VisitTimes.
             if (vars.Length < 1 || vars.Length > 2)
             {
                 throw new ArgumentOutOfRangeException(string.Format("You provided an invalid number of arguments. Count must be between {0} and {1}", 1, 2));
@@ -113,7 +113,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
 
             // One variable gives a linear result, for example 3 * x; two give a quadratic one, for
             // example 3 * x * y. The same variable twice yields its square, x * x.
-            return (vars.Length != 2) ? (factor * vars[0]) : (factor * vars[0] * vars[1]);
+            return (vars.Length != 2) ? (GurobiSharp.GRBExpr)(factor * vars[0]) : (factor * vars[0] * vars[1]);
         }
 
         /// <summary>
@@ -205,9 +205,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
         /// </returns>
         private GurobiSharp.GRBExpr VisitPlus(IPlus plus)
         {
-            // The variable is declared outside the loop, so a child of an unrecognised type
-            // re-adds the previous child's expression instead of failing; for a first child it
-            // stays null.
+            // A child of an unrecognised type is rejected, as in Visit.
             GurobiSharp.GRBExpr expression = null;
             bool isQuadraticExpression = false;
 
@@ -231,6 +229,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                 else if (expr is Term)
                 {
                     expression = this.VisitTerm(expr as Term);
+                }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + expr.GetType() + ".");
                 }
 
                 // Promotion copies everything summed so far into a new quadratic expression, so
@@ -369,7 +371,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                 return this.TimesScalar(factor, expressions.ElementAt(0));
             }
             // With no nested expression and no variables, as in a product of constants only,
-            // TimesQuadratic throws because the array is empty.
+            // the folded factor is returned as a constant.
+            if (variables.Count == 0)
+            {
+                return new GurobiSharp.GRBLinExpr(factor);
+            }
+
             return this.TimesQuadratic(factor, variables.ToArray());
         }
 
