@@ -157,6 +157,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
                 {
                     tempRestult = VisitTerm(expr as Term);
                 }
+                else
+                {
+                    throw new System.ArgumentException("No matching type found: Type of the expression is " + expr.GetType() + ".");
+                }
 
                 // The switch happens once: the linear part collected so far is copied into a new
                 // quadratic expression, so earlier children are kept.
@@ -273,11 +277,15 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
 
      
 
-            // With no operands and no variables (constants only), TimesQuadratic receives an empty
-            // array and throws.
+            // With no operands and no variables (constants only), the folded factor is returned as
+            // a constant.
             if (operands.Count == 1)
             {
                 return TimesScalar(factor, operands.ElementAt(0));
+            }
+            else if (variables.Count == 0)
+            {
+                return new GRBLinExpr(factor);
             }
             else
             {
