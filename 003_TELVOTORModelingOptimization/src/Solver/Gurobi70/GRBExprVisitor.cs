@@ -165,6 +165,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi70
                 {
                     tempRestult = VisitTerm(expr as Term);
                 }
+                else
+                {
+                    throw new System.ArgumentException("No matching type found: Type of the expression is " + expr.GetType() + ".");
+                }
 
                 // The switch happens once, copying the linear part gathered so far into the new
                 // quadratic accumulator so no child is lost.
@@ -274,7 +278,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi70
                 throw new System.ArgumentException("To many operands.");
             }
 
-            // A product of constants only reaches TimesQuadratic with an empty array and throws.
+            // A product of constants only returns the folded factor as a constant.
+            if (operands.Count == 0 && variables.Count == 0)
+            {
+                return new GRBLinExpr(factor);
+            }
+
             return operands.Count == 1 ? TimesScalar(factor, operands.ElementAt(0)) : TimesQuadratic(factor, variables.ToArray());
         }
     }
