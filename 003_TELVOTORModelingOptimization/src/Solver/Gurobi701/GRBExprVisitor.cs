@@ -100,8 +100,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
                 throw new ArgumentNullException(nameof(vars));
             }
 
-            // Only one or two variables are accepted. An empty array, which VisitTimes passes when
-            // a product holds only constants, throws here.
+            // Only one or two variables are accepted. An empty array throws here.
             if (vars.Length < 1 || vars.Length > 2)
             {
                 throw new ArgumentOutOfRangeException(
@@ -215,6 +214,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
                 else if (expressions is Term)
                 {
                     expr = this.VisitTerm(expressions as Term);
+                }
+                else
+                {
+                    throw new ArgumentException($"No matching type found: Type of the expression is {expressions.GetType()}.");
                 }
 
                 // always operate with a QuadExpr if one expression is quadratic
@@ -346,6 +349,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
             if (expressions.Count == 1)
             {
                 return this.TimesScalar(factor, expressions.ElementAt(0));
+            }
+
+            if (vars.Count == 0)
+            {
+                return new GRBLinExpr(factor);
             }
 
             return this.TimesQuadratic(factor, vars.ToArray());
