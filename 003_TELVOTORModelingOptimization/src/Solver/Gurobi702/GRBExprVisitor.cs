@@ -215,6 +215,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
                 {
                     expr = this.VisitTerm(expressions as Term);
                 }
+                else
+                {
+                    throw new ArgumentException($"No matching type found: Type of the expression is {expressions.GetType()}.");
+                }
 
                 // always operate with a QuadExpr if one expression is quadratic
                 if (vistedFirstExpr == false && expr is GRBQuadExpr)
