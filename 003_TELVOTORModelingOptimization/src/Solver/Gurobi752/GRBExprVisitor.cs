@@ -188,8 +188,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
         /// <exception cref="System.ArgumentException">Cannot add quadratic expression to linear expression</exception>
         private GRBExpr VisitPlus(IPlus plus)
         {
-            // This variable is not reset inside the loop. An operand of an unknown type matches no
-            // branch and re-adds the previous operand's result.
+            // An operand of an unknown type is rejected, as in Visit.
             GRBExpr expr = null;
             var quadraticExpression = false;
             // The sum starts linear and empty, so an IPlus with no operands gives the linear
@@ -214,6 +213,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
                 else if (expression is Term)
                 {
                     expr = this.VisitTerm(expression as Term);
+                }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + expression.GetType() + ".");
                 }
 
                 // if plusExpression is linear and expr is quadratic, we have to convert plusExpression into quadratic expression.
