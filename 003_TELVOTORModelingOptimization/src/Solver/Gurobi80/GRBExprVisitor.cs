@@ -87,8 +87,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
                 throw new ArgumentNullException(nameof(vars));
             }
 
-            // An ITimes that holds only constants leaves the list empty and ends up here. For
-            // example, 2 * 3 throws instead of giving 6.
+            // An ITimes that holds only constants is handled in VisitTimes, so 2 * 3 gives the
+            // constant 6 and an empty list is not expected here.
             if (vars.Length < 1 || vars.Length > 2)
             {
                 throw new ArgumentOutOfRangeException("You provided an invalid number of arguments. Count must be between 1 and 2");
@@ -180,8 +180,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
         /// <exception cref="System.ArgumentException">Cannot add quadratic expression to linear expression</exception>
         private GRBExpr VisitPlus(IPlus plus)
         {
-            // This variable is not reset inside the loop. An operand of an unknown type re-adds
-            // the previous operand's result.
+            // An operand of an unknown type is rejected, as in Visit.
             GRBExpr expr = null;
             var quadraticExpression = false;
             // The sum starts linear and empty, so an IPlus with no operands gives the linear
@@ -206,6 +205,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
                 else if (expression is Term)
                 {
                     expr = this.VisitTerm(expression as Term);
+                }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + expression.GetType() + ".");
                 }
 
                 // if plusExpression is linear and expr is quadratic, we have to convert plusExpression into quadratic expression.
@@ -345,6 +348,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
                 // Nested products are flattened by recursion. The factor gathered here scales the
                 // result of the nested expression.
                 return this.TimesScalar(factor, expr.ElementAt(0));
+            }
+
+            // constant multiplication
+            if (vars.Count == 0)
+            {
+                return new GRBLinExpr(factor);
             }
 
             // quadratic multiplication
