@@ -249,6 +249,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi810
                 {
                     subExpr = VisitTerm(expression as Term);
                 }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + expression.GetType() + ".");
+                }
 
                 // Change the gurobiExpr to a quadratic one if one of the subexpression is quadratic.
                 if (!foundQuadratic && (subExpr is GRBQuadExpr))
@@ -396,8 +400,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi810
             if (arrExpr.Count == 1)
             {
                 // Otherwise the operands were constants and at most two variables. A product of
-                // constants only leaves lstTerms empty, and TimesQuadratic then throws.
+                // constants only leaves lstTerms empty and gives the folded factor as a constant.
                 return TimesScalar(factor, arrExpr.ElementAt(0));
+            }
+            else if (lstTerms.Count == 0)
+            {
+                return new GRBLinExpr(factor);
             }
             else
             {
