@@ -105,8 +105,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi910
                 throw new ArgumentNullException(nameof(vars));
             }
 
-            // Only x or x*y can be formed here. An ITimes with constants only and no Term ends up
-            // here with zero variables and is rejected.
+            // Only x or x*y can be formed here. An ITimes with constants only and no Term is
+            // handled in VisitTimes.
             if (vars.Length < 1 || vars.Length > 2)
             {
                 throw new ArgumentOutOfRangeException(string.Format("You provided an invalid number of arguments. Count must be between {0} and {1}", 1, 2));
@@ -244,6 +244,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi910
                 else if (exp is Term)
                 {
                     expr = this.VisitTerm(exp as Term);
+                }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + exp.GetType() + ".");
                 }
 
                 // If this is the fist quadratic expression: convert linear expression to quadratic.
@@ -387,6 +391,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi910
                 throw new ArgumentException("To many operands.");
             }
             
+            // An ITimes with constants only gives the folded factor as a constant.
+            if (expressions.Count == 0 && variables.Count == 0)
+            {
+                return new GRBLinExpr(factor);
+            }
+
             // A single nested expression is scaled; otherwise the one or two variables form a
             // linear or quadratic term.
             return expressions.Count == 1 ? this.TimesScalar(factor, expressions.ElementAt(0)) : this.TimesQuadratic(factor, variables.ToArray());
