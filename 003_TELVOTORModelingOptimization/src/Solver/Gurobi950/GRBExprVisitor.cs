@@ -151,8 +151,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi950
             var quadFlag = false;
             GRBExpr returnExpr = new GRBLinExpr();
 
-            // A child of no handled type leaves grbExpr holding the previous child's value, so
-            // that value is added again; for a first child it stays null.
+            // A child of no handled type is rejected, as in Visit.
             foreach (var expression in plus.Expressions)
             {
                 // ReSharper disable once PossibleInvalidCastException
@@ -171,6 +170,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi950
                 else if (expression is Term)
                 {
                     grbExpr = VisitTerm(expression as Term);
+                }
+                else
+                {
+                    throw new ArgumentException($"No matching type found: Type of the expression is {expression.GetType()}.");
                 }
 
                 // if an element of the expresion is a quadratic expresion
