@@ -77,7 +77,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi952
             }
 
             // Only one or two variables are accepted, because Gurobi expressions go no higher than
-            // quadratic; an empty array means the product held only constants.
+            // quadratic; a product of constants only is handled in VisitTimes.
             if (vars.Length < 1 || vars.Length > 2)
             {
                 throw new ArgumentOutOfRangeException(
@@ -190,6 +190,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi952
                 else if (expr is Term)
                 {
                     exprAlias = VisitTerm(expr as Term);
+                }
+                else
+                {
+                    throw new ArgumentException(
+                        "No matching type found: Type of the expression is " + expr.GetType() + ".");
                 }
 
                 // On the first quadratic child the linear sum so far is copied into a new
@@ -319,6 +324,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi952
             if (itimesIplus.Count == 1)
             {
                 return TimesScalar(myFactor, itimesIplus.ElementAt(0));
+            }
+            else if (vars.Count == 0)
+            {
+                return new GRBLinExpr(myFactor);
             }
             else
             {
