@@ -689,6 +689,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
             ((ICanRegisterSolvers)_model).Unregister(this);
             ((ICanRegisterSolvers)_model).Register(this);
 
+            _grbModel?.Dispose();
             _grbModel = new GRBModel(_gurobiEnvironment);
             ConfigureCallbacks();
             _variablesInGurobi = new Dictionary<string, GRBVar>();
@@ -900,8 +901,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
             try
             {
                 // ObjBound is not always available, for example without a solution or for some
-                // model types; BestBound is then left unset.
-                solution.BestBound = _grbModel.Get(GRB.DoubleAttr.ObjBound);
+                // model types; BestBound is then left unset. Like the objective value, it is
+                // negated back for a maximise objective.
+                var objectiveBound = _grbModel.Get(GRB.DoubleAttr.ObjBound);
+                solution.BestBound = GetMergedObjectiveForPriorityLevel(prioLevel, true)?.Sense == ObjectiveSense.Maximize ? objectiveBound * -1d : objectiveBound;
             }
             catch
             {
