@@ -727,8 +727,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
             this._model?.Register(this);
 
 #pragma warning disable CA2000
-            // A fresh native model replaces any earlier one on every build, and the old one is not
+            // A fresh native model replaces any earlier one on every build, and the old one is
             // disposed at this point.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(_gurobiEnvironment);
 #pragma warning restore CA2000
             this.ConfigureCallbacks();
@@ -867,9 +868,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
                 try
                 {
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
-                    IEnumerable<string>? presolvedVars = this._grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    GRBModel presolvedModel = this._grbModel.Presolve();
+                    IEnumerable<string>? presolvedVars = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVars = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(presolvedVars).ToList();
                     this._model.SetRemovedVariables(removedVars);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1078,6 +1081,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi652
                     {
                     }
                 }
+
+                fixedModel.Dispose();
             }
         }
 
