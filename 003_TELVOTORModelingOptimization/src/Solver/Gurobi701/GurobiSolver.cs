@@ -683,6 +683,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
             (this._model as ICanRegisterSolvers)?.Register(this);
 
             /* Create Gurobi Model */
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
 
             this.ConfigureCallbacks();
@@ -900,8 +901,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
 
                     // Compute set of non-removed variables.
+                    var presolvedModel = this._grbModel.Presolve();
                     var nonRemovedVariables =
-                        this._grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                        presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
 
                     var removedVariables =
                         this._grbModel.GetVars()
@@ -910,6 +912,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
                             .ToList();
 
                     this._model.SetRemovedVariables(removedVariables);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1111,29 +1114,35 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
         /// </param>
         protected void AddConstraints(IEnumerable<Constraint> constraintsEnumerable)
         {
-            var grbLinConstraints = new ConcurrentBag<Tuple<Constraint, GRBLinExpr>>();
-            var grbQuadConstraints = new ConcurrentBag<Tuple<Constraint, GRBQuadExpr>>();
+            var grbLinConstraints = new List<Tuple<Constraint, GRBLinExpr>>();
+            var grbQuadConstraints = new List<Tuple<Constraint, GRBQuadExpr>>();
 
-            // Convert all constraints and sort into categories (lin/quad).
-            Parallel.ForEach(
-                constraintsEnumerable,
-                (constraint, state) =>
+            // Convert all constraints in parallel, keeping their order, and sort into categories
+            // (lin/quad).
+            var visitedConstraints = constraintsEnumerable.AsParallel().AsOrdered().Select(
+                constraint =>
                     {
                         // Non-linear expressions are normalized before they are translated to
                         // native terms.
                         var constraintExpression = constraint.Expression.IsLinear ? constraint.Expression : constraint.Expression.Normalize();
 
-                        var grbExpr = this._ev.Visit(constraintExpression);
+                        return Tuple.Create(constraint, this._ev.Visit(constraintExpression));
+                    }).ToList();
 
-                        if (grbExpr is GRBQuadExpr)
-                        {
-                            grbQuadConstraints.Add(Tuple.Create(constraint, (GRBQuadExpr)grbExpr));
-                        }
-                        else if (grbExpr is GRBLinExpr)
-                        {
-                            grbLinConstraints.Add(Tuple.Create(constraint, (GRBLinExpr)grbExpr));
-                        }
-                    });
+            foreach (var visited in visitedConstraints)
+            {
+                var constraint = visited.Item1;
+                var grbExpr = visited.Item2;
+
+                if (grbExpr is GRBQuadExpr)
+                {
+                    grbQuadConstraints.Add(Tuple.Create(constraint, (GRBQuadExpr)grbExpr));
+                }
+                else if (grbExpr is GRBLinExpr)
+                {
+                    grbLinConstraints.Add(Tuple.Create(constraint, (GRBLinExpr)grbExpr));
+                }
+            }
 
             // Add as many linear constraints as possible simultaneously.
             if (grbLinConstraints.Any())
@@ -1150,7 +1159,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
             }
         }
 
-        private void AddLinearConstraintBatch(ConcurrentBag<Tuple<Constraint, GRBLinExpr>> grbLinConstraints)
+        private void AddLinearConstraintBatch(List<Tuple<Constraint, GRBLinExpr>> grbLinConstraints)
         {
             // Capacity is twice the constraint count because every constraint can contribute one
             // "_LB" row and one "_UB" row.
@@ -1294,6 +1303,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
                 if (objectiveTerm.GetType() == typeof(GRBLinExpr))
                 {
                     var objGrbLinExpr = (GRBLinExpr)objectiveTerm;
+
+                    // Variables absent from this expression must not keep an earlier coefficient
+                    // for this objective index.
+                    foreach (var knownVariable in this._variablesInGurobi.Values)
+                    {
+                        knownVariable.ObjN = 0.0;
+                    }
 
                     // Transferring Variables and their Coeffs directly
                     for (var k = 0; k < objGrbLinExpr.Size; k++)
@@ -1557,6 +1573,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi701
                             //// continue (since the new constraint certainly signs to a relaxed bound of an variable.)
                         }
                     }
+
+                    linProg.Dispose();
                 }
             }
         }
