@@ -789,9 +789,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
 				try
 				{
 					Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
-					presolvedVarNames = _grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+					GRBModel presolvedModel = _grbModel.Presolve();
+					presolvedVarNames = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
 					removedVarNames = _grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(presolvedVarNames).ToList();
 					_model.SetRemovedVariables(removedVarNames);
+					presolvedModel.Dispose();
 				}
 				catch(GRBException)
 				{
@@ -1091,6 +1093,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
 				if (grbExpr.GetType() == typeof(GRBLinExpr))
 				{
 					var grbLinExpr = (GRBLinExpr)grbExpr;
+					foreach (GRBVar knownVar in _variablesInGurobi.Values)
+					{
+						knownVar.ObjN = 0.0;
+					}
 					for (int i = 0; i < grbLinExpr.Size; i++)
 					{
 						GRBVar var = grbLinExpr.GetVar(i);
@@ -1304,6 +1310,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi702
 						{
 						}
 					}
+					fixedModel.Dispose();
 				}
 			}
 		}
