@@ -1151,35 +1151,40 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi70
         /// <param name="constraintsEnumerable">List of constraints.</param>
         protected void AddConstraints(IEnumerable<Constraint> constraintsEnumerable)
         {
-            var grbLinConstraints = new ConcurrentBag<Tuple<Constraint, GRBLinExpr>>();
-            var grbQuadConstraints = new ConcurrentBag<Tuple<Constraint, GRBQuadExpr>>();
+            var grbLinConstraints = new List<Tuple<Constraint, GRBLinExpr>>();
+            var grbQuadConstraints = new List<Tuple<Constraint, GRBQuadExpr>>();
 
-            // Constraints are translated in parallel. ConcurrentBag does not keep insertion order,
-            // so the order of native rows is not guaranteed to follow the input.
-            Parallel.ForEach(
-                constraintsEnumerable,
-                (constraint, state) =>
+            // Constraints are translated in parallel. AsOrdered keeps the input order, so the
+            // native rows follow the order of the constraints.
+            var translatedConstraints = constraintsEnumerable.AsParallel().AsOrdered().Select(
+                constraint =>
                     {
                         // A non-linear expression is normalized before translation, so it can
                         // become a GRBQuadExpr.
                         Expression constraintExpression = constraint.Expression.IsLinear
                                                                           ? constraint.Expression
                                                                           : constraint.Expression.Normalize();
-                        GRBExpr nativeExpression = this._ev.Visit(constraintExpression);
-                        GRBQuadExpr quadExpr;
-                        GRBLinExpr linExpr;
+                        return Tuple.Create(constraint, this._ev.Visit(constraintExpression));
+                    }).ToList();
 
-                        // A quadratic result is checked first. Expressions that translate to
-                        // neither kind add no row.
-                        if ((quadExpr = nativeExpression as GRBQuadExpr) != null)
-                        {
-                            grbQuadConstraints.Add(Tuple.Create(constraint, quadExpr));
-                        }
-                        else if ((linExpr = nativeExpression as GRBLinExpr) != null)
-                        {
-                            grbLinConstraints.Add(Tuple.Create(constraint, linExpr));
-                        }
-                    });
+            foreach (var translatedConstraint in translatedConstraints)
+            {
+                var constraint = translatedConstraint.Item1;
+                GRBExpr nativeExpression = translatedConstraint.Item2;
+                GRBQuadExpr quadExpr;
+                GRBLinExpr linExpr;
+
+                // A quadratic result is checked first. Expressions that translate to
+                // neither kind add no row.
+                if ((quadExpr = nativeExpression as GRBQuadExpr) != null)
+                {
+                    grbQuadConstraints.Add(Tuple.Create(constraint, quadExpr));
+                }
+                else if ((linExpr = nativeExpression as GRBLinExpr) != null)
+                {
+                    grbLinConstraints.Add(Tuple.Create(constraint, linExpr));
+                }
+            }
 
             if (grbLinConstraints.Any())
             {
@@ -1194,7 +1199,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi70
         }
 
         // we are inspecting two values: a lower and an upper bound
-        private void AddLinearConstraintBatch(ConcurrentBag<Tuple<Constraint, GRBLinExpr>> grbLinConstraints)
+        private void AddLinearConstraintBatch(List<Tuple<Constraint, GRBLinExpr>> grbLinConstraints)
         {
             // The capacity is twice the number of constraints, since each one yields at most a
             // lower row and an upper row.
@@ -1327,6 +1332,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi70
                 if (grbExpression.GetType() == typeof(GRBLinExpr))
                 {
                     var grbLinExpr = (GRBLinExpr)grbExpression;
+
+                    // Variables absent from this expression must not keep an earlier coefficient
+                    // for this objective index.
+                    foreach (var knownVariable in this._variablesInGurobi.Values)
+                    {
+                        knownVariable.ObjN = 0.0;
+                    }
+
                     for (var j = 0; j < grbLinExpr.Size; j++)
                     {
                         var var = grbLinExpr.GetVar(j);
