@@ -846,6 +846,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
             }
 
             // Build Gurobi Model
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
 
             ConfigureCallbacks();
@@ -1107,9 +1108,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
                     // The variables that survive Gurobi's presolved copy are compared by name with
                     // the full model. The difference is reported to the model as the removed
                     // variables.
-                    notRemovedVariables = _grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    GRBModel presolvedModel = _grbModel.Presolve();
+                    notRemovedVariables = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVariables = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(notRemovedVariables).ToList();
                     _model.SetRemovedVariables(removedVariables);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1328,37 +1331,42 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
         /// <exception cref="ArgumentNullException">When the constraint is null.</exception>
         protected void AddConstraints(IEnumerable<Constraint> constraintsEnumerable)
         {
-            var grbLinConstraints = new ConcurrentBag<Tuple<Constraint, GRBLinExpr>>();
-            var grbQuadConstraints = new ConcurrentBag<Tuple<Constraint, GRBQuadExpr>>();
+            var grbLinConstraints = new List<Tuple<Constraint, GRBLinExpr>>();
+            var grbQuadConstraints = new List<Tuple<Constraint, GRBQuadExpr>>();
 
             // odd, because to have this work as a multithreaded for we have to parallelize over constraints
-            // there is no variable to parallelize...
-            Parallel.ForEach(
-                constraintsEnumerable,
-                (constraint, state) =>
+            // there is no variable to parallelize... AsOrdered keeps the input order of the constraints.
+            var translatedConstraints = constraintsEnumerable.AsParallel().AsOrdered().Select(
+                constraint =>
                     {
                         // if the expression is not linear something is wrong because it should have been
                         // normalized. Normalize again to avoid potential numerical issues...
                         var normalized = constraint.Expression.IsLinear ? constraint.Expression : constraint.Expression.Normalize();
 
                         // get Gurobi expression...
-                        GRBExpr grbExpr = this._ev.Visit(normalized);
+                        return Tuple.Create(constraint, this._ev.Visit(normalized));
+                    }).ToList();
 
-                        GRBQuadExpr grbQuadExpr;
-                        GRBLinExpr grbLinExpr;
+            foreach (var translatedConstraint in translatedConstraints)
+            {
+                var constraint = translatedConstraint.Item1;
+                GRBExpr grbExpr = translatedConstraint.Item2;
 
-                        // A constraint whose translated expression is quadratic goes to AddQConstr
-                        // one at a time. A linear one joins the batch. Any other expression type
-                        // is not added at all.
-                        if ((grbQuadExpr = grbExpr as GRBQuadExpr) != null)
-                        {
-                            grbQuadConstraints.Add(Tuple.Create(constraint, grbQuadExpr));
-                        }
-                        else if ((grbLinExpr = grbExpr as GRBLinExpr) != null)
-                        {
-                            grbLinConstraints.Add(Tuple.Create(constraint, grbLinExpr));
-                        }
-                    });
+                GRBQuadExpr grbQuadExpr;
+                GRBLinExpr grbLinExpr;
+
+                // A constraint whose translated expression is quadratic goes to AddQConstr
+                // one at a time. A linear one joins the batch. Any other expression type
+                // is not added at all.
+                if ((grbQuadExpr = grbExpr as GRBQuadExpr) != null)
+                {
+                    grbQuadConstraints.Add(Tuple.Create(constraint, grbQuadExpr));
+                }
+                else if ((grbLinExpr = grbExpr as GRBLinExpr) != null)
+                {
+                    grbLinConstraints.Add(Tuple.Create(constraint, grbLinExpr));
+                }
+            }
 
             // The batch call is skipped when no linear constraints were collected.
             if (grbLinConstraints.Any())
@@ -1372,7 +1380,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
             }
         }
 
-        private void AddLinearConstraintBatch(ConcurrentBag<Tuple<Constraint, GRBLinExpr>> grbLinConstraints)
+        private void AddLinearConstraintBatch(List<Tuple<Constraint, GRBLinExpr>> grbLinConstraints)
         {
             // Capacity is twice the constraint count because each constraint can produce both an
             // "_LB" and an "_UB" row.
@@ -1822,6 +1830,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi752
                     {
                     }
                 }
+
+                lpmodel.Dispose();
             }
         }
 
