@@ -843,8 +843,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
                 ((ICanRegisterSolvers) this._model).Register(this);
             }
 
-            // A new native model is created on every build. Callbacks are configured and the
-            // variable map is reset before any variable is added.
+            // A new native model is created on every build, after the previous one is disposed.
+            // Callbacks are configured and the variable map is reset before any variable is added.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
             this.ConfigureCallbacks();
             this._variablesInGurobi = new ConcurrentDictionary<string, GRBVar>();
@@ -1127,6 +1128,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
                     var removedVars = allVars.Except(presolvedVars).ToList();
 
                     this._model.SetRemovedVariables(removedVars);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1912,6 +1914,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi80
                             // may happen in unstable calculations, ignore dual value in these cases
                         }
                     }
+
+                    relaxed.Dispose();
                 }
             }
         }
