@@ -727,6 +727,7 @@ We're working on this. Please excuse the inconveinience.");
             }
             (_model as TELVOTOR.Modeling.Optimization.Interfaces.ICanRegisterSolvers)?.Register(this);
 
+            _grbModel?.Dispose();
             _grbModel = new GRBModel(_gurobiEnvironment);
             ConfigureCallbacks();
 
@@ -975,9 +976,11 @@ We're working on this. Please excuse the inconveinience.");
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
                     // Presolve returns a reduced copy of the model. The variables missing from
                     // that copy are reported as removed.
-                    vars = _grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    var presolvedModel = _grbModel.Presolve();
+                    vars = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     removedVars = _grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(vars).ToList();
                     _model.SetRemovedVariables(removedVars);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1787,6 +1790,8 @@ TELVOTOR Modeling will truncate your debug names, so that the debug name combine
                         // skip...
                     }
                 }
+
+                fixedModel.Dispose();
 
                 /* whenever a model is infeasible with all variables being fixed, gurobi will throw in any attempt to query a dual value.
                    This would render the OptimizationSolution useless. Since Gurobi (probably) doesn't compute an IIS, if the "fixed-model"
