@@ -751,6 +751,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi810
             }
 
             // Create Model from scratch
+            this._grbModel?.Dispose();
             this._grbModel = new global::Gurobi.GRBModel(this._gurobiEnvironment);
 
             // Configure callbacks in the Gurobi environment
@@ -1038,12 +1039,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi810
                         "Performing presolve of the model to compute set of removed variables...");
                     // Presolve works on a copy. Variables whose names do not appear in the
                     // presolved copy are reported as removed.
+                    var presolvedModel = this._grbModel.Presolve();
                     var presolveVariables =
-                        this._grbModel.Presolve().GetVars().Select(v => v.Get(global::Gurobi.GRB.StringAttr.VarName));
+                        presolvedModel.GetVars().Select(v => v.Get(global::Gurobi.GRB.StringAttr.VarName));
                     var allVariables =
                         this._grbModel.GetVars().Select(v => v.Get(global::Gurobi.GRB.StringAttr.VarName));
                     var removedVariables = allVariables.Except(presolveVariables).ToList();
                     this._model.SetRemovedVariables(removedVariables);
+                    presolvedModel.Dispose();
                 }
                 catch (global::Gurobi.GRBException)
                 {
@@ -1567,13 +1570,18 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi810
                 if (grbExpression.GetType() == typeof(global::Gurobi.GRBLinExpr))
                 {
                     var linear = (global::Gurobi.GRBLinExpr)grbExpression;
+                    foreach (var knownVar in this._variablesInGurobi.Values)
+                    {
+                        knownVar.ObjN = 0.0;
+                    }
+
                     for (var j = 0; j < linear.Size; j++)
                     {
                         var var = linear.GetVar(j);
                         var factor = linear.GetCoeff(j);
                         // ObjN is written per variable for the objective currently selected by
-                        // ObjNumber. Variables that do not appear in the expression keep their
-                        // previous ObjN value for that index.
+                        // ObjNumber. Variables that do not appear in the expression keep the zero
+                        // set above for that index.
                         var.ObjN = factor;
                     }
 
@@ -1899,6 +1907,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi810
                         // Do nothing.
                     }
                 }
+
+                nativeModelAtOptimum.Dispose();
             }
         }
 
