@@ -1050,7 +1050,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi950
                 ((ICanRegisterSolvers)this._model).Register(this);
             }
 
-            // Every build starts from a new solver model.
+            // Every build starts from a new solver model; the previous one is disposed.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
             this.ConfigureCallbacks();
 
@@ -1779,6 +1780,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi950
                 if (gurobiExpr.GetType() == typeof(GRBLinExpr))
                 {
                     var linearObjective = (GRBLinExpr)gurobiExpr;
+                    foreach (var knownVar in this._variablesInGurobi.Values)
+                    {
+                        knownVar.ObjN = 0.0;
+                    }
+
                     for (var j = 0; j < linearObjective.Size; j++)
                     {
                         var currentVar = linearObjective.GetVar(j);
@@ -2088,6 +2094,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi950
                             // We need to do this, because in new presolves of gurobi Double.Max is returned in some cases (e.g., integer model) -> exception
                         }
                     }
+
+                    relaxedModel.Dispose();
                 }
                 else
                 {
