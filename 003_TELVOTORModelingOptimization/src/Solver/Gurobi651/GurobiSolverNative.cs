@@ -569,6 +569,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                     string attrName = attr.ToString();
                     var valueIndex = this.ConstraintLowerBoundRow[name];
                     int[] cind = { valueIndex };
+                    lowerbound -= ExpressionNormalizer.Visit(_model.Constraints.First(c => c.Name == name).Expression).Constant;
 
                     // A pure lower bound constraint is stored as -Expression <= -lowerBound, so
                     // the new value is negated before it is written. For example, a new lower
@@ -623,6 +624,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                     string attrName = attr.ToString();
                     var valueIndex = this.ConstraintUpperBoundRow[name];
                     int[] cind = { valueIndex };
+                    upperbound -= ExpressionNormalizer.Visit(_model.Constraints.First(c => c.Name == name).Expression).Constant;
 
                     // For a pure lower bound constraint the row reads -Expression <= -lowerBound,
                     // so an upper bound value is negated before it is written.
