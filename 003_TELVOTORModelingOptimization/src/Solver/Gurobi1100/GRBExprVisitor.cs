@@ -58,10 +58,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100 {
 
             var result = new GRBQuadExpr();
 
-            // With a single variable the term is linear, but it is returned wrapped as a
-            // GRBQuadExpr.
+            // With a single variable the term is linear and is returned as a GRBLinExpr.
             if (vars.Length != 2) {
-                return (GRBQuadExpr)(factor * vars[0]);
+                return factor * vars[0];
             }
 
             return factor * vars[0] * vars[1];
@@ -221,8 +220,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100 {
             if (nonLinearExpressions.Count == 1) {
                 return this.TimesScalar(factor, nonLinearExpressions.ElementAt(0));
             }
-            // If the operands were all constants, the variable array is empty, and TimesQuadratic
-            // rejects it as out of range.
+            // If the operands were all constants, the folded constant is the whole product.
+            if (variables.Count == 0) {
+                return new GRBLinExpr(factor);
+            }
             return this.TimesQuadratic(factor, variables.ToArray());
         }
     }
