@@ -89,10 +89,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
                 return factor * vars[0] * vars[1];
             }
 
-            // A single variable times a factor is still returned as a GRBQuadExpr, so the caller
-            // treats any product from a times node as quadratic even when it is linear.
-            GRBQuadExpr grbQuadExpr = factor * vars[0];
-            return grbQuadExpr;
+            // A single variable times a factor is returned as a GRBLinExpr, so a linear product
+            // stays linear for the caller.
+            GRBLinExpr grbLinExpr = factor * vars[0];
+            return grbLinExpr;
         }
 
         /// <summary>
@@ -319,6 +319,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
             if (itimesIplus.Count == 1)
             {
                 return TimesScalar(myFactor, itimesIplus.ElementAt(0));
+            }
+            else if (vars.Count == 0)
+            {
+                // A product of constants only is the folded constant itself.
+                return new GRBLinExpr(myFactor);
             }
             else
             {
