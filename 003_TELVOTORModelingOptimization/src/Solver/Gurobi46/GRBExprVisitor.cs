@@ -320,10 +320,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46
             {
                 return this.TimesScalar(factor, expressionsToVisit.ElementAt(0));
             }
+            else if (variablesMultiply.Count == 0)
+            {
+                // A product of constants alone leaves no variables, so the folded scalar is the
+                // result; 2*3 gives 6.
+                return new GRBLinExpr(factor);
+            }
             else
             {
-                // A product of constants alone leaves variablesMultiply empty, and TimesQuadratic
-                // throws ArgumentOutOfRangeException for it, so 2*3 cannot be expressed here.
                 return this.TimesQuadratic(factor, variablesMultiply.ToArray());
             }
         }
