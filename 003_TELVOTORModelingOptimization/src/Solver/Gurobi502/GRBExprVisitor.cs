@@ -333,8 +333,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
                 return this.TimesScalar(multipicationFactor, expressionList.ElementAt(0));
             }
 
-            // A product of constants alone leaves the variable list empty, and TimesQuadratic
-            // rejects that with ArgumentOutOfRangeException.
+            // A product of constants alone leaves the variable list empty, so the folded factor is
+            // the result.
+            if (variables.Count == 0)
+            {
+                return new GRBLinExpr(multipicationFactor);
+            }
+
             return this.TimesQuadratic(multipicationFactor, variables.ToArray());
         }
 
