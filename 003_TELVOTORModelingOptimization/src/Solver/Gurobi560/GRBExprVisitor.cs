@@ -348,8 +348,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
                 return this.TimesScalar(factorTmp, exprWithoutTerms.ElementAt(0));
             }
 
-            // With no variables and no nested expression, an empty array reaches TimesQuadratic,
-            // which throws; a product of constants alone is therefore not accepted.
+            // With no variables and no nested expression, the product holds constants alone and
+            // is the folded coefficient itself.
+            if (gurobiVars.Count == 0)
+            {
+                return new GRBLinExpr(factorTmp);
+            }
+
             return this.TimesQuadratic(factorTmp, gurobiVars.ToArray());
         }
     }
