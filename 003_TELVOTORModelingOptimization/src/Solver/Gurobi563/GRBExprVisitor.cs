@@ -356,8 +356,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
                 return TimesScalar(scalar, handle.ElementAt(0));
             }
 
-            // If every operand was a constant, the array is empty and TimesQuadratic throws
-            // ArgumentOutOfRangeException.
+            // If every operand was a constant, the product is the folded scalar itself.
+            if (retVal.Count == 0)
+            {
+                return new GRBLinExpr(scalar);
+            }
+
             return TimesQuadratic(scalar, retVal.ToArray());
         }
 
