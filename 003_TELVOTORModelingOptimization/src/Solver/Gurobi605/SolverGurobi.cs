@@ -286,6 +286,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
                 return this.TimesScalar(factor, exprs.ElementAt(0));
             }
 
+            // A product of constants only leaves vars empty and is the folded factor itself.
+            if (vars.Count == 0)
+            {
+                return new GRBLinExpr(factor);
+            }
+
             // vars contains max 2 variables
             return this.TimesQuadratic(factor, vars.ToArray());
         }
