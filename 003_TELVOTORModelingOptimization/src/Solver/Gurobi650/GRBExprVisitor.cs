@@ -111,8 +111,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
             }
 
             // One variable gives a linear result, for example 3 * x; two give a quadratic one, for
-            // example 3 * x * y. The same variable twice yields its square, x * x.
-            return (vars.Length != 2) ? (factor * vars[0]) : (factor * vars[0] * vars[1]);
+            // example 3 * x * y. The same variable twice yields its square, x * x. The linear
+            // result is typed as GRBExpr so that it is not converted to a quadratic expression.
+            return (vars.Length != 2) ? (GurobiSharp.GRBExpr)(factor * vars[0]) : (factor * vars[0] * vars[1]);
         }
 
         /// <summary>
