@@ -199,9 +199,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46 {
         public override void ClearLastModel() {
             lock (this._busyLock) {
                 this._model = null;
-                // Reset is called on the native model before the reference is dropped. This throws
-                // a NullReferenceException if no model was ever built.
-                this._grbModel.Reset();
+                // The native model, if one was built, is disposed before the reference is dropped.
+                this._grbModel?.Dispose();
                 this._grbModel = null;
                 this._variablesInGurobi = new Dictionary<string, GRBVar>();
                 this.CachedMergedObjectives = null;
@@ -973,8 +972,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46 {
 					solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
 					break;
 				default:
-					solutionStatus = SolutionStatus.NoSolutionValues;
-					modelStatus = ModelStatus.Unknown;
+					// Other statuses, such as a solution limit, may also leave solutions, so they are
+					// tested the same way.
+					solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
 					break;
 			}
 
@@ -1032,7 +1032,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46 {
 			try {
 				// ObjBound is not available for every outcome, so a failed read leaves BestBound
 				// at its default.
-				solution.BestBound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+				// A maximization is solved negated, so its bound is negated back like ObjVal.
+				var boundObjective = this.GetMergedObjectiveForPriorityLevel(prioLevel, true);
+				var bound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+				solution.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
 			} catch {
 				// intentionally left blank
 			}
