@@ -206,7 +206,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
                 // The mapping is replaced rather than cleared, so a new model starts with no stale
                 // Gurobi variables.
                 this._model = null;
-                this._grbModel.Reset();
+                // The native model, if one was built, is disposed before the reference is dropped.
+                this._grbModel?.Dispose();
                 this._grbModel = null;
 
                 this._variablesInGurobi = new Dictionary<string, Gurobi.GRBVar>();
@@ -1064,8 +1065,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
                     solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
                 default:
-                    solutionStatus = SolutionStatus.NoSolutionValues;
-                    modelStatus = ModelStatus.Unknown;
+                    // Other statuses, such as a solution limit, may also leave solutions, so they
+                    // are tested the same way.
+                    solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
             }
 
@@ -1116,7 +1118,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
             {
                 // ObjBound can be unavailable, for example when there is no bound. In that case
                 // BestBound keeps its default.
-                solution.BestBound = this._grbModel.Get(Gurobi.GRB.DoubleAttr.ObjBound);
+                // A maximization is solved negated, so its bound is negated back like ObjVal.
+                var boundObjective = this.GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                var bound = this._grbModel.Get(Gurobi.GRB.DoubleAttr.ObjBound);
+                solution.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
             }
             catch
             {
