@@ -190,10 +190,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi501
         {
             lock (this._busyLock)
             {
-                // The model reference is cleared before Reset. After this call grbModel is null,
-                // so any edit method reached through a non-null _model will fail until a rebuild.
+                // The native model, if one was built, is disposed before the reference is dropped.
+                // After this call grbModel is null, so any edit method reached through a non-null
+                // _model will fail until a rebuild.
                 this._model = null;
-                this.grbModel.Reset();
+                this.grbModel?.Dispose();
                 this.grbModel = null;
                 this.variablesInGurobi = new Dictionary<string, GRBVar>();
                 this.CachedMergedObjectives = null;
@@ -1067,8 +1068,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi501
 
                     // There are some unhandled cases in Gurobi: E.g. there is a dedicated "unbounded" status code, but there is also a warning if Status==3 which suggests that the model might be unbounded.
                     // Or e.g. a status code 5 "direct sent to numeric handling" which itself does just suggest to use other algorithms, but models with status code 5 likely are numerically unbounded.
-                    solutionStatus = SolutionStatus.NoSolutionValues;
-                    modelStatus = ModelStatus.Unknown;
+                    // Other statuses, such as a solution limit, may still leave solutions, so they are tested like an interrupt.
+                    solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
             }
 
