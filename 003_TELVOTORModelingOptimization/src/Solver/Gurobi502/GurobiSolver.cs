@@ -1038,8 +1038,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
                     solStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
                 default:
-                    solStatus = SolutionStatus.NoSolutionValues;
-                    modelStatus = ModelStatus.Unknown;
+                    // Other statuses, such as a solution limit, may also leave solutions, so they
+                    // are tested the same way.
+                    solStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
             }
 
