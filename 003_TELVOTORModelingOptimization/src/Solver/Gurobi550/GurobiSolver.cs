@@ -182,11 +182,12 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi550
             lock (this._busyLock)
             {
                 this._model = null;
-                // Clears model and does not/need not free license. This allows subsequent reuse of the model parameters (not the problem data) current model.
-                this._grbModel.Reset();
+                // The native model, if one was built, is disposed; the environment and its license
+                // are kept.
+                this._grbModel?.Dispose();
 
-                // After Reset the native model is released. A new one is only created by the next
-                // build, so _grbModel must not be used until then.
+                // A new native model is only created by the next build, so _grbModel must not be
+                // used until then.
                 this._grbModel = null;
                 // The name-to-variable map is tied to the discarded native model and has to be
                 // emptied with it. Otherwise AddVariable would skip names it believes already
@@ -1024,11 +1025,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi550
                 case SolverStatus.Interrupted:
                     solutionState = this.GetInterruptedSolutionStatus(out adapterSpecificModelStatus);
                     break;
-                // Any other status, such as Cutoff or SolutionLimit, gives no solution values and
-                // an Unknown model status.
+                // Any other status, such as Cutoff or SolutionLimit, may also leave solutions, so
+                // it is tested the same way.
                 default:
-                    solutionState = SolutionStatus.NoSolutionValues;
-                    adapterSpecificModelStatus = ModelStatus.Unknown;
+                    solutionState = this.GetInterruptedSolutionStatus(out adapterSpecificModelStatus);
                     break;
             }
 
@@ -1081,7 +1081,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi550
             {
                 // ObjBound is not available for every model type or status. When Gurobi throws,
                 // BestBound is left unset.
-                solution.BestBound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                // A maximization is solved negated, so its bound is negated back like ObjVal.
+                var boundObjective = this.GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                var bound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                solution.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
             }
             catch
             {
