@@ -165,11 +165,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
         {
             lock (this._busyLock)
             {
-                // The model is reset before the reference is dropped, and the name map and cached
-                // merged objectives are cleared with it. The next build therefore starts with no
-                // trace of the previous model.
+                // The native model, if one was built, is disposed before the reference is dropped,
+                // and the name map and cached merged objectives are cleared with it. The next build
+                // therefore starts with no trace of the previous model.
                 this._model = null;
-                this._grbModel.Reset();
+                this._grbModel?.Dispose();
                 this._grbModel = null;
                 this._variablesInGurobi = new Dictionary<string, GRBVar>();
                 this.CachedMergedObjectives = null;
@@ -1012,8 +1012,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
                     solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
                 default:
-                    solutionStatus = SolutionStatus.NoSolutionValues;
-                    modelStatus = ModelStatus.Unknown;
+                    // Other statuses, such as a solution limit, may also leave solutions, so they
+                    // are tested the same way.
+                    solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
             }
 
@@ -1065,7 +1066,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
             // BestBound keeps its default.
             try
             {
-                solution.BestBound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                // A maximization is solved negated, so its bound is negated back like ObjVal.
+                var boundObjective = this.GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                var bound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                solution.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
             }
             catch
             {
