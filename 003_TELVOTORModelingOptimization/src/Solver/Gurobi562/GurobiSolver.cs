@@ -203,9 +203,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi562
             lock (this._busyLock)
             {
                 this._model = null;
-                // `Reset` discards solution information before the reference is dropped. This call
-                // assumes a model was built, because `_grbModel` is used without a null check.
-                this._grbModel.Reset();
+                // The native model, if one was built, is disposed before the reference is dropped.
+                this._grbModel?.Dispose();
                 this._grbModel = null;
                 // A new empty map is created instead of `null`, so later lookups fail with a
                 // missing key rather than a null reference.
@@ -1273,7 +1272,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi562
             {
                 // `ObjBound` can be unavailable, for example when no bound was produced. In that
                 // case `BestBound` keeps its default value.
-                result.BestBound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                // A maximization is solved negated, so its bound is negated back like `ObjVal`.
+                var boundObjective = this.GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                var bound = this._grbModel.Get(GRB.DoubleAttr.ObjBound);
+                result.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
             }
             catch
             {
