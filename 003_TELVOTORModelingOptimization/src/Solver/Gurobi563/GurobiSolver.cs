@@ -175,7 +175,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
                 _model = null;
 
                 // free up more memory as this is the last opportunity to do so
-                _grbModel.Reset();
+                _grbModel?.Dispose();
                 // After this, any member that reads _grbModel directly needs
                 // BuildSolverModelAdapterSpecific to run again.
                 _grbModel = null;
@@ -1098,9 +1098,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
                     grbSolutionStatus = GetInterruptedSolutionStatus(out grbModelStatus);
                     break;
                 default:
-                    // Any other status code yields no values and an unknown model status.
-                    grbSolutionStatus = SolutionStatus.NoSolutionValues;
-                    grbModelStatus = ModelStatus.Unknown;
+                    // Any other status code, such as a solution limit, may also leave solutions, so
+                    // it is tested the same way.
+                    grbSolutionStatus = GetInterruptedSolutionStatus(out grbModelStatus);
                     break;
             }
 
@@ -1171,7 +1171,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
             {
                 // ObjBound cannot be read for every status or problem type. When reading it fails,
                 // BestBound is left unset.
-                solution.BestBound = _grbModel.Get(GRB.DoubleAttr.ObjBound);
+                // A maximization is solved negated, so its bound is negated back like ObjVal.
+                var boundObjective = this.GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                var bound = _grbModel.Get(GRB.DoubleAttr.ObjBound);
+                solution.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
             }
             catch
             {
