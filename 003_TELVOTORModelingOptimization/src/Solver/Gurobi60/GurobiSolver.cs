@@ -1074,8 +1074,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi60
                     solutionStatus = GetInterruptedSolutionStatus(out modelStatus);
                     break;
                 default:
-                    solutionStatus = SolutionStatus.NoSolutionValues;
-                    modelStatus = ModelStatus.Unknown;
+                    // Other statuses, such as a solution limit, may also leave solutions, so they
+                    // are tested the same way.
+                    solutionStatus = GetInterruptedSolutionStatus(out modelStatus);
                     break;
             }
 
@@ -1121,8 +1122,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi60
 
             try
             {
-                // ObjBound is stored as the engine reports it, in the engine's minimization sense.
-                solution.BestBound = _grbModel.Get(GRB.DoubleAttr.ObjBound);
+                // The engine minimizes, so the bound of a maximized objective is negated back like
+                // ObjVal.
+                var boundObjective = GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                var bound = _grbModel.Get(GRB.DoubleAttr.ObjBound);
+                solution.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
             }
             catch
             {
