@@ -203,9 +203,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
             lock (this._busyLock)
             {
                 this._model = null;
-                // Reset runs before the reference is dropped, while the native model is still
-                // reachable.
-                this._grbModel.Reset();
+                // The native model, if one was built, is disposed before the reference is dropped.
+                this._grbModel?.Dispose();
                 this._grbModel = null;
                 // A fresh dictionary keeps name lookups from resolving to variables of the
                 // released model.
@@ -1124,12 +1123,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
                     solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
                 default:
-                    // Other options are SolverStatus.Loaded, SolverStatus.SuboptimalSolution, and
-                    // SolverStatus.InProgress. The first is not relevant, but the following two
-                    // occur, if an exception is thrown. The third indicates that optimization is
-                    // still ongoing but can never occur since this would block the program.
-                    solutionStatus = SolutionStatus.NoSolutionValues;
-                    modelStatus = ModelStatus.Unknown;
+                    // Other options are SolverStatus.Loaded, SolverStatus.SuboptimalSolution,
+                    // SolverStatus.SolutionLimit and SolverStatus.InProgress. Some of them may
+                    // still leave solutions, so they are tested the same way as an interrupt.
+                    solutionStatus = this.GetInterruptedSolutionStatus(out modelStatus);
                     break;
             }
 
