@@ -269,9 +269,9 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
             lock (this._busyLock)
             {
                 this._model = null;
-                // The native model is reset and then dropped. The name map and cached objectives
-                // are cleared with it, so the next build starts empty.
-                this._grbModel.Reset();
+                // The native model, if one was built, is disposed and then dropped. The name map
+                // and cached objectives are cleared with it, so the next build starts empty.
+                this._grbModel?.Dispose();
                 this._grbModel = null;
                 this._variablesInGurobi = new Dictionary<string, GRBVar>();
                 this.CachedMergedObjectives = null;
@@ -1052,8 +1052,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
                     // status is probed rather than assumed.
                     state = GetInterruptedSolutionStatus(out modelStatus);
                     break; //Solution may have a value
-                default: state= SolutionStatus.NoSolutionValues;
-                    modelStatus = ModelStatus.Unknown;
+                default:
+                    // Other statuses, such as a solution limit, may also leave solutions, so they
+                    // are probed the same way.
+                    state = GetInterruptedSolutionStatus(out modelStatus);
                     break;
 
             }
@@ -1097,8 +1099,14 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
             var ret = new Solution(_model, takenSpan, modelStatus, state, primalValues, dualValues, objectiveValues, sc, 0L);
 
             // The best bound is not available for every model or status, so a failure leaves
-            // BestBound at its default value.
-            try { ret.BestBound = _grbModel.Get(GRB.DoubleAttr.ObjBoundC); }
+            // BestBound at its default value. A maximization is solved negated, so its bound is
+            // negated back like ObjVal.
+            try
+            {
+                Objective boundObjective = GetMergedObjectiveForPriorityLevel(prioLevel, true);
+                double bound = _grbModel.Get(GRB.DoubleAttr.ObjBoundC);
+                ret.BestBound = boundObjective != null && boundObjective.Sense == ObjectiveSense.Maximize ? bound * -1 : bound;
+            }
             catch { }
             return ret;
         }
