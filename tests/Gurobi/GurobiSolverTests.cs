@@ -1,5 +1,7 @@
 namespace Tests.Gurobi
 {
+    using System.Linq;
+
     using Tests.Core;
 
     using TELVOTOR.Modeling.Optimization;
@@ -65,6 +67,30 @@ namespace Tests.Gurobi
                 Assert.Equal(3, solution.GetObjectiveValue("first").Value, 6);
                 Assert.Equal(0, solution.GetObjectiveValue("second").Value, 6);
                 Assert.Equal(3, solution.VariableValues["y"], 6);
+            }
+        }
+
+        [Fact]
+        public void ProductsOfOneVariableOrOfConstantsOnlyAreAddedAsLinearRows()
+        {
+            // After the first solve, c3: x * 2 + y <= 4 and c4: x + 2 * 3 <= 9 are added with
+            // their products unexpanded; the optimum moves to x = 0.6, y = 2.8 (7.4), where c2
+            // and c3 are tight.
+            var model = StandardModels.Linear();
+            var x = model.Variables.Single(v => v.Name == "x");
+            var y = model.Variables.Single(v => v.Name == "y");
+
+            using (var solver = new GurobiSolver(new GurobiSolverConfiguration { CalculateDuals = true }))
+            {
+                solver.Solve(model);
+                model.AddConstraint((Expression)x * new ConstantExpression(2) + y <= 4, "c3");
+                model.AddConstraint(x + new ConstantExpression(2) * new ConstantExpression(3) <= 9, "c4");
+                var solution = solver.Solve(model);
+
+                Assert.Equal(SolutionStatus.Optimal, solution.Status);
+                Assert.Equal(7.4, solution.GetObjectiveValue("obj").Value, 6);
+                Assert.Equal(0.6, solution.VariableValues["x"], 6);
+                Assert.Equal(-1.4, solution.DualVariableValues["c3_UB"], 6);
             }
         }
 
