@@ -771,6 +771,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46 {
             // A fresh native model is created on each build, and the name map is reset with it.
             // Variables must exist and Update must run before the expression visitor is created,
             // because the visitor looks GRBVar handles up by name.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
             this.ConfigureCallbacks();
             this._variablesInGurobi = new Dictionary<string, GRBVar>();
@@ -925,11 +926,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46 {
 					// Presolve returns a separate reduced model. Any original variable name
 					// missing from it counts as removed. For example, if the original has x, y, z
 					// and the presolved model has x and z, the removed set is [y].
-					var variablesInPresolve = this._grbModel.Presolve().GetVars()
+					var presolvedModel = this._grbModel.Presolve();
+					var variablesInPresolve = presolvedModel.GetVars()
 						.Select(v => v.Get(GRB.StringAttr.VarName));
 					var originalVariableNames = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
 					var removedVariableNames = originalVariableNames.Except(variablesInPresolve).ToList();
 					this._model.SetRemovedVariables(removedVariableNames);
+					presolvedModel.Dispose();
 				} catch (GRBException) {
 					// if model is infeasible, variables can not be computed
 					Console.WriteLine(
@@ -1155,6 +1158,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46 {
                         // getting a constraint with empty name causes an exception
                     }
                 }
+
+                fixedModel.Dispose();
             }
         }
 
