@@ -856,6 +856,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
 
             ((ICanRegisterSolvers)this._model)?.Unregister(this);
             ((ICanRegisterSolvers)this._model)?.Register(this);
+            this._grbModel?.Dispose();
             this._grbModel = new Gurobi.GRBModel(this._gurobiEnvironment);
             this.ConfigureCallbacks();
 
@@ -1012,9 +1013,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
                 try
                 {
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
-                    presolvedVariables = this._grbModel.Presolve().GetVars().Select(v => v.Get(Gurobi.GRB.StringAttr.VarName));
+                    var presolvedModel = this._grbModel.Presolve();
+                    presolvedVariables = presolvedModel.GetVars().Select(v => v.Get(Gurobi.GRB.StringAttr.VarName));
                     removedVariables = this._grbModel.GetVars().Select(v => v.Get(Gurobi.GRB.StringAttr.VarName)).Except(presolvedVariables).ToList();
                     this._model.SetRemovedVariables(removedVariables);
+                    presolvedModel.Dispose();
                 }
                 catch (Gurobi.GRBException)
                 {
@@ -1221,6 +1224,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
                         // ignore this constraint
                     }
                 }
+
+                model.Dispose();
             }
         }
 
