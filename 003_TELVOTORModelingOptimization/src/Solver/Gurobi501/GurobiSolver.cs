@@ -828,7 +828,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi501
 
             ((ICanRegisterSolvers)this._model)?.Register(this);
 
-            // Each build creates a fresh GRBModel. The earlier native model is not reset here.
+            // Each build creates a fresh GRBModel. The earlier native model is disposed here.
+            this.grbModel?.Dispose();
             this.grbModel = new GRBModel(this.gurobiEnvironment);
             this.ConfigureCallbacks();
 
@@ -1016,9 +1017,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi501
                 // Removed variables are the names in the original model minus the names left after
                 // presolve. For example, if the original has {x, y, z} and presolve keeps {x, z},
                 // the result is [y].
-                var afterPresolve = this.grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                var presolvedModel = this.grbModel.Presolve();
+                var afterPresolve = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                 var removedVariables = this.grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(afterPresolve).ToList();
                 this._model.SetRemovedVariables(removedVariables);
+                presolvedModel.Dispose();
             }
             catch (GRBException)
             {
@@ -1231,6 +1234,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi501
                         {
                         }
                     }
+
+                    fixedModel.Dispose();
                 }
             }
         }
