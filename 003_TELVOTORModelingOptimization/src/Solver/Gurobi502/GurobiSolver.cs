@@ -797,6 +797,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
             ((ICanRegisterSolvers)this._model)?.Unregister(this);
             ((ICanRegisterSolvers)this._model)?.Register(this);
 
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
 
             this.ConfigureCallbacks();
@@ -988,9 +989,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
                 try
                 {
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
-                    var presolvedVarNames = this._grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    var presolvedModel = this._grbModel.Presolve();
+                    var presolvedVarNames = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVarNames = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(presolvedVarNames).ToList();
                     this._model.SetRemovedVariables(removedVarNames);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1204,6 +1207,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
                         {
                         }
                     }
+
+                    relaxedModel.Dispose();
                 }
             }
         }
