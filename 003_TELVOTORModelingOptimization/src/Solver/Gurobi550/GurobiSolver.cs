@@ -800,6 +800,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi550
 
             // The new native model is created from the shared environment. Parameters set with
             // GetEnv() apply to this model's copy of it.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
 
             this.ConfigureCallbacks();
@@ -969,9 +970,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi550
                     Console.WriteLine(@"Performing presolve of the model to compute set of removed variables...");
                     // Presolve can throw GRBException, for example on an infeasible model. The
                     // list of removed variables is then just not set.
-                    var presolvedModelVarNames = this._grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    var presolvedModel = this._grbModel.Presolve();
+                    var presolvedModelVarNames = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVarNames = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(presolvedModelVarNames).ToList();
                     this._model.SetRemovedVariables(removedVarNames);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1198,6 +1201,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi550
                         continue;
                     }
                 }
+
+                nmodel.Dispose();
             }
         }
 
