@@ -751,7 +751,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
             ((ICanRegisterSolvers)this._model)?.Register(this);
 
             // A fresh Gurobi model is created for every build on the shared environment. The
-            // previous model reference is replaced but not disposed here.
+            // previous model is disposed here.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
 
             this.ConfigureCallbacks();
@@ -956,9 +957,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
                 try
                 {
                     Console.WriteLine(@"Performing presolve of the model to compute set of removed variables...");
-                    var presolvedVars = this._grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName)); // Collect names of the presolved (=not removed) variables.
+                    var presolvedModel = this._grbModel.Presolve();
+                    var presolvedVars = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)); // Collect names of the presolved (=not removed) variables.
                     var removedVarsNames = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(presolvedVars).ToList(); // Remove all presolved variables from all variables. The result is a list of removed variable names.
                     this._model.SetRemovedVariables(removedVarsNames);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1175,6 +1178,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
                         // not accessible
                     }
                 }
+
+                fixedModel.Dispose();
             }
         }
 
