@@ -984,6 +984,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi562
 
             // Each build starts from a new Gurobi model and a new variable map. Edits made
             // directly to the previous native model are not carried over.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
             this.ConfigureCallbacks();
             this._variablesInGurobi = new System.Collections.Generic.Dictionary<string, GRBVar>();
@@ -1170,6 +1171,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi562
                     var remainingVars = presolved.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVariables = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(remainingVars).ToList();
                     this._model.SetRemovedVariables(removedVariables);
+                    presolved.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1367,6 +1369,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi562
                     {
                     }
                 }
+
+                fixedmodel.Dispose();
             }
         }
 
