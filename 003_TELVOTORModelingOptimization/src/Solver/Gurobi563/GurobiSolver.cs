@@ -850,6 +850,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
             }
 
             // A new native model replaces any earlier one on the same environment.
+            _grbModel?.Dispose();
             _grbModel = new GRBModel(_gurobiEnvironment);
             this.ConfigureCallbacks();
 
@@ -1039,11 +1040,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
                     // Presolve returns a separate reduced model. Its variable names are compared
                     // with the original names.
-                    variablesInModelAfterPresolve = _grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    var presolvedModel = _grbModel.Presolve();
+                    variablesInModelAfterPresolve = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     // Names present before presolve but missing afterwards are the removed
                     // variables. For example, {x,y,z} minus {x,z} gives [y].
                     variablesNotInModelAfterPresolve = _grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(variablesInModelAfterPresolve).ToList();
                     _model.SetRemovedVariables(variablesNotInModelAfterPresolve);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1305,6 +1308,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
                         // ignored
                     }
                 }
+
+                dual.Dispose();
              }
         }
 
