@@ -847,6 +847,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi60
 
             // Each build creates a fresh native model on the shared environment. Any previous
             // model and variable map are replaced.
+            _grbModel?.Dispose();
             _grbModel = new GRBModel(_gurobiEnvironment);
             this.ConfigureCallbacks();
             _variablesInGurobi = new Dictionary<string, GRBVar>();
@@ -1020,9 +1021,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi60
                 try
                 {
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
-                    var presolvedModelVariables = _grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    var presolvedModel = _grbModel.Presolve();
+                    var presolvedModelVariables = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVariables = _grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(presolvedModelVariables).ToList();
                     _model.SetRemovedVariables(removedVariables);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1239,6 +1242,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi60
                         catch (GRBException)
                         { }
                     }
+
+                    fixedModel.Dispose();
                 }
             }
         }
