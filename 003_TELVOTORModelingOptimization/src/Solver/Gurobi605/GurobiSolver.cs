@@ -881,6 +881,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
             // A fresh native model is created on every build. Variables must be added and Update
             // called before the expression visitor is built, because the visitor resolves names
             // through _variablesInGurobi.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
 
             this.ConfigureCallbacks();
@@ -1061,13 +1062,15 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
                     // Presolve returns a separate reduced model. Variables present in the original
                     // but absent by name in the reduced one are reported as removed.
-                    presolvedVars = this._grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    var presolvedModel = this._grbModel.Presolve();
+                    presolvedVars = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVars =
                         this._grbModel.GetVars()
                             .Select(v => v.Get(GRB.StringAttr.VarName))
                             .Except(presolvedVars)
                             .ToList();
                     this._model.SetRemovedVariables(removedVars);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1297,6 +1300,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
                         {
                         }
                     }
+
+                    m.Dispose();
                 }
             }
         }
