@@ -642,6 +642,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
 
             // A fresh native model is created on every build. The variable map is reset with it,
             // so names never point into an earlier model.
+            _grbModel?.Dispose();
             _grbModel = new GRBModel(_gurobiEnvironment);
             ConfigureCallbacks();
 
@@ -1004,9 +1005,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
                     Console.WriteLine("Performing presolve of the model to compute set of removed variables...");
                     // Presolve returns a separate reduced model. Names that exist in the full
                     // model but not in the presolved one are reported as removed variables.
-                    presolvedVariables = this._grbModel.Presolve().GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
+                    var presolvedModel = this._grbModel.Presolve();
+                    presolvedVariables = presolvedModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName));
                     var removedVariables = this._grbModel.GetVars().Select(v => v.Get(GRB.StringAttr.VarName)).Except(presolvedVariables).ToList();
                     _model.SetRemovedVariables(removedVariables);
+                    presolvedModel.Dispose();
                 }
                 catch (GRBException)
                 {
@@ -1206,6 +1209,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
                         continue;
                     }
                 }
+
+                fixedModel.Dispose();
             }
         }
 
