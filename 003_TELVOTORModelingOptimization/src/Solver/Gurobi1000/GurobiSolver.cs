@@ -1081,6 +1081,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
                 model.Register(this);
             }
 
+            _grbModel?.Dispose();
             _grbModel = new GRBModel(_gurobiEnvironment);
 
             this.ConfigureCallbacks();
@@ -1906,8 +1907,13 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
                 if (visited.GetType() == typeof(GRBLinExpr))
                 {
                     // Coefficients are written variable by variable into ObjN for the current
-                    // index. Only variables that appear in this expression are written.
+                    // index. Variables that do not appear in this expression get zero.
                     var grbLinExpr = (GRBLinExpr)visited;
+                    foreach (var knownVar in this._variablesInGurobi.Values)
+                    {
+                        knownVar.ObjN = 0.0;
+                    }
+
                     for (var i = 0; i < grbLinExpr.Size; i++)
                     {
                         var var = grbLinExpr.GetVar(i);
@@ -2234,6 +2240,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
                             // constraints are not read for model
                         }
                     }
+
+                    fixedModel.Dispose();
                 }
             }
         }
