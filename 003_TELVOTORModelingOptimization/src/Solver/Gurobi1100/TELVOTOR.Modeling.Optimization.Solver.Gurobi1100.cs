@@ -1243,6 +1243,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
             }
 
             // Each build creates a fresh solver model on the shared environment.
+            this._grbModel?.Dispose();
             this._grbModel = new GRBModel(this._gurobiEnvironment);
             this.ConfigureCallbacks();
 
@@ -2073,6 +2074,11 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
                     var linExpr = (GRBLinExpr)currentGurobiExpression;
                     // The linear expression is written term by term into the per-variable ObjN
                     // attribute of the objective selected by ObjNumber.
+                    foreach (var knownVar in this._variablesInGurobi.Values)
+                    {
+                        knownVar.ObjN = 0.0;
+                    }
+
                     for (var i = 0; i < linExpr.Size; ++i)
                     {
                         var gvar = linExpr.GetVar(i);
@@ -2408,6 +2414,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
                         // We might add a special value for these cases.
                     }
                 }
+
+                lp.Dispose();
             }
         }
 
