@@ -191,6 +191,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1000
                 {
                     exprAlias = VisitTerm(expr as Term);
                 }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + expr.GetType() + ".");
+                }
 
                 // On the first quadratic child the linear sum so far is copied into a new
                 // quadratic expression, so terms already gathered are kept after the switch.
