@@ -124,6 +124,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100 {
                     currentExpr = this.VisitConstant(exp as ConstantExpression);
                 } else if (exp is Term) {
                     currentExpr = this.VisitTerm(exp as Term);
+                } else {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + exp.GetType() + ".");
                 }
 
                 // Once any operand turns out quadratic, the sum is promoted to a GRBQuadExpr and
