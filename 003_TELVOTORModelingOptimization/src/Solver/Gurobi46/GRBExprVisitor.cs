@@ -171,10 +171,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46
             {
                 if (expression is IPlus)
                 {
-                    // newGrbExpr is not reset per iteration: an operand of an unknown type leaves
-                    // the previous operand's value in place, so that value is added a second time.
-                    // If the first operand is unknown it is null, and the Add calls below receive
-                    // null.
+                    // An operand of an unknown type is rejected, as in Visit.
                     newGrbExpr = this.VisitPlus(expression as IPlus);
                 }
                 else if (expression is ITimes)
@@ -188,6 +185,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi46
                 else if (expression is Term)
                 {
                     newGrbExpr = this.VisitTerm(expression as Term);
+                }
+                else
+                {
+                    throw new System.ArgumentException("No matching type found: Type of the expression is " + expression.GetType() + ".");
                 }
 
                 // Promotion copies the linear part gathered so far into a fresh GRBQuadExpr; after
