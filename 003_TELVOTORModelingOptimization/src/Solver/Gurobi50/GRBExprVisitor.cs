@@ -166,8 +166,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
             {
                 if (expression is IPlus)
                 {
-                    // newGrbExpr is not reset per iteration: an unknown operand type re-adds the
-                    // previous operand, or passes null to Add if it is the first operand.
+                    // An operand of an unknown type is rejected, as in Visit.
                     newGrbExpr = this.VisitPlus(expression as IPlus);
                 }
                 else if (expression is ITimes)
@@ -181,6 +180,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi50
                 else if (expression is Term)
                 {
                     newGrbExpr = this.VisitTerm(expression as Term);
+                }
+                else
+                {
+                    throw new System.ArgumentException("No matching type found: Type of the expression is " + expression.GetType() + ".");
                 }
 
                 // Promotion copies the linear part gathered so far into a fresh GRBQuadExpr, and
