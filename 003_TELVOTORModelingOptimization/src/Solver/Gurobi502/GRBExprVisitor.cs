@@ -202,6 +202,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi502
                 {
                     quadExpr = this.VisitTerm(exp as Term);
                 }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + exp.GetType() + ".");
+                }
 
                 // The first quadratic operand promotes the accumulator, copying the linear sum
                 // built so far. For x + 2 + y*z, x + 2 is carried into the new GRBQuadExpr before
