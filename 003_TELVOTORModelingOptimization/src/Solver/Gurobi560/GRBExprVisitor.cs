@@ -199,6 +199,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi560
                 {
                     tmp = this.VisitTerm(expr as Term);
                 }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + expr.GetType() + ".");
+                }
 
                 if (!quadOnce && tmp is GRBQuadExpr)
                 {
