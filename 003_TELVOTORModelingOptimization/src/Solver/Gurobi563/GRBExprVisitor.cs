@@ -218,6 +218,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi563
                 {
                     expr = VisitTerm(e as Term);
                 }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + e.GetType() + ".");
+                }
 
                 // Promotion copies the linear sum built so far into a new GRBQuadExpr. From then
                 // on the sum stays quadratic for all remaining operands.
