@@ -170,6 +170,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi605
                 {
                     expr = this.VisitTerm(e as Term);
                 }
+                else
+                {
+                    throw new ArgumentException($"No matching type found: Type of the expression is {e.GetType()}.");
+                }
 
                 // Convert if previous are linear and now there is a quadratic expression
                 if (!convertPrevious && expr is GRBQuadExpr)
