@@ -205,9 +205,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
         /// </returns>
         private GurobiSharp.GRBExpr VisitPlus(IPlus plus)
         {
-            // The variable is declared outside the loop, so a child of an unrecognised type
-            // re-adds the previous child's expression instead of failing; for a first child it
-            // stays null.
+            // A child of an unrecognised type is rejected, as in Visit.
             GurobiSharp.GRBExpr expression = null;
             bool isQuadraticExpression = false;
 
@@ -231,6 +229,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi650
                 else if (expr is Term)
                 {
                     expression = this.VisitTerm(expr as Term);
+                }
+                else
+                {
+                    throw new ArgumentException("No matching type found: Type of the expression is " + expr.GetType() + ".");
                 }
 
                 // Promotion copies everything summed so far into a new quadratic expression, so
