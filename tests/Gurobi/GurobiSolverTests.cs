@@ -71,6 +71,28 @@ namespace Tests.Gurobi
         }
 
         [Fact]
+        public void ChangedLowerPriorityObjectiveKeepsNoCoefficientOfItsOldExpression()
+        {
+            // After the first solve, "second" turns from min x into min 0.5 y; with x + y >= 3
+            // left by the first level, the optimum is x = 3, y = 0.
+            var model = StandardModels.TwoPriorityLevels();
+            var y = model.Variables.Single(v => v.Name == "y");
+            var configuration = new GurobiSolverConfiguration();
+            configuration.PriorityLevelQualityDegradationDefinition.SetMaximumAbsoluteDegradationForPriorityLevel(2, 1);
+
+            using (var solver = new GurobiSolver(configuration))
+            {
+                solver.Solve(model);
+                model.GetObjective("second").Expression = 0.5 * y;
+                var solution = solver.Solve(model);
+
+                Assert.Equal(0, solution.GetObjectiveValue("second").Value, 6);
+                Assert.Equal(3, solution.VariableValues["x"], 6);
+                Assert.Equal(0, solution.VariableValues["y"], 6);
+            }
+        }
+
+        [Fact]
         public void ProductsOfOneVariableOrOfConstantsOnlyAreAddedAsLinearRows()
         {
             // After the first solve, c3: x * 2 + y <= 4 and c4: x + 2 * 3 <= 9 are added with
