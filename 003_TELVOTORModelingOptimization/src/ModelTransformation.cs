@@ -1551,11 +1551,11 @@ namespace TELVOTOR.Modeling.Optimization
                         {
                             // A binary member already is its own indicator, so it is used
                             // directly. No link row is added for it.
-                            return new q<Variable, double, Variable>(v.Key, v.Key.UpperBound, null);
+                            return new SosEmulationEntry<Variable, double, Variable>(v.Key, v.Key.UpperBound, null);
                         }
 
                         var var = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
-                        return new q<Variable, double, Variable>(var, v.Key.UpperBound, v.Key);
+                        return new SosEmulationEntry<Variable, double, Variable>(var, v.Key.UpperBound, v.Key);
                     }).ToList();
 
             var convertExpression = new SumExpressionBuilder();
@@ -1606,11 +1606,11 @@ namespace TELVOTOR.Modeling.Optimization
                     {
                         if (v.Key.Type == VariableType.Binary)
                         {
-                            return new q<Variable, double, Variable>(v.Key, v.Key.UpperBound, null);
+                            return new SosEmulationEntry<Variable, double, Variable>(v.Key, v.Key.UpperBound, null);
                         }
 
                         var var = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
-                        return new q<Variable, double, Variable>(var, v.Key.UpperBound, v.Key);
+                        return new SosEmulationEntry<Variable, double, Variable>(var, v.Key.UpperBound, v.Key);
                     }).ToList();
 
             foreach (var q in passedSos)

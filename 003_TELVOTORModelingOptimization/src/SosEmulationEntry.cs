@@ -4,9 +4,9 @@ namespace TELVOTOR.Modeling.Optimization
     /// One member of an emulated SOS set: its indicator variable, its big M and the member it stands for
     /// (null when the member is binary and is its own indicator).
     /// </summary>
-    internal class q<T1, T2, T3>
+    internal class SosEmulationEntry<T1, T2, T3>
     {
-        public q(T1 binaryVariable, T2 bigM, T3 origVar)
+        public SosEmulationEntry(T1 binaryVariable, T2 bigM, T3 origVar)
         {
             this.BinaryVariable = binaryVariable;
             this.BigM = bigM;
