@@ -1559,21 +1559,21 @@ namespace TELVOTOR.Modeling.Optimization
                     }).ToList();
 
             var convertExpression = new SumExpressionBuilder();
-            foreach (var q in passedSos)
+            foreach (var entry in passedSos)
             {
-                convertExpression.Add(q.BinaryVariable);
+                convertExpression.Add(entry.BinaryVariable);
 
-                if (q.OrigVar != null)
+                if (entry.OrigVar != null)
                 {
                     // This big-M link needs non-negative members: x <= UB * b holds x at 0 only
                     // when its lower bound is at least 0. An infinite upper bound makes the link
                     // carry no limit.
-                    if (q.OrigVar.LowerBound < 0 || double.IsNegativeInfinity(q.OrigVar.LowerBound))
+                    if (entry.OrigVar.LowerBound < 0 || double.IsNegativeInfinity(entry.OrigVar.LowerBound))
                     {
                         throw new InvalidOperationException("Cannot add a Variable with a lower bound < 0 to an SOS.");
                     }
 
-                    this.AddHelperConstraint(q.OrigVar - q.BinaryVariable * q.BigM, double.NegativeInfinity, 0);
+                    this.AddHelperConstraint(entry.OrigVar - entry.BinaryVariable * entry.BigM, double.NegativeInfinity, 0);
                 }
             }
 
@@ -1613,16 +1613,16 @@ namespace TELVOTOR.Modeling.Optimization
                         return new SosEmulationEntry<Variable, double, Variable>(var, v.Key.UpperBound, v.Key);
                     }).ToList();
 
-            foreach (var q in passedSos)
+            foreach (var entry in passedSos)
             {
-                if (q.OrigVar != null)
+                if (entry.OrigVar != null)
                 {
-                    if (q.OrigVar.LowerBound < 0 || double.IsNegativeInfinity(q.OrigVar.LowerBound))
+                    if (entry.OrigVar.LowerBound < 0 || double.IsNegativeInfinity(entry.OrigVar.LowerBound))
                     {
                         throw new InvalidOperationException("Cannot add a Variable with a lower bound < 0 to an SOS.");
                     }
 
-                    this.AddHelperConstraint(q.OrigVar - q.BinaryVariable * q.BigM, double.NegativeInfinity, 0);
+                    this.AddHelperConstraint(entry.OrigVar - entry.BinaryVariable * entry.BigM, double.NegativeInfinity, 0);
                 }
             }
 
@@ -1630,7 +1630,7 @@ namespace TELVOTOR.Modeling.Optimization
             // y[i-1] and sum y <= 1 let only two neighbours in weight order be nonzero.
             Variable preVariable = null;
             var constraintExpressionBuilder = new SumExpressionBuilder();
-            foreach (var q in passedSos)
+            foreach (var entry in passedSos)
             {
                 var var = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
                 Expression rightSide = 1 * var;
@@ -1639,7 +1639,7 @@ namespace TELVOTOR.Modeling.Optimization
                     rightSide = rightSide + preVariable;
                 }
 
-                this.AddHelperConstraint(q.BinaryVariable - rightSide, double.NegativeInfinity, 0);
+                this.AddHelperConstraint(entry.BinaryVariable - rightSide, double.NegativeInfinity, 0);
                 constraintExpressionBuilder.Add(var);
                 preVariable = var;
             }
