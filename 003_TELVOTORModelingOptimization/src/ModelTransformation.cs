@@ -1554,8 +1554,8 @@ namespace TELVOTOR.Modeling.Optimization
                             return new SosEmulationEntry<Variable, double, Variable>(v.Key, v.Key.UpperBound, null);
                         }
 
-                        var var = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
-                        return new SosEmulationEntry<Variable, double, Variable>(var, v.Key.UpperBound, v.Key);
+                        var indicator = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
+                        return new SosEmulationEntry<Variable, double, Variable>(indicator, v.Key.UpperBound, v.Key);
                     }).ToList();
 
             var convertExpression = new SumExpressionBuilder();
@@ -1609,8 +1609,8 @@ namespace TELVOTOR.Modeling.Optimization
                             return new SosEmulationEntry<Variable, double, Variable>(v.Key, v.Key.UpperBound, null);
                         }
 
-                        var var = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
-                        return new SosEmulationEntry<Variable, double, Variable>(var, v.Key.UpperBound, v.Key);
+                        var indicator = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
+                        return new SosEmulationEntry<Variable, double, Variable>(indicator, v.Key.UpperBound, v.Key);
                     }).ToList();
 
             foreach (var entry in passedSos)
@@ -1632,16 +1632,16 @@ namespace TELVOTOR.Modeling.Optimization
             var constraintExpressionBuilder = new SumExpressionBuilder();
             foreach (var entry in passedSos)
             {
-                var var = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
-                Expression rightSide = 1 * var;
+                var segmentBinary = this.AddHelperVariable(type: VariableType.Binary, upperbound: 1);
+                Expression rightSide = 1 * segmentBinary;
                 if (!ReferenceEquals(null, preVariable))
                 {
                     rightSide = rightSide + preVariable;
                 }
 
                 this.AddHelperConstraint(entry.BinaryVariable - rightSide, double.NegativeInfinity, 0);
-                constraintExpressionBuilder.Add(var);
-                preVariable = var;
+                constraintExpressionBuilder.Add(segmentBinary);
+                preVariable = segmentBinary;
             }
 
             // The sum of the segment binaries may be 0, so a set with every member at zero stays
