@@ -370,19 +370,19 @@ namespace TELVOTOR.Modeling.Optimization
                 throw new InvalidOperationException("Only an infinite-BigM could be computed. Please try to replace infinite variable-bounds with bounded ones.");
             }
 
-            // The constraint is expression <= UpperBound. Adding ngb*z relaxes it when z is 1:
-            // expression + (M - UB) <= M holds for any value up to the big-M. ngb is rounded up to
+            // The constraint is expression <= UpperBound. Adding bigMShift*z relaxes it when z is 1:
+            // expression + (M - UB) <= M holds for any value up to the big-M. bigMShift is rounded up to
             // a whole number and the bound shifted by the same amount, e.g. M = 10.3, UB = 4 gives
-            // ngb 6.3, rest 0.7, so the row becomes expr + 7*z <= 11.
-            var ngb = bigM - constraint.UpperBound;
-            var rest = Math.Ceiling(ngb) - ngb;
+            // bigMShift 6.3, rest 0.7, so the row becomes expr + 7*z <= 11.
+            var bigMShift = bigM - constraint.UpperBound;
+            var rest = Math.Ceiling(bigMShift) - bigMShift;
             var newBigM = bigM + rest;
-            ngb += rest;
+            bigMShift += rest;
 
             // With z = 0 the row is expr <= newBigM, the big-M rounded up, and not the original
-            // upper bound. With z = 1 it reads expr <= newBigM - ngb, which equals the original
+            // upper bound. With z = 1 it reads expr <= newBigM - bigMShift, which equals the original
             // upper bound.
-            returnList.Add(this.CreateHelperConstraintWithoutAddingToModel(constraint.Expression + ngb * z, double.NegativeInfinity, newBigM));
+            returnList.Add(this.CreateHelperConstraintWithoutAddingToModel(constraint.Expression + bigMShift * z, double.NegativeInfinity, newBigM));
         }
 
         /// <summary>
