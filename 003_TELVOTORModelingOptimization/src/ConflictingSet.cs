@@ -75,10 +75,10 @@ namespace TELVOTOR.Modeling.Optimization
         /// <returns>The <see cref="string"/>.</returns>
         public string ToDebugNameString(Dictionary<string, string> variableNameMapping = null)
         {
-            // SOS entries are not included in this text. Constraint names go through vi, which
+            // SOS entries are not included in this text. Constraint names go through ConstraintDisplayName, which
             // respects the confidential naming mode, while variable names go through Vi, which
             // prefers the caller's mapping.
-            return $"IIS:\n ConstraintLB {string.Join("\n", ConstraintsLB.Select(constraint => $"\n {constraint.Expression}, Name: {vi(constraint)}, LB: {constraint.LowerBound}"))} \n ConstraintUB {string.Join("\n", ConstraintsUB.Select(constraint => $"\n {constraint.Expression}, Name: {vi(constraint)}, UB: {constraint.UpperBound}"))} \n VariablesLB {string.Join("\n", VariablesLB.Select(variable => $"\n Name: {Vi(variable)}, LB: {variable.LowerBound}"))} \n VariablesUB {string.Join("\n", VariablesUB.Select(variable => $"\n Name: {Vi(variable)}, UB: {variable.UpperBound}"))}";
+            return $"IIS:\n ConstraintLB {string.Join("\n", ConstraintsLB.Select(constraint => $"\n {constraint.Expression}, Name: {ConstraintDisplayName(constraint)}, LB: {constraint.LowerBound}"))} \n ConstraintUB {string.Join("\n", ConstraintsUB.Select(constraint => $"\n {constraint.Expression}, Name: {ConstraintDisplayName(constraint)}, UB: {constraint.UpperBound}"))} \n VariablesLB {string.Join("\n", VariablesLB.Select(variable => $"\n Name: {Vi(variable)}, LB: {variable.LowerBound}"))} \n VariablesUB {string.Join("\n", VariablesUB.Select(variable => $"\n Name: {Vi(variable)}, UB: {variable.UpperBound}"))}";
 
             string Vi(Variable v)
             {
@@ -91,7 +91,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// <summary>Gets the name of the constraint to display.</summary>
         /// <param name="c">The constraint.</param>
         /// <returns>The <see cref="string"/>.</returns>
-        internal static string vi(Constraint c)
+        internal static string ConstraintDisplayName(Constraint c)
         {
             // In confidential mode the display name is OriginalName; in every other mode it is
             // Name. The mode is read from the current ModelScope at call time.
