@@ -76,11 +76,11 @@ namespace TELVOTOR.Modeling.Optimization
         public string ToDebugNameString(Dictionary<string, string> variableNameMapping = null)
         {
             // SOS entries are not included in this text. Constraint names go through ConstraintDisplayName, which
-            // respects the confidential naming mode, while variable names go through Vi, which
+            // respects the confidential naming mode, while variable names go through VariableDisplayName, which
             // prefers the caller's mapping.
-            return $"IIS:\n ConstraintLB {string.Join("\n", ConstraintsLB.Select(constraint => $"\n {constraint.Expression}, Name: {ConstraintDisplayName(constraint)}, LB: {constraint.LowerBound}"))} \n ConstraintUB {string.Join("\n", ConstraintsUB.Select(constraint => $"\n {constraint.Expression}, Name: {ConstraintDisplayName(constraint)}, UB: {constraint.UpperBound}"))} \n VariablesLB {string.Join("\n", VariablesLB.Select(variable => $"\n Name: {Vi(variable)}, LB: {variable.LowerBound}"))} \n VariablesUB {string.Join("\n", VariablesUB.Select(variable => $"\n Name: {Vi(variable)}, UB: {variable.UpperBound}"))}";
+            return $"IIS:\n ConstraintLB {string.Join("\n", ConstraintsLB.Select(constraint => $"\n {constraint.Expression}, Name: {ConstraintDisplayName(constraint)}, LB: {constraint.LowerBound}"))} \n ConstraintUB {string.Join("\n", ConstraintsUB.Select(constraint => $"\n {constraint.Expression}, Name: {ConstraintDisplayName(constraint)}, UB: {constraint.UpperBound}"))} \n VariablesLB {string.Join("\n", VariablesLB.Select(variable => $"\n Name: {VariableDisplayName(variable)}, LB: {variable.LowerBound}"))} \n VariablesUB {string.Join("\n", VariablesUB.Select(variable => $"\n Name: {VariableDisplayName(variable)}, UB: {variable.UpperBound}"))}";
 
-            string Vi(Variable v)
+            string VariableDisplayName(Variable v)
             {
                 // Without a mapping, or when the variable's name is not in it, the variable's own
                 // string form is used.
