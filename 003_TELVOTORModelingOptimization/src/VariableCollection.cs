@@ -73,12 +73,12 @@ namespace TELVOTOR.Modeling.Optimization
             this._internalVariableCollection = new VariableCollection(
                 model, 
                 name, 
-                (debugNameGenerator == null) ? (VariableCollection.DebugNameGenerator)null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
-                (lowerBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
-                (upperBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
-                (variableTypeGenerator == null) ? (VariableCollection.VariableTypeGeneratorDelegate)null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
-                (branchingPriorityGenerator == null) ? (VariableCollection.BranchingPriorityGenerator)null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
-                (branchingDirectionGenerator == null) ? (VariableCollection.BranchingDirectionGenerator)null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
+                (debugNameGenerator == null) ? null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
+                (lowerBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
+                (upperBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
+                (variableTypeGenerator == null) ? null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
+                (branchingPriorityGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
+                (branchingDirectionGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
                 indexSet1);
         }
 
@@ -308,12 +308,12 @@ namespace TELVOTOR.Modeling.Optimization
             this._internalVariableCollection = new VariableCollection(
                 model, 
                 name, 
-                (debugNameGenerator == null) ? (VariableCollection.DebugNameGenerator)null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
-                (lowerBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
-                (upperBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
-                (variableTypeGenerator == null) ? (VariableCollection.VariableTypeGeneratorDelegate)null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
-                (branchingPriorityGenerator == null) ? (VariableCollection.BranchingPriorityGenerator)null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
-                (branchingDirectionGenerator == null) ? (VariableCollection.BranchingDirectionGenerator)null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
+                (debugNameGenerator == null) ? null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
+                (lowerBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
+                (upperBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
+                (variableTypeGenerator == null) ? null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
+                (branchingPriorityGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
+                (branchingDirectionGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
                 indexSet1, indexSet2);
         }
 
@@ -553,12 +553,12 @@ namespace TELVOTOR.Modeling.Optimization
             this._internalVariableCollection = new VariableCollection(
                 model, 
                 name, 
-                (debugNameGenerator == null) ? (VariableCollection.DebugNameGenerator)null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
-                (lowerBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
-                (upperBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
-                (variableTypeGenerator == null) ? (VariableCollection.VariableTypeGeneratorDelegate)null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
-                (branchingPriorityGenerator == null) ? (VariableCollection.BranchingPriorityGenerator)null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
-                (branchingDirectionGenerator == null) ? (VariableCollection.BranchingDirectionGenerator)null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
+                (debugNameGenerator == null) ? null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
+                (lowerBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
+                (upperBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
+                (variableTypeGenerator == null) ? null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
+                (branchingPriorityGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
+                (branchingDirectionGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
                 indexSet1, indexSet2, indexSet3);
         }
 
@@ -810,12 +810,12 @@ namespace TELVOTOR.Modeling.Optimization
             this._internalVariableCollection = new VariableCollection(
                 model, 
                 name, 
-                (debugNameGenerator == null) ? (VariableCollection.DebugNameGenerator)null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
-                (lowerBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
-                (upperBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
-                (variableTypeGenerator == null) ? (VariableCollection.VariableTypeGeneratorDelegate)null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
-                (branchingPriorityGenerator == null) ? (VariableCollection.BranchingPriorityGenerator)null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
-                (branchingDirectionGenerator == null) ? (VariableCollection.BranchingDirectionGenerator)null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
+                (debugNameGenerator == null) ? null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
+                (lowerBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
+                (upperBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
+                (variableTypeGenerator == null) ? null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
+                (branchingPriorityGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
+                (branchingDirectionGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
                 indexSet1, indexSet2, indexSet3, indexSet4);
         }
 
@@ -1076,12 +1076,12 @@ namespace TELVOTOR.Modeling.Optimization
             this._internalVariableCollection = new VariableCollection(
                 model, 
                 name, 
-                (debugNameGenerator == null) ? (VariableCollection.DebugNameGenerator)null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
-                (lowerBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
-                (upperBoundGenerator == null) ? (VariableCollection.BoundGenerator)null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
-                (variableTypeGenerator == null) ? (VariableCollection.VariableTypeGeneratorDelegate)null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
-                (branchingPriorityGenerator == null) ? (VariableCollection.BranchingPriorityGenerator)null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
-                (branchingDirectionGenerator == null) ? (VariableCollection.BranchingDirectionGenerator)null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
+                (debugNameGenerator == null) ? null : (index) => this.CallDelegateFunciton(debugNameGenerator, index), 
+                (lowerBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(lowerBoundGenerator, index), 
+                (upperBoundGenerator == null) ? null : (index) => this.CallDelegateFunciton(upperBoundGenerator, index), 
+                (variableTypeGenerator == null) ? null : (index) => this.CallDelegateFunciton(variableTypeGenerator, index), 
+                (branchingPriorityGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingPriorityGenerator, index),
+                (branchingDirectionGenerator == null) ? null : (index) => this.CallDelegateFunciton(branchingDirectionGenerator, index),
                 indexSet1, indexSet2, indexSet3, indexSet4, indexSet5);
         }
 
