@@ -93,12 +93,12 @@ namespace TELVOTOR.Modeling.Optimization
             _internalVariableCollection = new VariableCollection(
                 model,
                 name,
-                debugNameGenerator == null ? (VariableCollection.DebugNameGenerator)null : index => CallDelegateFunciton(debugNameGenerator, index),
-                lowerBoundGenerator == null ? (VariableCollection.BoundGenerator)null : index => CallDelegateFunciton(lowerBoundGenerator, index),
-                upperBoundGenerator == null ? (VariableCollection.BoundGenerator)null : index => CallDelegateFunciton(upperBoundGenerator, index),
-                variableTypeGenerator == null ? (VariableCollection.VariableTypeGeneratorDelegate)null : index => CallDelegateFunciton(variableTypeGenerator, index),
-                branchingPriorityGenerator == null ? (VariableCollection.BranchingPriorityGenerator)null : index => CallDelegateFunciton(branchingPriorityGenerator, index),
-                branchingDirectionGenerator == null ? (VariableCollection.BranchingDirectionGenerator)null : index => CallDelegateFunciton(branchingDirectionGenerator, index),
+                debugNameGenerator == null ? null : index => CallDelegateFunciton(debugNameGenerator, index),
+                lowerBoundGenerator == null ? null : index => CallDelegateFunciton(lowerBoundGenerator, index),
+                upperBoundGenerator == null ? null : index => CallDelegateFunciton(upperBoundGenerator, index),
+                variableTypeGenerator == null ? null : index => CallDelegateFunciton(variableTypeGenerator, index),
+                branchingPriorityGenerator == null ? null : index => CallDelegateFunciton(branchingPriorityGenerator, index),
+                branchingDirectionGenerator == null ? null : index => CallDelegateFunciton(branchingDirectionGenerator, index),
                 new IEnumerable[] { indexSet1, indexSet2, indexSet3, indexSet4, indexSet5, indexSet6 });
         }
 
@@ -302,12 +302,12 @@ namespace TELVOTOR.Modeling.Optimization
             _internalVariableCollection = new VariableCollection(
                 model,
                 name,
-                debugNameGenerator == null ? (VariableCollection.DebugNameGenerator)null : index => CallDelegateFunciton(debugNameGenerator, index),
-                lowerBoundGenerator == null ? (VariableCollection.BoundGenerator)null : index => CallDelegateFunciton(lowerBoundGenerator, index),
-                upperBoundGenerator == null ? (VariableCollection.BoundGenerator)null : index => CallDelegateFunciton(upperBoundGenerator, index),
-                variableTypeGenerator == null ? (VariableCollection.VariableTypeGeneratorDelegate)null : index => CallDelegateFunciton(variableTypeGenerator, index),
-                branchingPriorityGenerator == null ? (VariableCollection.BranchingPriorityGenerator)null : index => CallDelegateFunciton(branchingPriorityGenerator, index),
-                branchingDirectionGenerator == null ? (VariableCollection.BranchingDirectionGenerator)null : index => CallDelegateFunciton(branchingDirectionGenerator, index),
+                debugNameGenerator == null ? null : index => CallDelegateFunciton(debugNameGenerator, index),
+                lowerBoundGenerator == null ? null : index => CallDelegateFunciton(lowerBoundGenerator, index),
+                upperBoundGenerator == null ? null : index => CallDelegateFunciton(upperBoundGenerator, index),
+                variableTypeGenerator == null ? null : index => CallDelegateFunciton(variableTypeGenerator, index),
+                branchingPriorityGenerator == null ? null : index => CallDelegateFunciton(branchingPriorityGenerator, index),
+                branchingDirectionGenerator == null ? null : index => CallDelegateFunciton(branchingDirectionGenerator, index),
                 new IEnumerable[] { indexSet1, indexSet2, indexSet3, indexSet4, indexSet5, indexSet6, indexSet7 });
         }
 
@@ -509,12 +509,12 @@ namespace TELVOTOR.Modeling.Optimization
             _internalVariableCollection = new VariableCollection(
                 model,
                 name,
-                debugNameGenerator == null ? (VariableCollection.DebugNameGenerator)null : index => CallDelegateFunciton(debugNameGenerator, index),
-                lowerBoundGenerator == null ? (VariableCollection.BoundGenerator)null : index => CallDelegateFunciton(lowerBoundGenerator, index),
-                upperBoundGenerator == null ? (VariableCollection.BoundGenerator)null : index => CallDelegateFunciton(upperBoundGenerator, index),
-                variableTypeGenerator == null ? (VariableCollection.VariableTypeGeneratorDelegate)null : index => CallDelegateFunciton(variableTypeGenerator, index),
-                branchingPriorityGenerator == null ? (VariableCollection.BranchingPriorityGenerator)null : index => CallDelegateFunciton(branchingPriorityGenerator, index),
-                branchingDirectionGenerator == null ? (VariableCollection.BranchingDirectionGenerator)null : index => CallDelegateFunciton(branchingDirectionGenerator, index),
+                debugNameGenerator == null ? null : index => CallDelegateFunciton(debugNameGenerator, index),
+                lowerBoundGenerator == null ? null : index => CallDelegateFunciton(lowerBoundGenerator, index),
+                upperBoundGenerator == null ? null : index => CallDelegateFunciton(upperBoundGenerator, index),
+                variableTypeGenerator == null ? null : index => CallDelegateFunciton(variableTypeGenerator, index),
+                branchingPriorityGenerator == null ? null : index => CallDelegateFunciton(branchingPriorityGenerator, index),
+                branchingDirectionGenerator == null ? null : index => CallDelegateFunciton(branchingDirectionGenerator, index),
                 new IEnumerable[] { indexSet1, indexSet2, indexSet3, indexSet4, indexSet5, indexSet6, indexSet7, indexSet8 });
         }
 
