@@ -19,7 +19,7 @@ namespace TELVOTOR.Modeling.Optimization
         /// The base already checked the type, so the cast only fails if the array is altered
         /// afterwards.
         /// </summary>
-        public T0 Index0 => (T0)this.GetCastedIndex<T0>(0);
+        public T0 Index0 => this.GetCastedIndex<T0>(0);
     }
 
     /// <summary>
@@ -32,7 +32,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
         }
 
-        public T1 Index1 => (T1)this.GetCastedIndex<T1>(1);
+        public T1 Index1 => this.GetCastedIndex<T1>(1);
     }
 
     public class GenericVariableCollectionIndex<T0, T1, T2> : GenericVariableCollectionIndex<T0, T1>
@@ -41,7 +41,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
         }
 
-        public T2 Index2 => (T2)this.GetCastedIndex<T2>(2);
+        public T2 Index2 => this.GetCastedIndex<T2>(2);
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
         }
 
-        public T3 Index3 => (T3)this.GetCastedIndex<T3>(3);
+        public T3 Index3 => this.GetCastedIndex<T3>(3);
     }
 
     public class GenericVariableCollectionIndex<T0, T1, T2, T3, T4> : GenericVariableCollectionIndex<T0, T1, T2, T3>
@@ -63,7 +63,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
         }
 
-        public T4 Index4 => (T4)this.GetCastedIndex<T4>(4);
+        public T4 Index4 => this.GetCastedIndex<T4>(4);
     }
 
     public class GenericVariableCollectionIndex<T0, T1, T2, T3, T4, T5> : GenericVariableCollectionIndex<T0, T1, T2, T3, T4>
@@ -72,7 +72,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
         }
 
-        public T5 Index5 => (T5)this.GetCastedIndex<T5>(5);
+        public T5 Index5 => this.GetCastedIndex<T5>(5);
     }
 
     public class GenericVariableCollectionIndex<T0, T1, T2, T3, T4, T5, T6> : GenericVariableCollectionIndex<T0, T1, T2, T3, T4, T5>
@@ -81,7 +81,7 @@ namespace TELVOTOR.Modeling.Optimization
         {
         }
 
-        public T6 Index6 => (T6)this.GetCastedIndex<T6>(6);
+        public T6 Index6 => this.GetCastedIndex<T6>(6);
     }
 
     /// <summary>
@@ -93,6 +93,6 @@ namespace TELVOTOR.Modeling.Optimization
         {
         }
 
-        public T7 Index7 => (T7)this.GetCastedIndex<T7>(7);
+        public T7 Index7 => this.GetCastedIndex<T7>(7);
     }
 }
