@@ -930,7 +930,7 @@ namespace TELVOTOR.Modeling.Optimization
                 case AbsOperatorReplacement.ReplaceWithDefaultMethod:
                     return this.ResolveAbsDefault(abs, expAbsNormalized);
                 case AbsOperatorReplacement.DoNotReplace:
-                    return tempExpVisitedAndChanged == null ? (Expression)abs : new Abs(expAbsNormalized, abs.BigM);
+                    return tempExpVisitedAndChanged == null ? abs : new Abs(expAbsNormalized, abs.BigM);
                 default:
                     throw new NotImplementedException(string.Format("Handle the enum member {0}", this.Solver.AbsOperatorReplacement));
             }
@@ -967,7 +967,7 @@ namespace TELVOTOR.Modeling.Optimization
                 case CeilOperatorReplacement.ReplaceWithDefaultMethod:
                     return this.ResolveCeilDefault(ceil, expCeilNormalized);
                 case CeilOperatorReplacement.DoNotReplace:
-                    return tempExpVisitedAndChanged == null ? (Expression)ceil : new Ceil(expCeilNormalized);
+                    return tempExpVisitedAndChanged == null ? ceil : new Ceil(expCeilNormalized);
                 default:
                     throw new NotImplementedException(string.Format("Handle the enum member {0}", this.Solver.CeilOperatorReplacement));
             }
@@ -1018,7 +1018,7 @@ namespace TELVOTOR.Modeling.Optimization
                 case FloorOperatorReplacement.ReplaceWithDefaultMethod:
                     return this.ResolveFloorDefault(floor, expFloorNormalized);
                 case FloorOperatorReplacement.DoNotReplace:
-                    return tempExpVisitedAndChanged == null ? (Expression)floor : new Floor(expFloorNormalized);
+                    return tempExpVisitedAndChanged == null ? floor : new Floor(expFloorNormalized);
                 default:
                     throw new NotImplementedException(string.Format("Handle the enum member {0}", this.Solver.FloorOperatorReplacement));
             }
@@ -1052,7 +1052,7 @@ namespace TELVOTOR.Modeling.Optimization
 
                     return this.ResolveMaxDefault(max, newnormalizedExpressions);
                 case MaxOperatorReplacement.DoNotReplace:
-                    return tempExpVisitedAndChanged == null ? (Expression)max : new Max(newnormalizedExpressions, max.BigM);
+                    return tempExpVisitedAndChanged == null ? max : new Max(newnormalizedExpressions, max.BigM);
                 default:
                     throw new NotImplementedException(string.Format("Handle the enum member {0}", this.Solver.MaxOperatorReplacement));
             }
@@ -1086,7 +1086,7 @@ namespace TELVOTOR.Modeling.Optimization
 
                     return this.ResolveMinDefault(min, newnormalizedExpressions);
                 case MinOperatorReplacement.DoNotReplace:
-                    return tempExpVisitedAndChanged == null ? (Expression)min : new Min(newnormalizedExpressions, min.BigM);
+                    return tempExpVisitedAndChanged == null ? min : new Min(newnormalizedExpressions, min.BigM);
                 default:
                     throw new NotImplementedException(string.Format("Handle the enum member {0}", this.Solver.MinOperatorReplacement));
             }
@@ -1328,14 +1328,14 @@ namespace TELVOTOR.Modeling.Optimization
                     // <= firstBucket, and with z0 = 1 it allows z up to secondBucket.UpperBound.
                     // For example, with buckets [0, 4] and [2, 9], the coefficient is 9 - 0 = 9.
                     this.AddHelperConstraint((Expression)z - firstBucket - (secondBucket.UpperBound - firstBucket.LowerBound) * z0, double.NegativeInfinity, 0);
-                    this.AddHelperConstraint((Expression)(z - secondBucket - (firstBucket.UpperBound - secondBucket.LowerBound) * (1 - z0)), double.NegativeInfinity, 0);
+                    this.AddHelperConstraint(z - secondBucket - (firstBucket.UpperBound - secondBucket.LowerBound) * (1 - z0), double.NegativeInfinity, 0);
                 }
                 else
                 {
                     this.AddHelperConstraint((Expression)z - firstBucket, 0);
                     this.AddHelperConstraint((Expression)z - secondBucket, 0);
                     this.AddHelperConstraint((Expression)z - firstBucket - (bigM * z0), double.NegativeInfinity, 0);
-                    this.AddHelperConstraint((Expression)(z - secondBucket - bigM * (1 - z0)), double.NegativeInfinity, 0);
+                    this.AddHelperConstraint(z - secondBucket - bigM * (1 - z0), double.NegativeInfinity, 0);
                 }
             }
 
@@ -1369,7 +1369,7 @@ namespace TELVOTOR.Modeling.Optimization
                     this.AddHelperConstraint((Expression)z - firstBucket, 0);
                     this.AddHelperConstraint((Expression)z - secondBucket, 0);
                     this.AddHelperConstraint((Expression)z - firstBucket - (bigM * z0), double.NegativeInfinity, 0);
-                    this.AddHelperConstraint((Expression)(z - secondBucket - bigM * (1 - z0)), double.NegativeInfinity, 0);
+                    this.AddHelperConstraint(z - secondBucket - bigM * (1 - z0), double.NegativeInfinity, 0);
                 }
             }
 
@@ -1395,14 +1395,14 @@ namespace TELVOTOR.Modeling.Optimization
                     this.AddHelperConstraint((Expression)z - expression1, 0);
                     this.AddHelperConstraint((Expression)z - expression2, 0);
                     this.AddHelperConstraint((Expression)z - expression1 - (expression2UpperBound - expression1LowerBound) * z0, double.NegativeInfinity, 0);
-                    this.AddHelperConstraint((Expression)(z - expression2 - (expression1UpperBound - expression2LowerBound) * (1 - z0)), double.NegativeInfinity, 0);
+                    this.AddHelperConstraint(z - expression2 - (expression1UpperBound - expression2LowerBound) * (1 - z0), double.NegativeInfinity, 0);
                 }
                 else
                 {
                     this.AddHelperConstraint((Expression)z - expression1, 0);
                     this.AddHelperConstraint((Expression)z - expression2, 0);
                     this.AddHelperConstraint((Expression)z - expression1 - (bigM * z0), double.NegativeInfinity, 0);
-                    this.AddHelperConstraint((Expression)(z - expression2 - bigM * (1 - z0)), double.NegativeInfinity, 0);
+                    this.AddHelperConstraint(z - expression2 - bigM * (1 - z0), double.NegativeInfinity, 0);
                 }
             }
 
@@ -1456,7 +1456,7 @@ namespace TELVOTOR.Modeling.Optimization
                     // This mirrors the max rows with the inequalities flipped. The rows force z <=
                     // both buckets, and z0 chooses which bucket z must reach from below.
                     this.AddHelperConstraint((Expression)z - firstBucket + (firstBucket.UpperBound - secondBucket.LowerBound) * z0, 0);
-                    this.AddHelperConstraint((Expression)(z - secondBucket + (secondBucket.UpperBound - firstBucket.LowerBound) * (1 - z0)), 0);
+                    this.AddHelperConstraint(z - secondBucket + (secondBucket.UpperBound - firstBucket.LowerBound) * (1 - z0), 0);
                 }
                 else
                 {
@@ -1485,7 +1485,7 @@ namespace TELVOTOR.Modeling.Optimization
                     this.AddHelperConstraint((Expression)z - firstBucket, double.NegativeInfinity, 0);
                     this.AddHelperConstraint((Expression)z - secondBucket, double.NegativeInfinity, 0);
                     this.AddHelperConstraint((Expression)z - firstBucket + (firstBucket.UpperBound - expressionLowerBound) * z0, 0);
-                    this.AddHelperConstraint((Expression)(z - secondBucket + (expressionUpperBound - firstBucket.LowerBound) * (1 - z0)), 0);
+                    this.AddHelperConstraint(z - secondBucket + (expressionUpperBound - firstBucket.LowerBound) * (1 - z0), 0);
                 }
                 else
                 {
@@ -1516,7 +1516,7 @@ namespace TELVOTOR.Modeling.Optimization
                     this.AddHelperConstraint((Expression)z - expression1, double.NegativeInfinity, 0);
                     this.AddHelperConstraint((Expression)z - expression2, double.NegativeInfinity, 0);
                     this.AddHelperConstraint((Expression)z - expression1 + (expression1UpperBound - expression2LowerBound) * z0, 0);
-                    this.AddHelperConstraint((Expression)(z - expression2 + (expression2UpperBound - expression1LowerBound) * (1 - z0)), 0);
+                    this.AddHelperConstraint(z - expression2 + (expression2UpperBound - expression1LowerBound) * (1 - z0), 0);
                 }
                 else
                 {
