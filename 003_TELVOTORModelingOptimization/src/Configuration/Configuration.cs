@@ -119,7 +119,7 @@ namespace TELVOTOR.Modeling.Optimization.Configuration
         ///     Gets or sets a user defined maximum length of names.
         ///     The default behavior is to set no limit.
         /// </summary>
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public int? MaximumNameLength { get; set; }
 
         /// <summary>
