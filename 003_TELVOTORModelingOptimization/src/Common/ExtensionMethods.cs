@@ -110,7 +110,7 @@ namespace TELVOTOR.Modeling.Common
 
             // Find the length: there are 52 names of length 1, 52 * 63 of length 2, ...
             var length = 1;
-            var count = (long)LeadingDigitCount;
+            long count = LeadingDigitCount;
             while (index >= count)
             {
                 index -= count;
