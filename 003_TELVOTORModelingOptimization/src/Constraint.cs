@@ -277,9 +277,8 @@ namespace TELVOTOR.Modeling.Optimization
                 throw new ArgumentNullException(nameof(expression1));
             }
 
-            var myconstant = constant;
             // Both bounds are set to the same constant, which makes this an equality constraint.
-            return new Constraint(expression1, null, myconstant, constant);
+            return new Constraint(expression1, null, constant, constant);
         }
 
         /// <summary>
