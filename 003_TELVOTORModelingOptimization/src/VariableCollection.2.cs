@@ -661,12 +661,9 @@ namespace TELVOTOR.Modeling.Optimization
                 // If any set is empty, this loop yields nothing, so the whole product is empty.
                 foreach (var item in first)
                 {
-                    // Note: we need to create a copy of item, otherwise all tuples would have the same item.
-                    // ReSharper disable once PossiblyImpureMethodCallOnReadonlyVariable
-                    var itemCopy = item;
                     foreach (var rest in remaining)
                     {
-                        yield return Concat(itemCopy, rest);
+                        yield return Concat(item, rest);
                     }
                 }
             }
