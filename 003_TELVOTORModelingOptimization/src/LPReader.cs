@@ -328,8 +328,7 @@ namespace TELVOTOR.Modeling.Optimization
                     var split = s.Split(new[] { "::" }, StringSplitOptions.RemoveEmptyEntries);
                     var sosItems = split.Last().Split(new[] { ":", " " }, StringSplitOptions.RemoveEmptyEntries).Select(s1 =>
                     {
-                        var str2 = s1.Trim();
-                        return str2;
+                        return s1.Trim();
                     }).ToArray();
                     var dictionary = new Dictionary<Variable, double>();
                     for (var i = 0; i < sosItems.Length; i += 2)
