@@ -1069,9 +1069,7 @@ namespace TELVOTOR.Modeling.Optimization
 
         private static double ComputeAndValidateCurrentObjectiveValue(Solution intermediateSolution, Objective currentObjective)
         {
-            var objectiveValue = currentObjective.Expression.Evaluate(intermediateSolution.VariableValues);
-
-            return objectiveValue;
+            return currentObjective.Expression.Evaluate(intermediateSolution.VariableValues);
         }
 
         private Solution AdjustQualityConservationBoundAndTryResolve(List<Constraint> toleranceConstraints,
