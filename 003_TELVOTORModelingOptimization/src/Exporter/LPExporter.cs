@@ -70,9 +70,7 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
             this.SOS();
 
             this.End();
-            string LP = this._stringBuilder.ToString();
-
-            var bytes = this._encoder.GetBytes(LP);
+            var bytes = this._encoder.GetBytes(this._stringBuilder.ToString());
             this._filestream.Write(bytes, 0, bytes.Length);
 
             this._filestream.Flush();
