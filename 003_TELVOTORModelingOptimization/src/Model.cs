@@ -2032,7 +2032,7 @@ namespace TELVOTOR.Modeling.Optimization
                 }
 
                 curRow.SetRemainingValues(
-                    "unhandledVariable",
+                    TELVOTOR.Modeling.Optimization.ExtensionMethods.UnhandledVariableGroupName,
                     currentVariable.Name,
                     linearObjectiveFactors,
                     isRemoved,
