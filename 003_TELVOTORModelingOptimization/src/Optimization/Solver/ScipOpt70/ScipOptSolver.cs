@@ -621,8 +621,7 @@ namespace Optimization.Solver.ScipOpt70
         {
             foreach (var modelingConstraint in _model.Constraints)
             {
-                // bug #2814
-                // Constraints must be normalized to get rid of 0 or 1 multipliers in terms which will otherwise break SCIP (see bug #2814).
+                // Constraints must be normalized to get rid of 0 or 1 multipliers in terms which will otherwise break SCIP.
                 var lhsExpression = modelingConstraint.Expression.Normalize();
 
                 // Constraints that contain no variables are skipped entirely and get no SCIP
@@ -787,8 +786,7 @@ namespace Optimization.Solver.ScipOpt70
                 return;
             }
 
-            // bug #2814
-            // Objective coefficients must be normalized to get rid of 0 or 1 multipliers in terms which will otherwise break SCIP (see bug #2814).
+            // Objective coefficients must be normalized to get rid of 0 or 1 multipliers in terms which will otherwise break SCIP.
             var expression = objective.Expression.Normalize();
             if (!expression.IsLinear)
             {
