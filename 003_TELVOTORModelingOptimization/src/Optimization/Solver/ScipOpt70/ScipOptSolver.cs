@@ -753,9 +753,8 @@ namespace Optimization.Solver.ScipOpt70
                 CallAndAbortOnError(() => Scip70WrapperCpp.SCIPreadParams(_scip, Configuration.ScipOptParameterInputFile.FullName));
             }
 
-            // A time limit of zero is read as "no limit". 1e20 is clamped to SCIP_DEFAULT_INFINITY
-            // by GetValueOrScipInfinity.
-            CallAndAbortOnError(() => Scip70WrapperCpp.SCIPsetRealParam(_scip, "limits/time", GetValueOrScipInfinity(Configuration.TimeLimit.IsAlmost(0.0) ? 1e20 : Configuration.TimeLimit)));
+            // A time limit of zero is read as "no limit" and passed as SCIP_DEFAULT_INFINITY.
+            CallAndAbortOnError(() => Scip70WrapperCpp.SCIPsetRealParam(_scip, "limits/time", GetValueOrScipInfinity(Configuration.TimeLimit.IsAlmost(0.0) ? Scip70WrapperCpp.SCIP_DEFAULT_INFINITY : Configuration.TimeLimit)));
             CallAndAbortOnError(() => Scip70WrapperCpp.SCIPsetRealParam(_scip, "limits/gap", GetValueOrScipInfinity(Configuration.MIPGap)));
             CallAndAbortOnError(() => Scip70WrapperCpp.SCIPsetRealParam(_scip, "limits/absgap", Configuration.MIPGapAbs));
         }
