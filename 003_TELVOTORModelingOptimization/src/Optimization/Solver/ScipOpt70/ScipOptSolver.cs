@@ -261,8 +261,7 @@ namespace Optimization.Solver.ScipOpt70
 
                 // This subtracts a DateTime from DateTime.Now, which yields a TimeSpan duration.
                 var totalSolveTime = DateTime.Now - modelBuildTime;
-                var solution = ExtractSolution(totalSolveTime, prioLevel);
-                return solution;
+                return ExtractSolution(totalSolveTime, prioLevel);
             }
             catch (Exception ex)
             {
