@@ -146,9 +146,6 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
                 throw new ArgumentException($"A constraint with name {constraint.Name} is not known to this solver.");
             }
 
-            // get rud of constant be setting bounds to bound - constant or constant - bound
-            Expression newExpression = normalizedExpression;
-
             // set type of constraint
             CLP.enCtrType type;
             if (!double.IsNegativeInfinity(constraint.LowerBound) && double.IsPositiveInfinity(constraint.UpperBound))
@@ -173,23 +170,23 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
             double lb = constraint.LowerBound;
             // The solver has no constraint constant, so it is moved into the finite bounds. For
             // example, 2 <= x + 3 <= 7 becomes -1 <= x <= 4. Infinite bounds stay infinite.
-            if (Math.Abs(newExpression.Constant - 0) > ModelScope.Current.EPSILON)
+            if (Math.Abs(normalizedExpression.Constant - 0) > ModelScope.Current.EPSILON)
             {
                 if (!double.IsPositiveInfinity(ub))
                 {
-                    ub -= newExpression.Constant;
+                    ub -= normalizedExpression.Constant;
                 }
 
                 if (!double.IsNegativeInfinity(lb))
                 {
-                    lb -= newExpression.Constant;
+                    lb -= normalizedExpression.Constant;
                 }
             }
 
             // add it to the model
             this._mipcl_mipmodel.addCtr(rowIndex, (uint)type, lb, ub);
 
-            foreach (var term in newExpression.Terms)
+            foreach (var term in normalizedExpression.Terms)
             {
                 // Every term variable must have been given a column beforehand; otherwise the
                 // dictionary lookup throws KeyNotFoundException.
