@@ -466,7 +466,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.MipCL213
                         // Otherwise the value is truncated; for example, 120.7 becomes 120.
                         var timelimit = this.Configuration.TimeLimit.IsAlmost(0) || double.IsPositiveInfinity(this.Configuration.TimeLimit) ? int.MaxValue : (int)this.Configuration.TimeLimit;
 
-                        this._mipcl_mipmodel.optimize((long)timelimit, this.Configuration.MIPGap);
+                        this._mipcl_mipmodel.optimize(timelimit, this.Configuration.MIPGap);
                     }
                     else
                     {
