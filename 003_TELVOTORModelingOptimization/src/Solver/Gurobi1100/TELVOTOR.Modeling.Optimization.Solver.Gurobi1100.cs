@@ -1199,10 +1199,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
         /// </param>
         protected void Dispose(bool freeManagedObjectsAlso)
         {
-            // A local copy is taken so the null check and the call see the same value.
             // Unregistering happens whether or not managed objects are freed.
-            ICanRegisterSolvers tempModel = this._model;
-            tempModel?.Unregister(this);
+            ((ICanRegisterSolvers)this._model)?.Unregister(this);
 
             if (freeManagedObjectsAlso)
             {
