@@ -2334,8 +2334,8 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100
                 var upperBoundViolVars = this._grbModel.Get(GRB.IntAttr.IISUB, gurobiVars);
                 // These counts are used only as initial list capacities. Each IIS flag is 0 or 1,
                 // so for example flags {1,0,1} give 2, and the sum never exceeds the array length.
-                int amountlb = (int)Math.Min(lowerBoundViolVars.Sum(i => i), lowerBoundViolVars.Length);
-                int amountub = (int)Math.Min(upperBoundViolVars.Sum(i => i), upperBoundViolVars.Length);
+                int amountlb = Math.Min(lowerBoundViolVars.Sum(i => i), lowerBoundViolVars.Length);
+                int amountub = Math.Min(upperBoundViolVars.Sum(i => i), upperBoundViolVars.Length);
                 var lowerBoundViolationVars = new List<Variable>(amountlb + 1);
                 var upperBoundViolationVars = new List<Variable>(amountub + 1);
                 for (int i = 0; i < nameMapping.Length; i++)
