@@ -105,9 +105,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi1100 {
                 throw new ArgumentNullException("constantExpression");
             }
 
-            var toReturn = new GRBLinExpr(constantExpression.Constant);
-
-            return toReturn;
+            return new GRBLinExpr(constantExpression.Constant);
         }
 
         private GRBExpr VisitPlus(Optimization.Operators.Interfaces.IPlus plus) {
