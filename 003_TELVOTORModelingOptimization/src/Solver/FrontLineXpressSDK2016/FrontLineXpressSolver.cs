@@ -638,9 +638,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.FrontLineXpressSDK2016
             }
 
             var matrix = new DoubleMatrix(Array_Order.ByRow, numberOfRows, numberOfColumns, rowStarts, colIndices, constraintCoefficients);
-            var res = new XpressConstraintMatrix { CoefficientMatrix = matrix, ColumnCount = numberOfColumns, RowCount = numberOfRows, LHS = lhs, RHS = rhs, TelvotorConstraints = allConstraintsAsList, NonZeros = overallNonzeros};
-
-            return res;
+            return new XpressConstraintMatrix { CoefficientMatrix = matrix, ColumnCount = numberOfColumns, RowCount = numberOfRows, LHS = lhs, RHS = rhs, TelvotorConstraints = allConstraintsAsList, NonZeros = overallNonzeros};
         }
 
         /// <summary>
