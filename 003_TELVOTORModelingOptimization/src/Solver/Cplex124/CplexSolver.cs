@@ -358,7 +358,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
         /// <summary>
         /// The expression visitor.
         /// </summary>
-        internal IExpressionVisitor<INumExpr> Ev;
+        internal IExpressionVisitor<INumExpr> ExpressionVisitor;
 
         /// <summary>
         /// The numeric expression visitor.
@@ -437,7 +437,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
                 this.VariablesInCplex.Clear();
                 this.ConstraintsInCplex = new Dictionary<string, IRange>();
                 this.NumExprVisitor = new NumExprVisitor(this.VariablesInCplex, this.Cplex);
-                this.Ev = this.NumExprVisitor;
+                this.ExpressionVisitor = this.NumExprVisitor;
             }
         }
 
@@ -776,7 +776,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
             // Non-linear expressions are normalized before translation; linear ones go through
             // unchanged.
             var expr = constraint.Expression.IsLinear ? constraint.Expression : constraint.Expression.Normalize();
-            INumExpr cplexExpr = this.Ev.Visit(expr);
+            INumExpr cplexExpr = this.ExpressionVisitor.Visit(expr);
 
             // Bounds within EPSILON of each other become an equality at the upper bound; otherwise
             // a range is added. A duplicate constraint name throws on Add.
@@ -807,7 +807,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
             }
 
             var expr = objective.Expression.IsLinear ? objective.Expression : objective.Expression.Normalize();
-            INumExpr cplexExpr = this.Ev.Visit(expr);
+            INumExpr cplexExpr = this.ExpressionVisitor.Visit(expr);
 
             try
             {
@@ -894,7 +894,7 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Cplex124
             }
 
             this.NumExprVisitor = new NumExprVisitor(this.VariablesInCplex, this.Cplex);
-            this.Ev = this.NumExprVisitor;
+            this.ExpressionVisitor = this.NumExprVisitor;
 
             // Only the objective for the given priority level is loaded; if it is null, the model
             // is built with no objective.
