@@ -197,15 +197,15 @@ namespace WpfControlLibrary
             // row.
             var price = (sender as System.Windows.FrameworkElement).DataContext as Price;
 
-            PrecosLista lucrosPrecos = null;
+            PrecosLista precosUltimaCompra = null;
             PrecosLista precosMedios = null;
             // Both optional lists are read from the stocks folder beside the prices folder; a
             // missing file passes null to the editor.
-            var pathLucrosPrecos = Path.Combine(Path.GetDirectoryName(price.Path), "..", "stocks", "_u_compra.prc");
+            var pathPrecosUltimaCompra = Path.Combine(Path.GetDirectoryName(price.Path), "..", "stocks", "_u_compra.prc");
             var pathPrecosMedios = Path.Combine(Path.GetDirectoryName(price.Path), "..", "stocks", "_p_m_c.prc");
 
-            if (File.Exists(pathLucrosPrecos))
-                lucrosPrecos = PrecosLista.Load(pathLucrosPrecos);
+            if (File.Exists(pathPrecosUltimaCompra))
+                precosUltimaCompra = PrecosLista.Load(pathPrecosUltimaCompra);
 
             if (File.Exists(pathPrecosMedios))
                 precosMedios = PrecosLista.Load(pathPrecosMedios);
@@ -213,7 +213,7 @@ namespace WpfControlLibrary
             new WindowPrecos(
                 Path.GetDirectoryName(price.Path),
                 price.Path,
-                lucrosPrecos,
+                precosUltimaCompra,
                 precosMedios) { Owner = this }
                 .ShowDialog();
 
