@@ -172,19 +172,19 @@ namespace WpfControlLibrary
 
         public void setUnProd1(string unProdId1)
         {
-            this.setUpProd(unProdId1, combo1);
+            this.selectUnProd(unProdId1, combo1);
         }
 
         public void setUnProd2(string unProdId2)
         {
-            this.setUpProd(unProdId2, combo2);
+            this.selectUnProd(unProdId2, combo2);
         }
 
         /// <summary>
         /// An unknown id leaves the combo box unchanged; a match sets the selection, which raises
         /// SelectionChanged and loads that unit's prices.
         /// </summary>
-        private void setUpProd(string unProdId, System.Windows.Controls.ComboBox cb)
+        private void selectUnProd(string unProdId, System.Windows.Controls.ComboBox cb)
         {
             var unProd = unProds.FirstOrDefault(e => e.Id == unProdId);
             if (unProd != null)
