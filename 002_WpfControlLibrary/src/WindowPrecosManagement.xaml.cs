@@ -124,10 +124,10 @@ namespace WpfControlLibrary
             {
                 // Cancelling a dialog stops the loop, and files already copied stay in place; any
                 // other error shows its message and also stops the remaining copies.
-                foreach (var w in prices.Where(p => p.IsSelected))
+                foreach (var price in prices.Where(p => p.IsSelected))
                 {
-                    var destFile = Path.Combine(unProdDest.Path, "prices", Path.GetFileName(w.Path));
-                    FileSystem.CopyFile(w.Path, destFile, UIOption.AllDialogs);
+                    var destFile = Path.Combine(unProdDest.Path, "prices", Path.GetFileName(price.Path));
+                    FileSystem.CopyFile(price.Path, destFile, UIOption.AllDialogs);
                 }
             }
             catch (OperationCanceledException)
@@ -250,15 +250,15 @@ namespace WpfControlLibrary
             // The PDF joins the selected lists from the left side first, then from the right.
             var plp = new com.torroria.ListagemPrecos();
 
-            foreach (var w in prices1.Where(p => p.IsSelected))
+            foreach (var price in prices1.Where(p => p.IsSelected))
             {
-                PrecosLista prLs = PrecosLista.Load(w.Path);
+                PrecosLista prLs = PrecosLista.Load(price.Path);
                 plp.addPrecos(prLs);
             }
 
-            foreach (var w in prices2.Where(p => p.IsSelected))
+            foreach (var price in prices2.Where(p => p.IsSelected))
             {
-                PrecosLista prLs = PrecosLista.Load(w.Path);
+                PrecosLista prLs = PrecosLista.Load(price.Path);
                 plp.addPrecos(prLs);
             }
 
