@@ -248,21 +248,21 @@ namespace WpfControlLibrary
             if (sfd.ShowDialog() == false) return;
 
             // The PDF joins the selected lists from the left side first, then from the right.
-            var plp = new com.torroria.ListagemPrecos();
+            var listagem = new com.torroria.ListagemPrecos();
 
             foreach (var price in prices1.Where(p => p.IsSelected))
             {
                 PrecosLista prLs = PrecosLista.Load(price.Path);
-                plp.addPrecos(prLs);
+                listagem.addPrecos(prLs);
             }
 
             foreach (var price in prices2.Where(p => p.IsSelected))
             {
                 PrecosLista prLs = PrecosLista.Load(price.Path);
-                plp.addPrecos(prLs);
+                listagem.addPrecos(prLs);
             }
 
-            WindowNewFile.ShowDialog(this, plp, sfd.FileName, null);
+            WindowNewFile.ShowDialog(this, listagem, sfd.FileName, null);
         }
     }
 
