@@ -56,15 +56,13 @@ namespace WpfControlLibrary
         {
             // AddedItems is assumed non-empty; a selection change that only clears the combo would
             // throw here.
-            var unProd = e.AddedItems[0] as UnProd;
-            this.prices1 = unProd.getPrices();
+            this.prices1 = (e.AddedItems[0] as UnProd).getPrices();
             this.update();
         }
 
         private void ComboBox_SelectionChanged_2(object sender, SelectionChangedEventArgs e)
         {
-            var unProd = e.AddedItems[0] as UnProd;
-            this.prices2 = unProd.getPrices();
+            this.prices2 = (e.AddedItems[0] as UnProd).getPrices();
             this.update();
         }
 
@@ -252,14 +250,12 @@ namespace WpfControlLibrary
 
             foreach (var price in prices1.Where(p => p.IsSelected))
             {
-                PrecosLista prLs = PrecosLista.Load(price.Path);
-                listagem.addPrecos(prLs);
+                listagem.addPrecos(PrecosLista.Load(price.Path));
             }
 
             foreach (var price in prices2.Where(p => p.IsSelected))
             {
-                PrecosLista prLs = PrecosLista.Load(price.Path);
-                listagem.addPrecos(prLs);
+                listagem.addPrecos(PrecosLista.Load(price.Path));
             }
 
             WindowNewFile.ShowDialog(this, listagem, sfd.FileName, null);
