@@ -20,8 +20,8 @@ namespace WpfControlLibrary
         private void dataGridOferta_Click(object sender, RoutedEventArgs e)
         {
             // The Hyperlink's DataContext is the Oferta for that row.
-            var rm = (sender as FrameworkElement).DataContext as Oferta;
-            new WindowMateriaPrima(rm.MateriaPrima) { Owner = this }.ShowDialog();
+            var oferta = (sender as FrameworkElement).DataContext as Oferta;
+            new WindowMateriaPrima(oferta.MateriaPrima) { Owner = this }.ShowDialog();
         }
     }
 }
