@@ -21,8 +21,8 @@ namespace WpfControlLibrary
         {
             // The hyperlink's DataContext is the LpVariable for that row, and its raw material
             // opens in a modal window.
-            var rm = (sender as FrameworkElement).DataContext as LpVariable;
-            new WindowMateriaPrima(rm.MateriaPrima) { Owner = this }.ShowDialog();
+            var variavel = (sender as FrameworkElement).DataContext as LpVariable;
+            new WindowMateriaPrima(variavel.MateriaPrima) { Owner = this }.ShowDialog();
         }
     }
 }
