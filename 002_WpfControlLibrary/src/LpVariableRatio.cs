@@ -12,8 +12,8 @@ namespace WpfControlLibrary
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            LpVariable wo = value as LpVariable;
-            return wo.Value / wo.Problema.PrevisaoFabrico;
+            LpVariable variavel = value as LpVariable;
+            return variavel.Value / variavel.Problema.PrevisaoFabrico;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
