@@ -321,15 +321,15 @@ namespace WpfControlLibrary
 
         private void MenuItem_Change_Unit_Click(object sender, RoutedEventArgs e)
         {
-            var o = sender as MenuItem;
+            var menuItem = sender as MenuItem;
             // Menu headers must match MassUnit names, case-insensitive.
-            Unit = (MassUnit)Enum.Parse(typeof(MassUnit), o.Header.ToString(), true);
+            Unit = (MassUnit)Enum.Parse(typeof(MassUnit), menuItem.Header.ToString(), true);
 
-            foreach (var i in (o.Parent as MenuItem).Items)
+            foreach (var i in (menuItem.Parent as MenuItem).Items)
             {
                 (i as MenuItem).IsChecked = false;
             }
-            o.IsChecked = true;
+            menuItem.IsChecked = true;
 
             // Re-renders the newest solution in the new unit without re-solving.
             Render(solucoes.Last());
