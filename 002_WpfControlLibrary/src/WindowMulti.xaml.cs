@@ -106,16 +106,16 @@ namespace WpfControlLibrary
             HookUpdatesOnItems(problema.Ofertas);
         }
 
-        private void HookUpdatesOnItems(IEnumerable oc)
+        private void HookUpdatesOnItems(IEnumerable items)
         {
-            foreach (var i in oc)
+            foreach (var i in items)
             {
                 (i as INotifyPropertyChanged).PropertyChanged += Solve;
             }
         }
-        private void UnHookUpdatesOnItems(IEnumerable oc)
+        private void UnHookUpdatesOnItems(IEnumerable items)
         {
-            foreach (var i in oc)
+            foreach (var i in items)
             {
                 (i as INotifyPropertyChanged).PropertyChanged -= Solve;
             }
