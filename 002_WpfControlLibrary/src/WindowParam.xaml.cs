@@ -131,7 +131,7 @@ namespace WpfControlLibrary
                     di.Diff = oSolution.CustoTotal - solucao.CustoTotal;
                     // Quantity is only read from a SolucaoMulti result; any other solution type
                     // shows 0 for the ingredient.
-                    di.Quantidade = oSolution is SolucaoMulti ? (oSolution as SolucaoMulti).MateriasPrimas.Single(info => info.MateriaPrima.Id == materiaPrima.Id).Quantidade : 0;
+                    di.Quantidade = oSolution is SolucaoMulti solucaoMulti ? solucaoMulti.MateriasPrimas.Single(info => info.MateriaPrima.Id == materiaPrima.Id).Quantidade : 0;
                     SolverDuration = Duration.FromMilliseconds(solverWatch.ElapsedMilliseconds).ToString();
                     syncContext.Post(_ =>
                     {
