@@ -8,6 +8,7 @@ namespace Tests.Core
     using TELVOTOR.Modeling.Optimization.Enums;
     using TELVOTOR.Modeling.Optimization.Importer.MPS;
     using TELVOTOR.Modeling.Optimization.Importer.MST;
+    using TELVOTOR.Modeling.Optimization.Operators;
 
     using Xunit;
 
@@ -279,6 +280,19 @@ namespace Tests.Core
             var y = new Variable("y", 0, 4);
 
             Assert.Equal(6, (3 * x + 0 * y).Evaluate(new Dictionary<string, double> { ["x"] = 2 }));
+        }
+
+        [Fact]
+        public void NormalizeKeepsTheValueOfScaledSumsAndProducts()
+        {
+            var x = new Variable("x", 0, 10);
+            var y = new Variable("y", 0, 10);
+            var values = new Dictionary<string, double> { ["x"] = 2, ["y"] = 5 };
+            var nestedSum = new Plus(new Expression[] { 1 * x, new Plus(new Expression[] { 1 * y, new ConstantExpression(3) }) });
+
+            Assert.Equal(20, (2 * nestedSum).Normalize().Evaluate(values));
+            Assert.Equal(0, (0 * (x + y)).Normalize().Evaluate(values));
+            Assert.Equal(50, (5 * (x * y)).Normalize().Evaluate(values));
         }
 
         [Fact]

@@ -25,8 +25,8 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
 
         /// <summary>
         /// Collects the summands of plusIn into terms, products and leftover sums, and adds every
-        /// constant into factor. Nested sums are merged recursively, so (a + (b + 2)) + 3 yields
-        /// terms {a, b} and factor 5 before scaling.
+        /// constant, scaled by extFactor, into factor. Nested sums are merged recursively, so
+        /// (a + (b + 2)) + 3 with extFactor 2 yields terms {2a, 2b} and factor 10.
         /// </summary>
         private void GetTermsToAdd(TELVOTOR.Modeling.Optimization.Operators.Interfaces.IPlus plusIn, out HashSet<Term> termsOut, out HashSet<TELVOTOR.Modeling.Optimization.Operators.Interfaces.ITimes> timesOut, out HashSet<TELVOTOR.Modeling.Optimization.Operators.Interfaces.IPlus> plusOut, out double factor, double extFactor = 1)
         {
@@ -39,7 +39,7 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
             {
                 if (item is ConstantExpression)
                 {
-                    factor += ((ConstantExpression)item).Constant;
+                    factor += ((ConstantExpression)item).Constant * extFactor;
                 }
                 else if (item is TELVOTOR.Modeling.Optimization.Operators.Interfaces.ITimes)
                 {
@@ -73,10 +73,6 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
                     factor += subFactor;
                 }
             }
-
-            // Only the constant sum is multiplied at this point; terms and products were scaled as
-            // they were visited. With extFactor 2 and constants 1 and 3, factor ends at 8.
-            factor *= extFactor;
         }
 
         /// <summary>
@@ -139,7 +135,16 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
                 else if (temp is Term) termsOut.Add(temp as Term);
                 else if (temp is TELVOTOR.Modeling.Optimization.Operators.Interfaces.IPlus) plusOut.Add(temp as TELVOTOR.Modeling.Optimization.Operators.Interfaces.IPlus);
             }
-            
+
+            // A constant that came after the last term is still pending, so the first term takes
+            // it: x * 3 becomes 3x.
+            if (termsOut.Count > 0 && Math.Abs(factor - 1) > ModelScope.Current.EPSILON)
+            {
+                var first = termsOut.First();
+                termsOut.Remove(first);
+                termsOut.Add((Term)this.VisitTerm(first, factor));
+                factor = 1;
+            }
         }
         private Expression VisitConstantExpression(ConstantExpression ConstantExpression)
         {
@@ -217,12 +222,11 @@ namespace TELVOTOR.Modeling.Optimization.Exporter
         }
 
         /// <summary>
-        /// A factor within EPSILON of zero counts as "no scaling" and returns the term unchanged.
-        /// Because of this, a true multiplier of 0 leaves the term as it was.
+        /// A factor within EPSILON of one counts as "no scaling" and returns the term unchanged.
         /// </summary>
-        private Expression VisitTerm(Term Term, double factor = 0)
+        private Expression VisitTerm(Term Term, double factor = 1)
         {
-            if (Math.Abs(factor - 0) < ModelScope.Current.EPSILON) return Term;
+            if (Math.Abs(factor - 1) < ModelScope.Current.EPSILON) return Term;
             else return new Term(Term.Variable, Term.Factor * factor);
         }
 
