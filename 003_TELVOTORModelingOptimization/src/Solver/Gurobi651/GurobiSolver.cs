@@ -363,11 +363,10 @@ namespace TELVOTOR.Modeling.Optimization.Solver.Gurobi651
                     {
                         variableType = GRB.CONTINUOUS;
                     }
-                    else if (targetType == VariableType.Binary)
+                    else if (targetType == VariableType.Integer)
                     {
-                        // Binary targets are set to the integer type here; the binary type is
-                        // chosen only in the branch below, when both current bounds already lie in
-                        // [0, 1].
+                        // Other targets get the binary type in the branch below only when both
+                        // current bounds already lie in [0, 1].
                         variableType = GRB.INTEGER;
                     }
                     else if (ExtensionMethods.IsInRange(gurobiVariable.Get(GRB.DoubleAttr.LB), 0d, 1d)
